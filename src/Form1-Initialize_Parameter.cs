@@ -8,12 +8,6 @@ namespace ParameterAssistant
 {
     public partial class Form1 : Form
     {
-        /// <summary>
-        /// Values 0–7 select the product variant in every switch in this file. Other values fall to
-        /// the defaults or leave fields unchanged.
-        /// </summary>
-        public int cs51_ProductType_Value;
-
         #region -INI File Read-
 
         //SubRoutine-- chk_option

@@ -8,45 +8,6 @@ namespace ParameterAssistant
 {
     public partial class Form1 : Form
     {
-        public int cs51_ProductType_Value;
-        public int cs01_RadioButton_SelectIndex_Input;
-        public int cs01_RadioButton_SelectIndex_Output;
-        public int cs08_Check_HB_Y_P_Status_Value;
-        public int cs08_Check_Start_Pattern_Conditions_CH1_Value_by_DI_Mode;
-        public int cs08_Check_Start_Pattern_Conditions_CH2_Value_by_DI_Mode;
-        public double cs08_TextBox_Value_HB_Alarm;
-        public double cs08_TextBox_Value_HL_Alarm;
-        public int cs08_ComboBox_SelectIndex_HB_Mode;
-        public int cs08_ComboBox_SelectIndex_Select_Output_Number;
-        public int cs14_MAX_Number_of_Pattern_Value;
-        public string[] cs01_ComboBox_Text_ProductCode;
-
-        public cs02_Unit_Range_Structure[] cs02_Unit_Range;
-        public double[] cs02_TextBox_Value_Cascade_Option;
-        public int[] Real_DecimalPoint_CH;
-
-        public cs03_Sub_UNIT_RANGE_Structure[] cs03_Sub_UNIT_RANGE;
-
-        public double[] cs04_TextBox_Value_SV;
-        public cs04_Control_Structure[] cs04_Control;
-        public int[] cs04_ComboBox_SelectIndex_RemoteSV;
-        public double[] cs04_TextBox_Value_RemoteSV;
-        public cs04_SV_Limit_Structure[] cs04_SV_Limit;
-
-        public double[] cs05_TextBox_Value_Zone;
-        public cs05_AutoTuning_Structure[] cs05_AutoTuning;
-
-        public cs07_Sub_EVENT_DO_Structure[] cs07_Sub_EVENT_DO;
-
-        public string[] cs08_ComboBox_Text_DI_Mode;
-        public string[] cs08_ComboBox_Text_CH;
-        public cs08_Analog_Output_Structure[] cs08_Analog_Output;
-
-        public cs12_Sub_FIX_MODE_Structure[] cs12_Sub_FIX_MODE;
-        public double[] cs12_Sub_FIX_MODE_TextBox_Value_EV_DO;
-
-        public cs14_Sub_CH_Structure[] cs14_Sub_CH;
-        public cs15_Sub_PTN_Structure[] cs15_Sub_PTN;
 
         #region PV limit 변경에 따른 특정 cs값 초기화
         /// <summary>

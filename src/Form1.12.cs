@@ -591,15 +591,6 @@ namespace ParameterAssistant
 
         }
 
-        // =====================================
-         private struct RECT
-        {
-            public int left;
-            public int top;
-            public int right;
-            public int bottom;
-        }
-
         // '  -------------------      Screen_Print   ------------------------------------------------------
 
         public struct Screen_Print_Structure

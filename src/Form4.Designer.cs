@@ -2,8 +2,6 @@ namespace ParameterAssistant
 {
 public partial class Form4 : System.Windows.Forms.Form
 {
-		private System.ComponentModel.IContainer components = null;
-	
 		/// <summary>リソースをクリーンアップします。</summary>
 		/// <param name="disposing">マネージ リソースを破棄する場合は true を指定し、それ以外の場合は false を指定します。</param>
 		protected override void Dispose(bool disposing)

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using CSUDV_Classdata;
 
 namespace ParameterAssistant
 {

@@ -692,36 +692,5 @@ namespace ParameterAssistant
                 ts++;
             }
         }
-
-        private Form1 _form1;
-
-        private Series[] _SeriesLine;
-
-        private ChartArea[] _ChartArea;
-
-        private StripLine[] _Strip_Line;
-
-        public int sub_num;
-        private LabelEx[] Step_Label;
-        private TextBoxEx[] SV_TextBox;
-        private MaskedTextBoxEx[] Time_TextBox;
-        private TextBoxEx[] dSV_TextBox;
-        private ComboBoxEx[] PID_ComboBox;
-
-        public Button[] Panel_Switching_Button;
-        private Panel Start_Panel;
-
-        private Panel Time_Signal_Panel;
-        private TextBoxEx[] On_Step_TextBox;
-        private TextBoxEx[] Off_Step_TextBox;
-        private MaskedTextBoxEx[] On_Time_TextBox;
-        private MaskedTextBoxEx[] Off_Time_TextBox;
-
-        public HScrollBar Chart_HScrollBar;
-        private LabelEx[] Time_Chart_Label;
-        private Series[] Time_SeriesLine;
-        private ChartArea[] Time_ChartArea;
-        private StripLine[] Time_Strip_Line;
-        private int Time_Chart_Total_Time_Value;
     }
 }
