@@ -757,7 +757,7 @@ namespace ParameterAssistant
                     // Time is stored as a packed HHMM (or MMSS) number: 130 means 1:30, so st =
                     // 1*60 + 30 = 90 units. The ramp (s1 - s0) / st is per minute or per second,
                     // depending on the channel's time unit.
-                    t0 = Math.Truncate(_form1.cs15_Sub_PTN[sub_num].TextBox_Value_Time[(int)x_Value + Chart_HScrollBar.Value + 1] / 100);
+                    t0 = Math.Truncate(_form1.cs15_Sub_PTN[sub_num].TextBox_Value_Time[(int)x_Value + Chart_HScrollBar.Value + 1] / 100d);
                     t1 = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Time[(int)x_Value + Chart_HScrollBar.Value + 1] % 100;
                     st = (t0 * 60) + t1;
                     // A step time of zero would divide by zero. Such steps get the marker 65536
@@ -805,7 +805,7 @@ namespace ParameterAssistant
                 {
                     s0 = double.Parse(_form1.Convert_disit_to_Text(_form1.cs15_Sub_PTN[sub_num].my_CH_Number, _form1.cs15_Sub_PTN[sub_num].TextBox_Value_SV[(int)x_Value + Chart_HScrollBar.Value - 1], 0));
                     s1 = double.Parse(_form1.Convert_disit_to_Text(_form1.cs15_Sub_PTN[sub_num].my_CH_Number, _form1.cs15_Sub_PTN[sub_num].TextBox_Value_SV[(int)x_Value + Chart_HScrollBar.Value], 0));
-                    t0 = Math.Truncate(_form1.cs15_Sub_PTN[sub_num].TextBox_Value_Time[(int)x_Value + Chart_HScrollBar.Value] / 100);
+                    t0 = Math.Truncate(_form1.cs15_Sub_PTN[sub_num].TextBox_Value_Time[(int)x_Value + Chart_HScrollBar.Value] / 100d);
                     t1 = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Time[(int)x_Value + Chart_HScrollBar.Value] % 100;
                     st = (t0 * 60) + t1;
                     if (st != 0)
