@@ -661,7 +661,7 @@ namespace ParameterAssistant
         /// Mode picks the font and whether to draw a box. Modes 10, 13 and 14 draw a box of fixed
         /// width txt_Width+5, and mode 20 sizes its box to the text. Unknown modes draw nothing.
         /// </summary>
-        private void Draw_Text(string txt, int Pos_X, int Pos_Y, int txt_Width, System.Drawing.Printing.PrintPageEventArgs e, int Mode)
+        private void Draw_Text(string txt, int Pos_X, int Pos_Y, float txt_Width, System.Drawing.Printing.PrintPageEventArgs e, int Mode = 10)
         {
             SizeF proper005;
 

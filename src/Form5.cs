@@ -20,6 +20,13 @@ namespace ParameterAssistant
         int _Page_Number = 0;
         const int dummy_Value = 0;
 
+        // Values of Screen_Print[0].Orientation, as Form6 and the ini's "orientation" key set it.
+        private static class ORIENTATION_OF_PRINTER_PAGE
+        {
+            public const int PRINTER_PAGE_PORTLAIT = 0;
+            public const int PRINTER_PAGE_LANDSCAPE = 1;
+        }
+
         private Form1 _form1;
 
         private System.Windows.Forms.Panel _panel;
