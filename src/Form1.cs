@@ -264,11 +264,10 @@ namespace ParameterAssistant
 
             // Sets the private static default icon of Form by reflection, so forms created later
             // without their own icon show the application icon too. It depends on the field name
-            // "defaultIcon" inside Windows Forms; if that name is absent, GetField returns null
-            // and this line throws.
+            // "defaultIcon" inside Windows Forms; where that name is absent (Mono), nothing is set.
             typeof(Form)
             .GetField("defaultIcon", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, global::ParameterAssistant.Properties.Resources.ParameterAssistant);
+                ?.SetValue(null, global::ParameterAssistant.Properties.Resources.ParameterAssistant);
 
 
             Current_work_Path = Path.Combine(Current_Path, @"_work");

@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("ParameterAssistant")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.1.0.34")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.1.0.34+a6644ff6e6903095a723bbc731e71a715289135f")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.1.0.34+49410259f6f17911252b9c0ad14652807eefd50a")]
 [assembly: System.Reflection.AssemblyProductAttribute("ParameterAssistant")]
 [assembly: System.Reflection.AssemblyTitleAttribute("ParameterAssistant")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.1.0.34")]
