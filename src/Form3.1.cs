@@ -959,7 +959,7 @@ namespace ParameterAssistant
                         }
                         else
                         {
-                            this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 32768;
+                            this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 32768);
                         }
                     }
 
@@ -969,7 +969,7 @@ namespace ParameterAssistant
                     }
                     else
                     {
-                        this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 16384;
+                        this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 16384);
                     }
 
                     //'  Wide_Range_Input
@@ -985,7 +985,7 @@ namespace ParameterAssistant
                         }
                         else
                         {
-                            this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 8192;
+                            this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 8192);
                         }
                     }
 
@@ -1136,7 +1136,7 @@ namespace ParameterAssistant
                     }
                     else
                     {
-                        this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 256;
+                        this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 256);
                     }
 
                     //'  p95
@@ -1167,7 +1167,7 @@ namespace ParameterAssistant
                             }
                             else
                             {
-                                this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 64;
+                                this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 64);
                             }
 
                             //'  REM_full_useの検証は使わないのでスキップ
@@ -1195,7 +1195,7 @@ namespace ParameterAssistant
                             }
                             else
                             {
-                                this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 64;
+                                this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 64);
                             }
                             break;
                     }
@@ -1217,7 +1217,7 @@ namespace ParameterAssistant
                             {
                                 // Only types 0, 2, 4 and 5 check REM. Bit 5 must be set exactly
                                 // when position 3 is below 31, as with "04"–"17".
-                                this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 32;
+                                this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 32);
                             }
                             break;
                         case 1:
@@ -1247,7 +1247,7 @@ namespace ParameterAssistant
                     }
                     else
                     {
-                        this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 16;
+                        this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 16);
                     }
 
                     // Bit 3 must be set exactly when position 4 is above 0. A match also sets
@@ -1265,7 +1265,7 @@ namespace ParameterAssistant
                     }
                     else
                     {
-                        this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 8;
+                        this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 8);
                     }
 
                     //'  Com出力
@@ -1276,7 +1276,7 @@ namespace ParameterAssistant
                     {
                         // Bit 2 must match position 6 being "2". Bit 1 below must match position 6
                         // being 1 or more.
-                        this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 4;
+                        this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 4);
                     }
 
                     //'  Com出力
@@ -1285,7 +1285,7 @@ namespace ParameterAssistant
                     }
                     else
                     {
-                        this.Result_of_Check_Option_Value = this.Result_of_Check_Option_Value + 2;
+                        this.Result_of_Check_Option_Value = (ushort)(this.Result_of_Check_Option_Value + 2);
                     }
 
                     //'  通信エラー
