@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ParameterAssistant;
+
+namespace ParameterAssistant.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main does, in a folder of its own, and answers its dialogs.
+    /// </summary>
+    internal static class TestSupport
+    {
+        /// <summary>Makes a new empty folder the current one, as a start from a new folder sees it.</summary>
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pa-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Directory.SetCurrentDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>Shows Form1 with its series selection window.</summary>
+        public static Form1 Start()
+        {
+            NewFolder();
+            Form1 form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Starts, chooses the series (SR or FP) and model, and presses OK: the main window.</summary>
+        public static Form1 StartMainWindow(bool sr = true, int model = 0)
+        {
+            Form1 form = Start();
+            cs51_Select_Product select = Field<cs51_Select_Product>(form, "_Select_Product");
+            (sr ? select.cs51_SR_RadioButton : select.cs51_FP_RadioButton).Checked = true;
+            select.cs51_23_Model_Code_ComboBox.SelectedIndex = model;
+            Click(select.Select_Product_Panel, "OK");
+            return form;
+        }
+
+        /// <summary>Presses the button with this text among the control's children.</summary>
+        public static void Click(Control parent, string text)
+        {
+            Button button = All(parent).OfType<Button>().First(b => b.Text == text);
+            button.PerformClick();
+            Application.DoEvents();
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                {
+                    yield return d;
+                }
+            }
+        }
+
+        /// <summary>Closes the main window without its save prompt.</summary>
+        public static void Close(Form1 form)
+        {
+            Answer(d => Click(d, ParameterAssistant.Properties.Resources.id_form2_not_Save_and_Quit));
+            form.Close();
+            form.Dispose();
+        }
+
+        /// <summary>
+        /// When the next modal dialog or message box opens, hands it to answer, which must close it.
+        /// </summary>
+        public static void Answer(Action<Form> answer)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.Modal);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+    }
+}
