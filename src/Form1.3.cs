@@ -367,7 +367,7 @@ namespace ParameterAssistant
                     {
                         if (int.TryParse(Read_File_All[31].Split(',')[1], out WriteCSV_LINE))
                         {
-                            if (1 <= x_cnt && x_cnt <= int.MaxValue)
+                            if (1 <= WriteCSV_LINE && WriteCSV_LINE <= int.MaxValue)
                                 Tmp_PTN_Params.Time_Chart_X_Interval_Value[0] = WriteCSV_LINE;
                             else
                                 Validation_Result = 32;
@@ -381,7 +381,7 @@ namespace ParameterAssistant
                     {
                         if (int.TryParse(Read_File_All[32].Split(',')[1], out WriteCSV_LINE))
                         {
-                            if (1 <= x_cnt && x_cnt <= int.MaxValue)
+                            if (1 <= WriteCSV_LINE && WriteCSV_LINE <= int.MaxValue)
                                 Tmp_PTN_Params.Time_Chart_X_Interval_Value[1] = WriteCSV_LINE;
                             else
                                 Validation_Result = 33;

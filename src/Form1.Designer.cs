@@ -171,7 +171,9 @@ namespace ParameterAssistant
             } else {
 
                 //総ステップ数 を超えた場合はエラーにする
-                if (Copied_PTN_Params.TextBox_Value_Number_Of_Step > Remaining_Number_of_Step_Value(Copied_PTN_Number, Selected_TreeNode.Node.Index)) {
+                // The pattern pasted over is left out of the count by its index among all patterns,
+                // where CH2's patterns follow CH1's.
+                if (Copied_PTN_Params.TextBox_Value_Number_Of_Step > Remaining_Number_of_Step_Value(Copied_PTN_Number, Selected_TreeNode.Node.Index + (Selected_TreeNode.Node.Parent.Index == 0 ? 0 : cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern))) {
                     System.Windows.Forms.MessageBox.Show(Resources.id_form1_PTN_Paste_Error_Message, Resources.id__Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     dummy_txt = "総ステップ数が上限を超えました";
                 } else {

@@ -964,6 +964,12 @@ namespace ParameterAssistant
                                     break;
                             }
                         }
+
+                        // The form regroups the tree by the counts stored above. Its
+                        // SelectedIndexChanged hook sees them only when the list closes (running
+                        // this save) before the change is reported; Mono reports the change first,
+                        // so the form is told here as well. A second call finds nothing to move.
+                        _form1.cs14_Sub_CH_ComboBox_0_SelectedIndexChanged(combo, e);
                         break;
 
                     case 1:  //時間単位のコンボ
