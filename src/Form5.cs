@@ -444,6 +444,9 @@ namespace ParameterAssistant
 
             //プレビュー画面に反映させる
             _Preview_Control.Document = _Preview_Document;
+            // Setting the same document again keeps the pages already drawn; the preview is drawn
+            // again with the new settings only once it is invalidated.
+            _Preview_Control.InvalidatePreview();
             _Print_Dialog.Document = _Print_Document;
 
             Form5_Resize(sender, e);

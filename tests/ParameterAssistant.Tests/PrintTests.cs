@@ -1,0 +1,204 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using ParameterAssistant;
+using ParameterAssistant.Properties;
+using Xunit;
+
+namespace ParameterAssistant.Tests
+{
+    /// <summary>
+    /// Parameter print (Form4) and screen print (Form5 with Form6's settings). The menus need an
+    /// installed printer: under Mono that is a CUPS queue, such as cups-pdf's "PDF".
+    /// </summary>
+    public class PrintTests
+    {
+        [Fact]
+        public void Parameter_print_opens_the_preview_and_draws_the_pages_of_the_set_with_its_values()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            Form opened = null;
+            TestSupport.Answer(d => { opened = d; d.Close(); });
+            form.Param_Print_Menu_Click(null, EventArgs.Empty);
+            Assert.IsType<Form4>(opened);
+
+            Bitmap[] before = Form4Pages(form);
+            form.cs04_TextBox_Value_SV[0] = 1234;
+            Bitmap[] after = Form4Pages(form);
+
+            // An SR set prints five pages; the changed set value 1 shows on page 2 (SV) only.
+            Assert.Equal(5, after.Length);
+            for (int i = 0; i < after.Length; i++)
+            {
+                // The footer (y 1110) holds the time of each preview, so it is left out.
+                Assert.Equal(i == 1, !Pixels(before[i], 1100).SequenceEqual(Pixels(after[i], 1100)));
+            }
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void Screen_print_lays_the_capture_out_with_the_settings_saved_in_Form6()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            Form shown = null;
+            Bitmap page = null;
+            bool? redrawnLandscape = null;
+            Exception failure = null;
+            TestSupport.Answer(f5 =>
+            {
+                shown = f5;
+                try
+                {
+                    // The preview control draws its document again once the settings are saved.
+                    PrintDocument document = TestSupport.All(f5).OfType<PrintPreviewControl>().First(c => c.Visible).Document;
+                    bool? landscape = null;
+                    document.PrintPage += (s, e) => landscape = e.PageSettings.Landscape;
+                    TestSupport.Answer(f6 =>
+                    {
+                        try
+                        {
+                            TestSupport.All(f6).OfType<RadioButton>().First(r => r.Text == Resources.id_form6_Portrait).Checked = true;
+                            // Ratio, left margin, top margin and footer height, in the order of the boxes' names.
+                            string[] values = { "80", "50", "30", "100" };
+                            foreach (TextBoxEx box in TestSupport.All(f6).OfType<TextBoxEx>())
+                            {
+                                box.Text = values[int.Parse(box.Name)];
+                                TestSupport.Call(f6, "Form6_TextBox_LostFocus", box, EventArgs.Empty);
+                            }
+                            TestSupport.Click(f6, Resources.id_form6_Save);
+                        }
+                        finally
+                        {
+                            f6.Close();
+                        }
+                    });
+                    TestSupport.Click(f5, Resources.id_form5_Settings);
+                    f5.Refresh();
+                    Application.DoEvents();
+                    redrawnLandscape = landscape;
+                    page = Pages(document)[0];
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                finally
+                {
+                    f5.Close();
+                }
+            });
+            form.Screen_Print_Menu_Click(null, EventArgs.Empty);
+            for (int i = 0; i < 200 && shown == null; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+
+            Assert.Null(failure);
+            Assert.IsType<Form5>(shown);
+            Assert.Equal(false, redrawnLandscape);
+            IniFile ini = new IniFile(form.ini_File_Path);
+            Assert.Equal(new[] { "0", "80", "50", "30", "100" },
+                new[] { "orientation", "ratio", "left", "up", "height" }.Select(k => ini["screen_print", k]));
+            // Portrait: the capture starts at the margins plus 10 and is 750 * 80 % wide; the
+            // footer is raised from 1110 by its height.
+            Rectangle image = Ink(page, 0, 1000);
+            Assert.Equal(new Point(60, 40), image.Location);
+            Assert.InRange(image.Width, 599, 601);
+            Assert.InRange(Ink(page, 1000, page.Height).Top, 1010, 1025);
+            Assert.InRange(Ink(page, 1000, page.Height).Bottom, 1015, 1040);
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void Without_a_reachable_printer_the_print_menu_shows_the_message_and_no_preview()
+        {
+            // libcups reads CUPS_SERVER once per thread, so a new thread that points it at a
+            // socket nobody serves sees no installed printer.
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                string old = Environment.GetEnvironmentVariable("CUPS_SERVER");
+                try
+                {
+                    Environment.SetEnvironmentVariable("CUPS_SERVER", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sock"));
+                    Form1 form = TestSupport.StartMainWindow();
+                    Form shown = null;
+                    TestSupport.Answer(d => { shown = d; d.Close(); });
+                    form.Param_Print_Menu_Click(null, EventArgs.Empty);
+                    Assert.IsNotType<Form4>(shown);
+                    Assert.Equal(Resources.id__Message, shown.Text);
+                    TestSupport.Close(form);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("CUPS_SERVER", old);
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            Assert.Null(failure);
+        }
+
+        /// <summary>The pages Form4's preview document draws, as its Load handler sets it up.</summary>
+        private static Bitmap[] Form4Pages(Form1 form)
+        {
+            using (Form4 f4 = new Form4(form))
+            {
+                TestSupport.Call(f4, "Form4_Load", f4, EventArgs.Empty);
+                return Pages(TestSupport.Field<PrintDocument>(f4, "_Preview_Document"));
+            }
+        }
+
+        private static Bitmap[] Pages(PrintDocument document)
+        {
+            PreviewPrintController controller = new PreviewPrintController();
+            document.PrintController = controller;
+            document.Print();
+            return controller.GetPreviewPageInfo().Select(p => (Bitmap)p.Image).ToArray();
+        }
+
+        /// <summary>The pixels of the rows above y, one page unit each.</summary>
+        private static byte[] Pixels(Bitmap page, int rows)
+        {
+            BitmapData data = page.LockBits(new Rectangle(0, 0, page.Width, rows), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            byte[] bytes = new byte[data.Stride * rows];
+            Marshal.Copy(data.Scan0, bytes, 0, bytes.Length);
+            page.UnlockBits(data);
+            return bytes;
+        }
+
+        /// <summary>The bounds of what is drawn (not white) between rows top and bottom.</summary>
+        private static Rectangle Ink(Bitmap page, int top, int bottom)
+        {
+            byte[] bytes = Pixels(page, bottom);
+            int left = int.MaxValue, right = -1, first = int.MaxValue, last = -1;
+            for (int y = top; y < bottom; y++)
+            {
+                for (int x = 0; x < page.Width; x++)
+                {
+                    int i = (y * page.Width + x) * 4;
+                    if (bytes[i] != 255 || bytes[i + 1] != 255 || bytes[i + 2] != 255)
+                    {
+                        left = Math.Min(left, x);
+                        right = Math.Max(right, x);
+                        first = Math.Min(first, y);
+                        last = Math.Max(last, y);
+                    }
+                }
+            }
+            return right < 0 ? Rectangle.Empty : Rectangle.FromLTRB(left, first, right + 1, last + 1);
+        }
+    }
+}
