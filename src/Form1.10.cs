@@ -234,6 +234,13 @@ namespace ParameterAssistant
 
                 f3.ShowDialog();
                 f3.Dispose();
+
+                // A completed read closes Form3 with OK: the screens are built again from the
+                // values read (not while Form3 is shown: Mono then paints the disposed toolbar).
+                if (f3.DialogResult == DialogResult.OK)
+                {
+                    Restart_Operation_by_Comm_Read();
+                }
             }
             else
             {

@@ -120,9 +120,9 @@ namespace ParameterAssistant
 			_SerialPort.Dispose();
 			_Time_Out_Timer.Enabled = false;
 
-			// The outcome rests only on Comm_Write_Response_OK_flg. dummy_txt gets a matching
-			// Japanese status text for the main form.
-			if (Comm_Write_Response_OK_flg)
+			// The write succeeded only if every reply was OK and DoWork ran to its end. dummy_txt
+			// gets a matching Japanese status text for the main form.
+			if (Comm_Write_Response_OK_flg && (e.Error == null))
 			{
 				MessageBox.Show(Properties.Resources.id_form3_Comm_WRITE_Completed_Message, Properties.Resources.id__Message, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				_form1.dummy_txt = "書込みが完了しました";

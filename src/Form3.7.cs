@@ -343,8 +343,13 @@ namespace ParameterAssistant
 
             if ((e.Error == null) && !this.Comm_Error_Check_flg)
             {
+                // The values read go into Form1. OK tells Form1's read menu to build its screens
+                // again from them once this dialog has closed.
+                this.Set_Comm_Read_Value_to_Form1();
+
                 MessageBox.Show(Properties.Resources.id_form3_Comm_READ_Completed_Message, Properties.Resources.id__Message, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this._form1.dummy_txt = "読込みが完了しました";
+                this.DialogResult = DialogResult.OK;
             }
             else
             {

@@ -16,7 +16,7 @@ namespace ParameterAssistant
         private bool Comm_Read_Enable_flg = false;
         private bool Comm_Write_Enable_flg = false;
         private bool Comm_Error_Check_flg = false;
-        private bool Comm_Next_Message_flg = false;
+        private volatile bool Comm_Next_Message_flg = false;
 
 
         private string Request_Code = "";
