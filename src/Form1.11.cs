@@ -235,10 +235,14 @@ namespace ParameterAssistant
                 case 3:
                 case 6:
                 case 7:
-                    // Unlike the event loop above, this loop does not check each event's channel.
-                    // Every PV Hi or PV Low event takes channel ch_num's limits.
+                    // As in the event loop above, only events assigned to this channel take
+                    // channel ch_num's limits.
                     for (i = 0; i < 16; i++)
                     {
+                        if (ch_num != cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel)
+                        {
+                            continue;
+                        }
                         switch (cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode)
                         {
                             case "PV Hi":
@@ -476,14 +480,13 @@ namespace ParameterAssistant
 
             for (i = 0; i < 10; i++)
             {
-                // Channel SVs are raised only when the lower limit is above zero, and lowered only
-                // when the upper limit is below zero. For example, limits 50..400 turn an SV of 0
-                // into 50. An SV above a positive upper limit is not changed here.
-                if (cs04_SV_Limit[ch_num].TextBox_Value_Min > 0 && cs04_SV_Limit[ch_num].TextBox_Value_Min > cs04_TextBox_Value_SV[i + ch_num * 10])
+                // Channel SVs are clamped on both sides, like the values below. For example,
+                // limits 50..400 turn an SV of 0 into 50 and an SV of 500 into 400.
+                if (cs04_SV_Limit[ch_num].TextBox_Value_Min > cs04_TextBox_Value_SV[i + ch_num * 10])
                 {
                     cs04_TextBox_Value_SV[i + ch_num * 10] = cs04_SV_Limit[ch_num].TextBox_Value_Min;
                 }
-                else if (cs04_SV_Limit[ch_num].TextBox_Value_Max < 0 && cs04_SV_Limit[ch_num].TextBox_Value_Max < cs04_TextBox_Value_SV[i + ch_num * 10])
+                else if (cs04_SV_Limit[ch_num].TextBox_Value_Max < cs04_TextBox_Value_SV[i + ch_num * 10])
                 {
                     cs04_TextBox_Value_SV[i + ch_num * 10] = cs04_SV_Limit[ch_num].TextBox_Value_Max;
                 }

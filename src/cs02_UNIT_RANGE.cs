@@ -628,10 +628,9 @@ namespace ParameterAssistant
                             case 2:
                                 if (double.TryParse(_TextBox[i_num].Text, out DTB))
                                 {
-                                    // The filter entry is stored without
-                                    // Convert_Input_to_disit_Value, while it is displayed through
-                                    // Convert_disit_to_Text(99, ..., 2).
-                                    result = DTB;
+                                    // The filter entry is converted the same way as it is
+                                    // displayed through Convert_disit_to_Text(99, ..., 2).
+                                    result = _form1.Convert_Input_to_disit_Value(99, DTB, 2);
                                     if (result >= 0 && result <= 100)
                                     {
                                         _form1.cs02_TextBox_Value_Cascade_Option[2] = result;

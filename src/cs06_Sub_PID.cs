@@ -466,11 +466,15 @@ namespace ParameterAssistant {
 							}
 							break;
 						case 11:
-							// OUT2's operating gap is converted with 1 where OUT1 uses 0;
-							// Show_Sub_PID case 11 displays it with 0 or 1 depending on the
-							// selected output, so input and display do not always use the same
-							// argument.
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(1, i_num, 0);
+							// OUT2's operating gap is converted with the same argument that
+							// Show_Sub_PID case 11 displays it with: 0 for two outputs on one
+							// loop, 1 otherwise.
+							if (_form1.cs01_RadioButton_SelectIndex_Output == 1) {
+								Buffer_Min = _form1.Convert_Input_to_disit_Value(0, i_num, 0);
+							}
+							else {
+								Buffer_Min = _form1.Convert_Input_to_disit_Value(1, i_num, 0);
+							}
 							if (Buffer_Min >= 1 && Buffer_Min <= 9999) {
 								_form1.cs06_Sub_PID[sub_num].TextBox_Value_OperatingGap[1] = Buffer_Min;
 							}
@@ -955,16 +959,14 @@ namespace ParameterAssistant {
 					}
 					if (_form1.cs06_Sub_PID[sub_num].TextBox_Value_P[0] == 0) {
 						Sub_PID_Label[3].Enabled = false;
-						// The seconds unit label for D is hidden and shown here, while the
-						// matching label for I (5) is disabled instead.
-						Sub_PID_Label[6].Visible = false;
+						Sub_PID_Label[6].Enabled = false;
 						Sub_PID_Label[3].BackColor = Color.Gainsboro;
 						Sub_PID_Label[6].BackColor = Color.Gainsboro;
 						Sub_PID_TextBox[i_num].Enabled = false;
 					}
 					else {
 						Sub_PID_Label[3].Enabled = true;
-						Sub_PID_Label[6].Visible = true;
+						Sub_PID_Label[6].Enabled = true;
 						Sub_PID_Label[3].BackColor = _form1.lbl_Color;
 						Sub_PID_Label[6].BackColor = _form1.lbl_Color;
 						Sub_PID_TextBox[i_num].Enabled = true;

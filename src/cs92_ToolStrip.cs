@@ -151,6 +151,9 @@ namespace ParameterAssistant
             // Form1_Width_TextBox
             this.Form1_Width_TextBox = new ToolStripTextBox();
             this.Form1_Width_TextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            // Mono's tool strip layout shrinks a hosted text box to zero width. A minimum width
+            // keeps the box at the 100 pixels .NET gives a ToolStripTextBox by default.
+            this.Form1_Width_TextBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             this._ToolStrip.Items.Add(this.Form1_Width_TextBox);
 
             this.Form1_Height_Label = new ToolStripLabel();
@@ -161,6 +164,7 @@ namespace ParameterAssistant
             // Form1_Height_TextBox
             this.Form1_Height_TextBox = new ToolStripTextBox();
             this.Form1_Height_TextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Form1_Height_TextBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             this._ToolStrip.Items.Add(this.Form1_Height_TextBox);
 
             // The toolbar is attached to the form before the LostFocus and KeyDown handlers are
