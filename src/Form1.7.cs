@@ -37,8 +37,8 @@ namespace ParameterAssistant
         xxx = 0;
         string SplitedString = "";
         string Splited = "";
-        // This loop ends only when a comma is read, so every saved line is expected to end its
-        // value with a comma.
+        // The loop ends at the first comma, or at the end of a line that has none. Past the end,
+        // Get_SubString returns "!", so such a line keeps a trailing "!" and fails to parse.
         do
         {
           Splited = Get_SubString(Read_File_All[r_idx], xxx, 1);
@@ -48,7 +48,7 @@ namespace ParameterAssistant
 
           xxx++;
 
-        } while (Splited != ",");
+        } while (Splited != "," && xxx <= Read_File_All[r_idx].Length);
         // The line's value without its comma. From here on the file is handled only through this
         // array.
         Read_File_Value_Item[r_idx] = SplitedString; //＜＜＜完成形、Read_File_Value_Item[0]    成型

@@ -108,8 +108,9 @@ namespace ParameterAssistant
       {
         _Label[i] = new Label();
         _Label[i].Location = new Point(130, 20 + i * 15);
-        // Each label runs from x = 130 to the right edge of the client area.
-        _Label[i].Size = new Size(this.ClientSize.Width - _Label[i].Location.X, 12);
+        // Each label runs from x = 130 to the right edge of the client area, as tall as the 15 px
+        // line pitch: a label shorter than one line of its font draws no text under Mono.
+        _Label[i].Size = new Size(this.ClientSize.Width - _Label[i].Location.X, 15);
         _Label[i].TextAlign = ContentAlignment.MiddleLeft;
         this.Controls.Add(_Label[i]);
       }

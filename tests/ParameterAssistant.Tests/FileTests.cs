@@ -1,0 +1,225 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using ParameterAssistant;
+using ParameterAssistant.Properties;
+using Xunit;
+
+namespace ParameterAssistant.Tests
+{
+    /// <summary>
+    /// The File menu (New, Open, Save, Save as, Exit) and the Help menu (Manual, Version).
+    /// </summary>
+    public class FileTests
+    {
+        [Fact]
+        public void Save_as_then_save_writes_the_set_and_open_shows_it_again()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            string path = Path.Combine(Directory.GetCurrentDirectory(), "set.23p");
+            form.cs01_TextBox_Comment_Text = "first line\r\nsecond line";
+            form.cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Max = 123.4;
+            string message = null;
+            AnswerFileDialog(path, m => message = MessageText(m));
+            form.Save_Menu_Click(null, EventArgs.Empty);
+            Assert.Equal(Resources.id_form1_Save_Completed_Message, message);
+            Assert.Equal(path, form.Text);
+
+            // Save now writes to the same name without a dialog.
+            form.cs04_TextBox_Value_SV[0] = 56.5;
+            form.cs05_ComboBox_SelectIndex_DF_Mode[1] = 1;
+            Assert.Equal(Resources.id_form1_Save_Completed_Message, MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty)));
+            Assert.Equal(50126, File.ReadAllLines(path, Encoding.GetEncoding("shift_jis")).Length);
+            TestSupport.Close(form);
+
+            form = TestSupport.StartMainWindow(sr: false);
+            AnswerFileDialog(path, m => message = MessageText(m));
+            form.Open_Menu_Click(null, EventArgs.Empty);
+            Assert.Equal(Resources.id_form1_Open_Completed_Message, message);
+            Assert.Equal(path, form.Text);
+            Assert.Equal(0, form.cs51_ProductType_Value);
+            Assert.Equal("first line\r\nsecond line", form.cs01_TextBox_Comment_Text);
+            Assert.Equal(123.4, form.cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Max);
+            Assert.Equal(56.5, form.cs04_TextBox_Value_SV[0]);
+            Assert.Equal(1, form.cs05_ComboBox_SelectIndex_DF_Mode[1]);
+            // The screens are built again from the opened set.
+            Assert.StartsWith("SR23", form.TreeView1.Nodes[0].Text);
+            Assert.Contains(TestSupport.All(form.Base_Panel).OfType<TextBox>(), t => t.Lines.SequenceEqual(new[] { "first line", "second line" }));
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void New_without_saving_resets_the_set_to_the_defaults_of_the_chosen_series()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            double sv = form.cs04_TextBox_Value_SV[0];
+            form.cs04_TextBox_Value_SV[0] = sv + 77;
+            form.cs01_TextBox_Comment_Text = "changed";
+            TestSupport.Answer(d => TestSupport.Click(d, Resources.id_form2_not_Save_and_New));
+            form.New_Menu_Click(null, EventArgs.Empty);
+
+            cs51_Select_Product select = TestSupport.Field<cs51_Select_Product>(form, "_Select_Product");
+            select.cs51_SR_RadioButton.Checked = true;
+            select.cs51_23_Model_Code_ComboBox.SelectedIndex = 0;
+            TestSupport.Click(select.Select_Product_Panel, "OK");
+
+            Assert.Equal(0, form.cs51_ProductType_Value);
+            Assert.Equal(sv, form.cs04_TextBox_Value_SV[0]);
+            Assert.Equal("", form.cs01_TextBox_Comment_Text);
+            Assert.Equal("", form.Save_File_Name_Path);
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void A_file_that_is_not_a_parameter_file_is_refused_with_the_message()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            string title = form.Text;
+            // Lines without any comma: the reader must stop at each line's end.
+            string path = Path.Combine(Directory.GetCurrentDirectory(), "notes.23p");
+            File.WriteAllText(path, "just some text\r\nno commas here\r\n");
+            string message = null;
+            AnswerFileDialog(path, m => message = MessageText(m));
+            form.Open_Menu_Click(null, EventArgs.Empty);
+            Assert.Equal(Resources.id_form1_Open_File_Error_Message + " Line : 1", message);
+            Assert.Equal(title, form.Text);
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void Open_names_the_line_of_a_bad_value_and_clamps_out_of_range_indexes()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            string path = Path.Combine(Directory.GetCurrentDirectory(), "set.23p");
+            form.Save_File_Name_Path = path;
+            MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty));
+            string[] lines = File.ReadAllLines(path, Encoding.GetEncoding("shift_jis"));
+
+            // Line 14 is the PV mode index (0 to 4), an integer.
+            lines[13] = "2.5, cs02_Unit_Range[0].ComboBox_SelectIndex_PV_Mode";
+            File.WriteAllLines(path, lines, Encoding.GetEncoding("shift_jis"));
+            Assert.Equal(Resources.id_form1_Open_File_Error_Message + " Line : 14", OpenAnswered(form, path));
+
+            // An index out of its range reads as 0; a file of the older 50123-line layout has no
+            // spec number or DF modes, which read as 0.
+            lines[13] = "9, cs02_Unit_Range[0].ComboBox_SelectIndex_PV_Mode";
+            form.cs05_ComboBox_SelectIndex_DF_Mode[0] = 1;
+            File.WriteAllLines(path, lines.Take(50123), Encoding.GetEncoding("shift_jis"));
+            Assert.Equal(Resources.id_form1_Open_Completed_Message, OpenAnswered(form, path));
+            Assert.Equal(0, form.cs02_Unit_Range[0].ComboBox_SelectIndex_PV_Mode);
+            Assert.Equal(0, form.cs05_ComboBox_SelectIndex_DF_Mode[0]);
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void Manual_opens_the_first_PDF_under_work_with_the_language_keyword_or_says_none_was_found()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            string work = Path.Combine(Directory.GetCurrentDirectory(), "_work");
+            string other = form.Manual_Search_Keyword_Text == "JPN" ? "ENG" : "JPN";
+            File.WriteAllText(Path.Combine(work, "Manual_" + other + ".PDF"), "%PDF-1.4");
+            Assert.Equal(Resources.id_form1_Manual_Error_Message, MessageDuring(() => form.Manual_Menu_Click(null, EventArgs.Empty)));
+
+            // Found: the program hands the file to the system's opener and shows no message.
+            // Without an opener (no xdg-utils) Mono's Process.Start throws Win32Exception.
+            Directory.CreateDirectory(Path.Combine(work, "doc"));
+            File.WriteAllText(Path.Combine(work, "doc", "Manual_" + form.Manual_Search_Keyword_Text + ".PDF"), "%PDF-1.4");
+            Exception failure = null;
+            string found = MessageDuring(() => failure = Record.Exception(() => form.Manual_Menu_Click(null, EventArgs.Empty)));
+            Assert.Null(found);
+            Assert.True(failure == null || failure is Win32Exception, failure?.ToString());
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void Version_shows_the_version_of_the_program_assembly()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            Version version = typeof(Form1).Assembly.GetName().Version;
+            string text = MessageDuring(() => form.Version_Menu_Click(null, EventArgs.Empty));
+            Assert.Contains("Version " + version.Major + "." + version.Minor + "." + version.Build + " , Build " + version.Revision, text);
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void Exit_prompt_back_keeps_the_window_open_and_quit_unsaved_closes_it()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            TestSupport.Answer(d => TestSupport.Click(d, Resources.id_form2_Back));
+            form.Exit_Menu_Click(null, EventArgs.Empty);
+            Assert.False(form.IsDisposed);
+            Assert.True(form.Visible);
+
+            TestSupport.Answer(d => TestSupport.Click(d, Resources.id_form2_not_Save_and_Quit));
+            form.Exit_Menu_Click(null, EventArgs.Empty);
+            Assert.True(form.IsDisposed);
+        }
+
+        /// <summary>Opens this file through the Open menu and returns the message that follows.</summary>
+        private static string OpenAnswered(Form1 form, string path)
+        {
+            string message = null;
+            AnswerFileDialog(path, m => message = MessageText(m));
+            form.Open_Menu_Click(null, EventArgs.Empty);
+            return message;
+        }
+
+        /// <summary>
+        /// Answers the next file dialog (Mono's dialog form) with this path, then hands the message
+        /// box that follows to read and presses its OK.
+        /// </summary>
+        private static void AnswerFileDialog(string path, Action<Form> read)
+        {
+            TestSupport.Answer(d =>
+            {
+                TestSupport.Answer(m => { read(m); TestSupport.Click(m, "OK"); });
+                TestSupport.All(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)d.AcceptButton).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Runs the action and answers a message box it may open with OK: its text, or null when
+        /// none opened. Any other dialog is closed and its title returned.
+        /// </summary>
+        private static string MessageDuring(Action action)
+        {
+            string text = null;
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.Modal);
+                    if (box != null)
+                    {
+                        timer.Stop();
+                        if (box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) != null)
+                        {
+                            text = MessageText(box);
+                            TestSupport.Click(box, "OK");
+                        }
+                        else
+                        {
+                            text = box.Text;
+                            box.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return text;
+        }
+
+        /// <summary>The text of a message box (Mono's message box form keeps it in this field).</summary>
+        private static string MessageText(Form box)
+        {
+            return TestSupport.Field<string>(box, "msgbox_text");
+        }
+    }
+}
