@@ -24,7 +24,7 @@ namespace ParameterAssistant.Tests
             form.cs01_TextBox_Comment_Text = "first line\r\nsecond line";
             form.cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Max = 123.4;
             string message = null;
-            AnswerFileDialog(path, m => message = MessageText(m));
+            AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
             form.Save_Menu_Click(null, EventArgs.Empty);
             Assert.Equal(Resources.id_form1_Save_Completed_Message, message);
             Assert.Equal(path, form.Text);
@@ -32,12 +32,12 @@ namespace ParameterAssistant.Tests
             // Save now writes to the same name without a dialog.
             form.cs04_TextBox_Value_SV[0] = 56.5;
             form.cs05_ComboBox_SelectIndex_DF_Mode[1] = 1;
-            Assert.Equal(Resources.id_form1_Save_Completed_Message, MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty)));
+            Assert.Equal(Resources.id_form1_Save_Completed_Message, TestSupport.MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty)));
             Assert.Equal(50126, File.ReadAllLines(path, Encoding.GetEncoding("shift_jis")).Length);
             TestSupport.Close(form);
 
             form = TestSupport.StartMainWindow(sr: false);
-            AnswerFileDialog(path, m => message = MessageText(m));
+            AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
             form.Open_Menu_Click(null, EventArgs.Empty);
             Assert.Equal(Resources.id_form1_Open_Completed_Message, message);
             Assert.Equal(path, form.Text);
@@ -83,7 +83,7 @@ namespace ParameterAssistant.Tests
             string path = Path.Combine(Directory.GetCurrentDirectory(), "notes.23p");
             File.WriteAllText(path, "just some text\r\nno commas here\r\n");
             string message = null;
-            AnswerFileDialog(path, m => message = MessageText(m));
+            AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
             form.Open_Menu_Click(null, EventArgs.Empty);
             Assert.Equal(Resources.id_form1_Open_File_Error_Message + " Line : 1", message);
             Assert.Equal(title, form.Text);
@@ -96,7 +96,7 @@ namespace ParameterAssistant.Tests
             Form1 form = TestSupport.StartMainWindow();
             string path = Path.Combine(Directory.GetCurrentDirectory(), "set.23p");
             form.Save_File_Name_Path = path;
-            MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty));
+            TestSupport.MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty));
             string[] lines = File.ReadAllLines(path, Encoding.GetEncoding("shift_jis"));
 
             // Line 14 is the PV mode index (0 to 4), an integer.
@@ -122,14 +122,14 @@ namespace ParameterAssistant.Tests
             string work = Path.Combine(Directory.GetCurrentDirectory(), "_work");
             string other = form.Manual_Search_Keyword_Text == "JPN" ? "ENG" : "JPN";
             File.WriteAllText(Path.Combine(work, "Manual_" + other + ".PDF"), "%PDF-1.4");
-            Assert.Equal(Resources.id_form1_Manual_Error_Message, MessageDuring(() => form.Manual_Menu_Click(null, EventArgs.Empty)));
+            Assert.Equal(Resources.id_form1_Manual_Error_Message, TestSupport.MessageDuring(() => form.Manual_Menu_Click(null, EventArgs.Empty)));
 
             // Found: the program hands the file to the system's opener and shows no message.
             // Without an opener (no xdg-utils) Mono's Process.Start throws Win32Exception.
             Directory.CreateDirectory(Path.Combine(work, "doc"));
             File.WriteAllText(Path.Combine(work, "doc", "Manual_" + form.Manual_Search_Keyword_Text + ".PDF"), "%PDF-1.4");
             Exception failure = null;
-            string found = MessageDuring(() => failure = Record.Exception(() => form.Manual_Menu_Click(null, EventArgs.Empty)));
+            string found = TestSupport.MessageDuring(() => failure = Record.Exception(() => form.Manual_Menu_Click(null, EventArgs.Empty)));
             Assert.Null(found);
             Assert.True(failure == null || failure is Win32Exception, failure?.ToString());
             TestSupport.Close(form);
@@ -140,7 +140,7 @@ namespace ParameterAssistant.Tests
         {
             Form1 form = TestSupport.StartMainWindow();
             Version version = typeof(Form1).Assembly.GetName().Version;
-            string text = MessageDuring(() => form.Version_Menu_Click(null, EventArgs.Empty));
+            string text = TestSupport.MessageDuring(() => form.Version_Menu_Click(null, EventArgs.Empty));
             Assert.Contains("Version " + version.Major + "." + version.Minor + "." + version.Build + " , Build " + version.Revision, text);
             TestSupport.Close(form);
         }
@@ -163,7 +163,7 @@ namespace ParameterAssistant.Tests
         private static string OpenAnswered(Form1 form, string path)
         {
             string message = null;
-            AnswerFileDialog(path, m => message = MessageText(m));
+            AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
             form.Open_Menu_Click(null, EventArgs.Empty);
             return message;
         }
@@ -182,44 +182,5 @@ namespace ParameterAssistant.Tests
             });
         }
 
-        /// <summary>
-        /// Runs the action and answers a message box it may open with OK: its text, or null when
-        /// none opened. Any other dialog is closed and its title returned.
-        /// </summary>
-        private static string MessageDuring(Action action)
-        {
-            string text = null;
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.Modal);
-                    if (box != null)
-                    {
-                        timer.Stop();
-                        if (box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) != null)
-                        {
-                            text = MessageText(box);
-                            TestSupport.Click(box, "OK");
-                        }
-                        else
-                        {
-                            text = box.Text;
-                            box.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return text;
-        }
-
-        /// <summary>The text of a message box (Mono's message box form keeps it in this field).</summary>
-        private static string MessageText(Form box)
-        {
-            return TestSupport.Field<string>(box, "msgbox_text");
-        }
     }
 }

@@ -213,7 +213,7 @@ namespace ParameterAssistant.Tests
             Menu(form, "cs15_01", "PTN_Copy_to_File");
             string file = Directory.GetFiles(dir, "*_PTN01_CH1.csv").Single();
             string message = null;
-            OpenFile(Path.GetFileName(file), m => message = MessageText(m));
+            OpenFile(Path.GetFileName(file), m => message = TestSupport.MessageText(m));
             Menu(form, "cs15_03", "PTN_Paste_from_File");
 
             Assert.Equal(ParameterAssistant.Properties.Resources.id_form1_Open_Completed_Message, message);
@@ -263,7 +263,7 @@ namespace ParameterAssistant.Tests
             Open(form, "cs15_03");
             Menu(form, "cs15_01", "PTN_Copy_to_Memory");
 
-            string message = MessageDuring(() => Menu(form, "cs15_03", "PTN_Paste_from_Memory"));
+            string message = TestSupport.MessageDuring(() => Menu(form, "cs15_03", "PTN_Paste_from_Memory"));
 
             Assert.Equal(ParameterAssistant.Properties.Resources.id_form1_PTN_Paste_Error_Message, message);
             Assert.Equal(0, form.cs15_Sub_PTN[2].TextBox_Value_Number_Of_Step);
@@ -279,7 +279,7 @@ namespace ParameterAssistant.Tests
             form.cs15_Sub_PTN[11].TextBox_Value_Number_Of_Step = 190;
 
             Menu(form, "cs15_11", "PTN_Copy_to_Memory");
-            string message = MessageDuring(() => Menu(form, "cs15_12", "PTN_Paste_from_Memory"));
+            string message = TestSupport.MessageDuring(() => Menu(form, "cs15_12", "PTN_Paste_from_Memory"));
 
             Assert.Null(message);
             Assert.Equal(10, form.cs15_Sub_PTN[11].TextBox_Value_Number_Of_Step);
@@ -309,7 +309,7 @@ namespace ParameterAssistant.Tests
             File.WriteAllLines(Path.Combine(dir, "bad.csv"), lines);
 
             string message = null;
-            OpenFile("bad.csv", m => message = MessageText(m));
+            OpenFile("bad.csv", m => message = TestSupport.MessageText(m));
             Menu(form, "cs15_02", "PTN_Paste_from_File");
 
             Assert.Equal(ParameterAssistant.Properties.Resources.id_form1_Open_File_Error_Message + " Line : 32", message);
@@ -402,38 +402,6 @@ namespace ParameterAssistant.Tests
                 TestSupport.All(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*.")).Text = name;
                 TestSupport.Click(d, "Open");
             });
-        }
-
-        /// <summary>
-        /// Runs the action and answers a message box it may open with OK: its text, or null when
-        /// none opened. Unlike TestSupport.Answer it stops waiting when the action returns.
-        /// </summary>
-        private static string MessageDuring(Action action)
-        {
-            string text = null;
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.Modal);
-                    if (box != null)
-                    {
-                        timer.Stop();
-                        text = MessageText(box);
-                        TestSupport.Click(box, "OK");
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return text;
-        }
-
-        /// <summary>The text of a message box (Mono's message box form keeps it in this field).</summary>
-        private static string MessageText(Form box)
-        {
-            return TestSupport.Field<string>(box, "msgbox_text");
         }
 
         /// <summary>The pixel of the chart control at this axis value, from the axis's own mapping.</summary>

@@ -99,5 +99,45 @@ namespace ParameterAssistant.Tests
         {
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
+
+        /// <summary>
+        /// Runs the action and answers a message box it may open with OK: its text, or null when
+        /// none opened. Any other dialog is closed and its title returned.
+        /// </summary>
+        public static string MessageDuring(Action action)
+        {
+            string text = null;
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.Modal);
+                    if (box != null)
+                    {
+                        timer.Stop();
+                        if (box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) != null)
+                        {
+                            text = MessageText(box);
+                            Click(box, "OK");
+                        }
+                        else
+                        {
+                            text = box.Text;
+                            box.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return text;
+        }
+
+        /// <summary>The text of a message box (Mono's message box form keeps it in this field).</summary>
+        public static string MessageText(Form box)
+        {
+            return Field<string>(box, "msgbox_text");
+        }
     }
 }
