@@ -99,9 +99,11 @@ namespace ParameterAssistant
             this.Data_Address_Buffer = Data_Address;
             this.Write_Data_Buffer = Write_Data;
 
-            // 0900 and 0901 choose the pattern and the step the following writes go to, so they
-            // are always sent. After a product or range change every register is sent.
+            // 0900 and 0901 choose the pattern and the step the following writes go to, and 0190
+            // and 0800 are the reset / RUN / FIX commands, so they are always sent. After a
+            // product or range change every register is sent.
             this.Comm_Write_Differential_Value_Forced_flg = (Data_Address == "0900") || (Data_Address == "0901") ||
+                                                            (Data_Address == "0190") || (Data_Address == "0800") ||
                                                             this._form1.Diff_Param_only_Comm_Write_but_All_Write_flg;
             this.Comm_Write_Differential_Value_flg = this.Comm_Write_Differential_Value_Forced_flg ||
                                                      (this.Comm_Tmp_Param_Access(ch_Address, Data_Address, null) != Write_Data);

@@ -44,6 +44,7 @@ namespace ParameterAssistant
                     if ((value >= 0) && (value < unit_List.Length))
                     {
                         this._form1.cs03_Sub_UNIT_RANGE[c].ComboBox_Text_UnitType = unit_List[value];
+                        this._form1.Update_Unit_Text(c);
                     }
                 }
 
@@ -467,7 +468,7 @@ namespace ParameterAssistant
                 if (int.TryParse(this._form1.Get_SubString(this.Comm_Check_Message_Array[this.array_num_DI_Mode], i * 4, 4), NumberStyles.HexNumber, null, out di_Word))
                 {
                     this._form1.cs08_ComboBox_Text_CH[i] = this.Convert_Comm_Read_Value_to_cs08_DI_CH((di_Word >> 8) & 0xFF);
-                    this._form1.cs08_ComboBox_Text_DI_Mode[i] = this.Convert_Comm_Read_Value_to_cs08_DI_MODE(di_Word & 0xFF, i + 1);
+                    this._form1.cs08_ComboBox_Text_DI_Mode[i] = this.Convert_Comm_Read_Value_to_cs08_DI_MODE(di_Word & 0xFF, i);
                 }
             }
 

@@ -82,7 +82,7 @@ namespace ParameterAssistant.Tests
         public void Read_brings_the_controller_values_into_the_program()
         {
             Form1 form = TestSupport.StartMainWindow();
-            using (Controller controller = new Controller("1 0300 04D2", "1 0400 FF38", "1 0705 0003", "1 0500 0001"))
+            using (Controller controller = new Controller("1 0300 04D2", "1 0400 FF38", "1 0705 0003", "1 0704 0001", "1 0500 0001"))
             {
                 form.cs04_TextBox_Value_SV[0] = 1;
                 TreeView screens = form.TreeView1;
@@ -95,6 +95,7 @@ namespace ParameterAssistant.Tests
                 Assert.Equal(1234, form.cs04_TextBox_Value_SV[0]);
                 Assert.Equal(-200, form.cs06_Sub_PID[0].TextBox_Value_P[0]);
                 Assert.Equal(2, form.cs03_Sub_UNIT_RANGE[0].ComboBox_SelectIndex_InputRange);
+                Assert.Equal(Res.id__Fahrenheit, form.cs03_Sub_UNIT_RANGE[0].Unit_Text);
                 Assert.Equal("DEV Hi", form.cs07_Sub_EVENT_DO[0].ComboBox_Text_OperationMode);
                 // The model code comes from the controller's identity (005F bit 13: wide range).
                 Assert.Equal("D*", form.cs01_ComboBox_Text_ProductCode[0]);
@@ -106,19 +107,24 @@ namespace ParameterAssistant.Tests
         public void Patterns_and_steps_of_a_program_type_go_out_and_come_back()
         {
             Form1 form = TestSupport.StartMainWindow(false, 0);
-            using (Controller controller = new Controller("1 0040 4650"))
+            using (Controller controller = new Controller("1 0040 4650", "1 005F 20A2"))
             {
                 form.cs15_Sub_PTN[0].TextBox_Value_Number_Of_Step = 2;
                 form.cs15_Sub_PTN[0].TextBox_Value_SV[1] = 500;
                 form.cs15_Sub_PTN[0].TextBox_Value_Time[1] = 130;
                 form.cs15_Sub_PTN[1].TextBox_Value_Number_Of_Step = 1;
                 form.cs15_Sub_PTN[1].TextBox_Value_SV[1] = 600;
+                // With ten DIs (005F bit 1), the fifth (slot 4) is one of the two that can show
+                // PTN2bit.
+                form.cs01_ComboBox_Text_ProductCode[6] = "1";
+                form.cs08_ComboBox_Text_DI_Mode[4] = "PTN2bit";
                 Run_Job(form, form.Comm_Write_Menu_Click, Res.id_form3_Comm_Write);
                 Assert.Equal("書込みが完了しました", form.dummy_txt);
 
                 form.cs15_Sub_PTN[0].TextBox_Value_SV[1] = 1;
                 form.cs15_Sub_PTN[0].TextBox_Value_Time[1] = 1;
                 form.cs15_Sub_PTN[1].TextBox_Value_SV[1] = 1;
+                form.cs08_ComboBox_Text_DI_Mode[4] = "None";
                 Run_Job(form, form.Comm_Read_Menu_Click, Res.id_form3_Comm_Read);
 
                 Assert.Equal(1, form.cs51_ProductType_Value);
@@ -126,6 +132,7 @@ namespace ParameterAssistant.Tests
                 Assert.Equal(500, form.cs15_Sub_PTN[0].TextBox_Value_SV[1]);
                 Assert.Equal(130, form.cs15_Sub_PTN[0].TextBox_Value_Time[1]);
                 Assert.Equal(600, form.cs15_Sub_PTN[1].TextBox_Value_SV[1]);
+                Assert.Equal("PTN2bit", form.cs08_ComboBox_Text_DI_Mode[4]);
             }
             TestSupport.Close(form);
         }
@@ -133,9 +140,12 @@ namespace ParameterAssistant.Tests
         [Fact]
         public void Write_of_changed_values_sends_only_what_differs_from_the_controller()
         {
-            Form1 form = TestSupport.StartMainWindow();
-            using (Controller controller = new Controller())
+            Form1 form = TestSupport.StartMainWindow(false, 0);
+            using (Controller controller = new Controller("1 0040 4650"))
             {
+                // A FIX DI on CH1: every write ends with the reset / RUN / FIX commands.
+                form.cs08_ComboBox_Text_DI_Mode[1] = "FIX";
+                form.cs08_ComboBox_Text_CH[1] = "CH1";
                 Run_Job(form, form.Comm_Write_Menu_Click, Res.id_form3_Comm_Write);
                 int full = controller.Writes.Count(w => w.StartsWith("W 1 03") || w.StartsWith("W 1 04"));
 
@@ -147,6 +157,9 @@ namespace ParameterAssistant.Tests
                 Assert.Contains("W 1 0400 0037", controller.Writes);
                 Assert.True(full > 100);
                 Assert.Equal(new[] { "W 1 0400 0037" }, controller.Writes.Where(w => w.StartsWith("W 1 03") || w.StartsWith("W 1 04")).ToArray());
+                // The reset / RUN / FIX commands go every time, whatever the controller holds.
+                string[] commands = controller.Writes.Where(w => w.StartsWith("W 1 0190") || w.StartsWith("W 1 0800")).ToArray();
+                Assert.Equal(new[] { "W 1 0800 0001", "W 1 0190 0001", "W 1 0800 0000" }, commands.Skip(commands.Length - 3));
             }
             TestSupport.Close(form);
         }
