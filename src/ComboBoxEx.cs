@@ -17,8 +17,17 @@ namespace ParameterAssistant
         /// </summary>
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            base.OnMouseWheel(e);
             HandledMouseEventArgs handledArgs = e as HandledMouseEventArgs;
+            // Mono hands a plain MouseEventArgs and moves the selection in the base itself.
+            if (handledArgs == null)
+            {
+                if (this.DroppedDown)
+                {
+                    base.OnMouseWheel(e);
+                }
+                return;
+            }
+            base.OnMouseWheel(e);
             if (!this.DroppedDown)
             {
                 handledArgs.Handled = true;

@@ -357,6 +357,8 @@ namespace ParameterAssistant
                 case 3:
                 case 6:
                 case 7:
+                    // Mono updates the tree's scroll range only when the rebuild is done as one.
+                    TreeView1.BeginUpdate();
                     // ▲プログラム機能が「あり」の場合に実施
                     if (cs01_RadioButton_SelectIndex_Input != 3)
                     {
@@ -549,6 +551,7 @@ namespace ParameterAssistant
                         cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern = cs14_MAX_Number_of_Pattern_Value / 2;
                         cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern = cs14_MAX_Number_of_Pattern_Value / 2;
                     }
+                    TreeView1.EndUpdate();
                     break;
             }
 

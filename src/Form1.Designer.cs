@@ -171,9 +171,10 @@ namespace ParameterAssistant
             } else {
 
                 //総ステップ数 を超えた場合はエラーにする
-                // The pattern pasted over is left out of the count by its index among all patterns,
-                // where CH2's patterns follow CH1's.
-                if (Copied_PTN_Params.TextBox_Value_Number_Of_Step > Remaining_Number_of_Step_Value(Copied_PTN_Number, Selected_TreeNode.Node.Index + (Selected_TreeNode.Node.Parent.Index == 0 ? 0 : cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern))) {
+                // The pattern pasted over, by its index among all patterns (CH2's follow CH1's),
+                // gives the channel counted and is left out of the count.
+                k = Selected_TreeNode.Node.Index + (Selected_TreeNode.Node.Parent.Index == 0 ? 0 : cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern);
+                if (Copied_PTN_Params.TextBox_Value_Number_Of_Step > Remaining_Number_of_Step_Value(k, k)) {
                     System.Windows.Forms.MessageBox.Show(Resources.id_form1_PTN_Paste_Error_Message, Resources.id__Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     dummy_txt = "総ステップ数が上限を超えました";
                 } else {

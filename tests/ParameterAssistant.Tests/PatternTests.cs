@@ -271,18 +271,26 @@ namespace ParameterAssistant.Tests
         }
 
         [Fact]
-        public void Paste_from_memory_over_a_CH2_pattern_counts_the_steps_it_replaces_as_free()
+        public void Paste_from_memory_counts_the_target_channels_steps_less_the_pattern_replaced()
         {
             Form1 form = StartTwoChannels();
-            // CH2 (patterns 11 to 20) has 200 steps, all in use by its first two patterns.
+            // Each channel has 200 steps: CH2 (patterns 11 to 20) uses them all in its first two
+            // patterns, CH1 all in its first two.
             form.cs15_Sub_PTN[10].TextBox_Value_Number_Of_Step = 10;
             form.cs15_Sub_PTN[11].TextBox_Value_Number_Of_Step = 190;
+            form.cs15_Sub_PTN[1].TextBox_Value_Number_Of_Step = 180;
 
             Menu(form, "cs15_11", "PTN_Copy_to_Memory");
             string message = TestSupport.MessageDuring(() => Menu(form, "cs15_12", "PTN_Paste_from_Memory"));
 
             Assert.Null(message);
             Assert.Equal(10, form.cs15_Sub_PTN[11].TextBox_Value_Number_Of_Step);
+
+            // Into CH1, which has no step left, whatever CH2 has.
+            message = TestSupport.MessageDuring(() => Menu(form, "cs15_03", "PTN_Paste_from_Memory"));
+
+            Assert.Equal(ParameterAssistant.Properties.Resources.id_form1_PTN_Paste_Error_Message, message);
+            Assert.Equal(0, form.cs15_Sub_PTN[2].TextBox_Value_Number_Of_Step);
             TestSupport.Close(form);
         }
 

@@ -241,15 +241,19 @@ namespace ParameterAssistant.Tests
         }
 
         [Fact]
-        public void Lock_screen_keeps_the_key_lock()
+        public void Lock_screen_key_lock_stays_when_the_wheel_turns_over_its_closed_list()
         {
             Form1 form = TestSupport.StartMainWindow();
             Open(form, "cs11_01");
-            Pick(Control<ComboBoxEx>(form, "_cs11_LOCK", "_ComboBox"), 2);
-            Assert.Equal(2, form.cs11_LOCK[0].ComboBox_SelectIndex_Key_Lock);
+            ComboBoxEx keyLock = Control<ComboBoxEx>(form, "_cs11_LOCK", "_ComboBox");
+            Pick(keyLock, 2);
 
-            Reopen(form, "cs11_01");
-            Assert.Equal("LOCK2", Control<ComboBoxEx>(form, "_cs11_LOCK", "_ComboBox").Text);
+            // One notch down, with the plain MouseEventArgs Mono hands on.
+            TestSupport.Call(keyLock, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+            LostFocus(keyLock);
+
+            Assert.Equal("LOCK2", keyLock.Text);
+            Assert.Equal(2, form.cs11_LOCK[0].ComboBox_SelectIndex_Key_Lock);
             TestSupport.Close(form);
         }
 
