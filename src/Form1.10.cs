@@ -340,7 +340,8 @@ namespace ParameterAssistant
                     if (Search_FileName.Contains(Manual_Search_Keyword_Text))
                     {
                         Selected_Product_Manual_Search = true;
-                        Process process = Process.Start(fileNameTemp);
+                        // Mono does not hand a document to the desktop's opener itself.
+                        Process process = Environment.OSVersion.Platform == PlatformID.Unix ? Process.Start("xdg-open", "\"" + fileNameTemp + "\"") : Process.Start(fileNameTemp);
                         break;
                     }
                     Selected_Product_Manual_Search = false;

@@ -528,7 +528,7 @@ namespace ParameterAssistant
                         Form2_Mode = 1;// Exit:=1
 
                         Form2 d = new Form2(this);
-                        d.ShowDialog();
+                        d.ShowDialog(this);
                         d.Dispose();
 
                         // Form2 sets this flag to keep the form open.

@@ -379,7 +379,7 @@ namespace ParameterAssistant
             Form2_Mode = 0;
 
             Form2 _Form2 = new Form2(this);
-            _Form2.ShowDialog();
+            _Form2.ShowDialog(this);
             _Form2.Dispose();
         }
 

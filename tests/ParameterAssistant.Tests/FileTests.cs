@@ -1,9 +1,10 @@
 using System;
-using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using ParameterAssistant;
 using ParameterAssistant.Properties;
@@ -71,6 +72,8 @@ namespace ParameterAssistant.Tests
             Assert.Equal(sv, form.cs04_TextBox_Value_SV[0]);
             Assert.Equal("", form.cs01_TextBox_Comment_Text);
             Assert.Equal("", form.Save_File_Name_Path);
+            // The prompt is centred on the main window, which the new one then follows.
+            Assert.True(form.Left >= 0 && form.Top >= 0, form.Location.ToString());
             TestSupport.Close(form);
         }
 
@@ -124,14 +127,30 @@ namespace ParameterAssistant.Tests
             File.WriteAllText(Path.Combine(work, "Manual_" + other + ".PDF"), "%PDF-1.4");
             Assert.Equal(Resources.id_form1_Manual_Error_Message, TestSupport.MessageDuring(() => form.Manual_Menu_Click(null, EventArgs.Empty)));
 
-            // Found: the program hands the file to the system's opener and shows no message.
-            // Without an opener (no xdg-utils) Mono's Process.Start throws Win32Exception.
-            Directory.CreateDirectory(Path.Combine(work, "doc"));
-            File.WriteAllText(Path.Combine(work, "doc", "Manual_" + form.Manual_Search_Keyword_Text + ".PDF"), "%PDF-1.4");
-            Exception failure = null;
-            string found = TestSupport.MessageDuring(() => failure = Record.Exception(() => form.Manual_Menu_Click(null, EventArgs.Empty)));
-            Assert.Null(found);
-            Assert.True(failure == null || failure is Win32Exception, failure?.ToString());
+            // Found: the program hands the file to xdg-open (here a script that notes its argument)
+            // and shows no message.
+            string manual = Path.Combine(work, "doc", "Manual_" + form.Manual_Search_Keyword_Text + ".PDF");
+            Directory.CreateDirectory(Path.GetDirectoryName(manual));
+            File.WriteAllText(manual, "%PDF-1.4");
+            string bin = Directory.GetCurrentDirectory();
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > opened\n");
+            Process.Start("chmod", "+x xdg-open").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                Assert.Null(TestSupport.MessageDuring(() => form.Manual_Menu_Click(null, EventArgs.Empty)));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!File.Exists("opened") && watch.Elapsed < TimeSpan.FromSeconds(5))
+            {
+                Thread.Sleep(20);
+            }
+            Assert.Equal(manual, File.ReadAllText("opened").Trim());
             TestSupport.Close(form);
         }
 
