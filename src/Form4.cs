@@ -183,7 +183,7 @@ namespace ParameterAssistant
             //印刷ボタン
             Print_Button = new Button();
             Print_Button.Location = new Point(10, 4);
-            Print_Button.Size = new Size(70, 22);
+            Print_Button.Size = new Size(70, 25);
             Print_Button.FlatStyle = FlatStyle.Flat;
             Print_Button.Text = Properties.Resources.id_form4_Print;
             _form1.dummy_txt = "印刷";
@@ -214,12 +214,12 @@ namespace ParameterAssistant
                 {
                     case 0:
                         Page_Button[Index].Location = new System.Drawing.Point(240, 5);
-                        Page_Button[Index].Size = new Size(20, 20);
+                        Page_Button[Index].Size = new Size(20, 25);
                         Page_Button[Index].Text = "<";
                         break;
                     case 1:
                         Page_Button[Index].Location = new System.Drawing.Point(350, 5);
-                        Page_Button[Index].Size = new Size(20, 20);
+                        Page_Button[Index].Size = new Size(20, 25);
                         Page_Button[Index].Text = ">";
                         break;
                 }
@@ -640,6 +640,9 @@ namespace ParameterAssistant
         //印刷画面
         private void _Print_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // The drawing is in 1/100 inch, which libgdiplus keeps for text only in points; the
+            // same Graphics serves every page.
+            e.Graphics.ResetTransform(); e.Graphics.PageUnit = GraphicsUnit.Point; e.Graphics.ScaleTransform(0.72f, 0.72f);
             // Print uses 1-based cases (case 1 draws Common_Page_00), unlike the preview handler's
             // 0-based cases; Print_Button_Click seeds _Page_Number with 1 or with FromPage to
             // match.

@@ -238,7 +238,7 @@ namespace ParameterAssistant
 
             Print_Button = new System.Windows.Forms.Button();
             Print_Button.Location = new System.Drawing.Point(10, 4);
-            Print_Button.Size = new System.Drawing.Size(70, 22);
+            Print_Button.Size = new System.Drawing.Size(70, 25);
             Print_Button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             Print_Button.Text = Properties.Resources.id_form5_Print;
             //フォーム遷移先画面テキスト描画
@@ -277,7 +277,7 @@ namespace ParameterAssistant
 
             Setting_Button = new System.Windows.Forms.Button();
             Setting_Button.Location = new System.Drawing.Point(350, 4);
-            Setting_Button.Size = new System.Drawing.Size(70, 22);
+            Setting_Button.Size = new System.Drawing.Size(70, 25);
             Setting_Button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             Setting_Button.Text = Properties.Resources.id_form5_Settings;
             //フォーム遷移先画面テキスト描画
@@ -463,6 +463,9 @@ namespace ParameterAssistant
 
         private void _Print_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
+            // The drawing is in 1/100 inch, which libgdiplus keeps for text only in points; the
+            // same Graphics serves every page.
+            e.Graphics.ResetTransform(); e.Graphics.PageUnit = GraphicsUnit.Point; e.Graphics.ScaleTransform(0.72f, 0.72f);
             Common_Page_00(e);
             //印刷するページが他に存在しないという設定
             e.HasMorePages = false;

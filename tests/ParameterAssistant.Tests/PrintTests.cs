@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -38,6 +39,30 @@ namespace ParameterAssistant.Tests
             {
                 // The footer (y 1110) holds the time of each preview, so it is left out.
                 Assert.Equal(i == 1, !Pixels(before[i], 1100).SequenceEqual(Pixels(after[i], 1100)));
+            }
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void Parameter_print_to_the_PDF_queue_puts_each_page_with_its_footer_on_the_paper()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+            string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            TestSupport.Answer(f4 =>
+            {
+                TestSupport.Answer(dialog => TestSupport.Click(dialog, "OK"));
+                TestSupport.Click(f4, Resources.id_form4_Print);
+                f4.Close();
+            });
+            form.Param_Print_Menu_Click(null, EventArgs.Empty);
+
+            string[] pages = PrintedPages(folder, before);
+            // Five pages, each with its footer "... P.n" at the foot of the sheet.
+            Assert.Equal(5, pages.Length);
+            for (int i = 0; i < pages.Length; i++)
+            {
+                Assert.Contains("] P." + (i + 1), pages[i]);
             }
             TestSupport.Close(form);
         }
@@ -149,6 +174,32 @@ namespace ParameterAssistant.Tests
             thread.Start();
             thread.Join();
             Assert.Null(failure);
+        }
+
+        /// <summary>
+        /// The text of each page of the PDF that the cups-pdf queue writes into the folder, by
+        /// pdftotext, once a file that was not there before is complete.
+        /// </summary>
+        private static string[] PrintedPages(string folder, string[] before)
+        {
+            for (int i = 0; i < 600; i++)
+            {
+                string pdf = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault() : null;
+                if (pdf != null)
+                {
+                    for (long size = -1; new FileInfo(pdf).Length != size; Thread.Sleep(500))
+                    {
+                        size = new FileInfo(pdf).Length;
+                    }
+                    Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    string text = pdftotext.StandardOutput.ReadToEnd();
+                    pdftotext.WaitForExit();
+                    return text.Split('\f').Where(p => p.Trim().Length > 0).ToArray();
+                }
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("no PDF in " + folder);
         }
 
         /// <summary>The pages Form4's preview document draws, as its Load handler sets it up.</summary>
