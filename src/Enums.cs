@@ -87,15 +87,8 @@ namespace ParameterAssistant
     public enum DI_Number
     {
         adr0 = 0,
-        adr1 = 1,
-        adr2 = 2,
-        adr3 = 3,
         adr4 = 4,
-        adr5 = 5,
-        adr6 = 6,
         adr7 = 7,
-        adr8 = 8,
-        adr9 = 9,
     }
 
     /// <summary>

@@ -149,6 +149,10 @@ namespace ParameterAssistant
         //ここまで
         private int Copied_PTN_Number = 99;
 
+        /// <summary>
+        /// Values 0–7 select the product variant in every switch in this file. Other values fall to
+        /// the defaults or leave fields unchanged.
+        /// </summary>
         public int cs51_ProductType_Value;
         public int cs51_Spec_Number_Value;
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using System.Reflection;
 using System.Threading;
 
 namespace ParameterAssistant
@@ -25,15 +24,14 @@ namespace ParameterAssistant
 
         private void Watch()
         {
-            SerialDataReceivedEventArgs e = (SerialDataReceivedEventArgs)Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
-                BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { SerialData.Chars }, null);
             try
             {
                 while (this.IsOpen)
                 {
                     if (this.BytesToRead > 0 && this.DataReceived != null)
                     {
-                        this.DataReceived(this, e);
+                        // The handler reads the port itself and not the event's arguments.
+                        this.DataReceived(this, null);
                     }
                     else
                     {

@@ -63,16 +63,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
     }
 
     /// <summary>
-    /// A text drawn centred above the chart areas.
+    /// A chart title; the program only clears them.
     /// </summary>
     public class Title : ChartElement
     {
-        private string text = "";
-
-        public string Text
-        {
-            get { return this.text; }
-            set { this.text = value; this.Invalidate(); }
-        }
     }
 }

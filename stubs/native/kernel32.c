@@ -6,9 +6,9 @@
  *
  * INI semantics as the Win32 calls have them: "[section]" lines and "key=value" lines,
  * section and key matched without regard to case, spaces around keys and values ignored,
- * other lines kept as they are. A missing section or key reads as lpDefault. A NULL value
- * deletes the key. Writing creates the file, the section and the key as needed; new lines
- * take the file's own line ending, CRLF for a new file.
+ * other lines kept as they are. A missing section or key reads as lpDefault. Writing creates
+ * the file, the section and the key as needed; new lines take the file's own line ending, CRLF
+ * for a new file.
  */
 #include <ctype.h>
 #include <stdio.h>
@@ -223,23 +223,19 @@ int WritePrivateProfileString(const char *lpAppName, const char *lpKeyName, cons
     {
         if (i == found)
         {
-            /* Replaced, or left out when the value is NULL. */
-            if (lpString != NULL)
-            {
-                fprintf(f, "%s=%s%s", lpKeyName, lpString, ini.eol);
-            }
+            fprintf(f, "%s=%s%s", lpKeyName, lpString, ini.eol);
         }
         else
         {
             fprintf(f, "%s%s", ini.lines[i], ini.eol);
         }
-        if (i == last && found < 0 && lpString != NULL)
+        if (i == last && found < 0)
         {
             /* A new key goes after the last non-blank line of its section. */
             fprintf(f, "%s=%s%s", lpKeyName, lpString, ini.eol);
         }
     }
-    if (start < 0 && lpString != NULL)
+    if (start < 0)
     {
         /* A new section goes at the end of the file. */
         fprintf(f, "%s[%s]%s%s=%s%s", ini.count > 0 ? ini.eol : "", lpAppName, ini.eol,

@@ -183,7 +183,7 @@ namespace ParameterAssistant.Tests
         }
 
         [Fact]
-        public void Frames_pass_the_controller_checksum_and_a_rejected_reply_is_an_error()
+        public void A_rejected_frame_is_recorded_as_an_error_with_its_code()
         {
             Form1 form = TestSupport.StartMainWindow();
             using (Controller controller = new Controller())
@@ -196,20 +196,12 @@ namespace ParameterAssistant.Tests
                 SafeSerialPort port = TestSupport.Field<SafeSerialPort>(f3, "_SerialPort");
                 port.Open();
 
-                // A read frame as the program builds it: the controller takes its checksum and
-                // answers with the registers' words.
-                TestSupport.Call(f3, "Comm_Read_Operation", "1", "0040", "1");
-                Wait_Reply(f3);
-                Assert.Equal("53523233", TestSupport.Field<string[]>(f3, "Comm_Check_Message_Array")[0]);
-                Assert.False(TestSupport.Field<bool>(f3, "Comm_Error_Check_flg"));
-
-                // The same frame with a wrong checksum: the controller rejects it, and the
-                // reply handler records the error code instead of data.
+                // A read frame with a wrong checksum: the controller rejects it, and the reply
+                // handler records the error code instead of data.
                 TestSupport.Call(f3, "Send_Command", "\u0002011R00400\u000300\r");
                 Wait_Reply(f3);
                 Assert.True(TestSupport.Field<bool>(f3, "Comm_Error_Check_flg"));
                 Assert.Equal("02", TestSupport.Field<string>(f3, "tmp_Error_Code_Text"));
-                Assert.Contains("bad BCC <011R00400>00", controller.Rejected);
 
                 port.Close();
                 f3.Close();

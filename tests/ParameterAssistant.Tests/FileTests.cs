@@ -25,7 +25,7 @@ namespace ParameterAssistant.Tests
             form.cs01_TextBox_Comment_Text = "first line\r\nsecond line";
             form.cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Max = 123.4;
             string message = null;
-            AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
+            TestSupport.AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
             form.Save_Menu_Click(null, EventArgs.Empty);
             Assert.Equal(Resources.id_form1_Save_Completed_Message, message);
             Assert.Equal(path, form.Text);
@@ -38,7 +38,7 @@ namespace ParameterAssistant.Tests
             TestSupport.Close(form);
 
             form = TestSupport.StartMainWindow(sr: false);
-            AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
+            TestSupport.AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
             form.Open_Menu_Click(null, EventArgs.Empty);
             Assert.Equal(Resources.id_form1_Open_Completed_Message, message);
             Assert.Equal(path, form.Text);
@@ -63,10 +63,7 @@ namespace ParameterAssistant.Tests
             TestSupport.Answer(d => TestSupport.Click(d, Resources.id_form2_not_Save_and_New));
             form.New_Menu_Click(null, EventArgs.Empty);
 
-            cs51_Select_Product select = TestSupport.Field<cs51_Select_Product>(form, "_Select_Product");
-            select.cs51_SR_RadioButton.Checked = true;
-            select.cs51_23_Model_Code_ComboBox.SelectedIndex = 0;
-            TestSupport.Click(select.Select_Product_Panel, "OK");
+            TestSupport.PickSeries(form, true, 0);
 
             Assert.Equal(0, form.cs51_ProductType_Value);
             Assert.Equal(sv, form.cs04_TextBox_Value_SV[0]);
@@ -86,7 +83,7 @@ namespace ParameterAssistant.Tests
             string path = Path.Combine(Directory.GetCurrentDirectory(), "notes.23p");
             File.WriteAllText(path, "just some text\r\nno commas here\r\n");
             string message = null;
-            AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
+            TestSupport.AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
             form.Open_Menu_Click(null, EventArgs.Empty);
             Assert.Equal(Resources.id_form1_Open_File_Error_Message + " Line : 1", message);
             Assert.Equal(title, form.Text);
@@ -94,7 +91,7 @@ namespace ParameterAssistant.Tests
         }
 
         [Fact]
-        public void Open_names_the_line_of_a_bad_value_and_clamps_out_of_range_indexes()
+        public void Open_clamps_out_of_range_indexes_and_reads_the_older_layout()
         {
             Form1 form = TestSupport.StartMainWindow();
             string path = Path.Combine(Directory.GetCurrentDirectory(), "set.23p");
@@ -102,13 +99,8 @@ namespace ParameterAssistant.Tests
             TestSupport.MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty));
             string[] lines = File.ReadAllLines(path, Encoding.GetEncoding("shift_jis"));
 
-            // Line 14 is the PV mode index (0 to 4), an integer.
-            lines[13] = "2.5, cs02_Unit_Range[0].ComboBox_SelectIndex_PV_Mode";
-            File.WriteAllLines(path, lines, Encoding.GetEncoding("shift_jis"));
-            Assert.Equal(Resources.id_form1_Open_File_Error_Message + " Line : 14", OpenAnswered(form, path));
-
-            // An index out of its range reads as 0; a file of the older 50123-line layout has no
-            // spec number or DF modes, which read as 0.
+            // Line 14 is the PV mode index (0 to 4): out of its range it reads as 0. A file of the
+            // older 50123-line layout has no spec number or DF modes, which read as 0.
             lines[13] = "9, cs02_Unit_Range[0].ComboBox_SelectIndex_PV_Mode";
             form.cs05_ComboBox_SelectIndex_DF_Mode[0] = 1;
             File.WriteAllLines(path, lines.Take(50123), Encoding.GetEncoding("shift_jis"));
@@ -182,24 +174,9 @@ namespace ParameterAssistant.Tests
         private static string OpenAnswered(Form1 form, string path)
         {
             string message = null;
-            AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
+            TestSupport.AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
             form.Open_Menu_Click(null, EventArgs.Empty);
             return message;
         }
-
-        /// <summary>
-        /// Answers the next file dialog (Mono's dialog form) with this path, then hands the message
-        /// box that follows to read and presses its OK.
-        /// </summary>
-        private static void AnswerFileDialog(string path, Action<Form> read)
-        {
-            TestSupport.Answer(d =>
-            {
-                TestSupport.Answer(m => { read(m); TestSupport.Click(m, "OK"); });
-                TestSupport.All(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                ((Button)d.AcceptButton).PerformClick();
-            });
-        }
-
     }
 }

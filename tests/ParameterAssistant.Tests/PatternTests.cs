@@ -19,10 +19,10 @@ namespace ParameterAssistant.Tests
         public void Program_screen_sets_a_patterns_step_count()
         {
             Form1 form = TestSupport.StartMainWindow(sr: false, model: 0);
-            Open(form, "cs13_01");
+            TestSupport.Open(form, "cs13_01");
             TextBox[] steps = TestSupport.Field<TextBoxEx[]>(TestSupport.Field<object>(form, "_cs13_PROGRAM"), "Step_Number_Text");
 
-            Enter(form, steps[1], "5");
+            TestSupport.Enter(steps[1], "5");
 
             Assert.Equal(5, form.cs15_Sub_PTN[1].TextBox_Value_Number_Of_Step);
             Assert.Equal(1, form.cs15_Sub_PTN[1].TextBox_Value_Start_Step);
@@ -33,13 +33,13 @@ namespace ParameterAssistant.Tests
         public void Channel_screen_keeps_its_settings_in_cs14_Sub_CH()
         {
             Form1 form = TestSupport.StartMainWindow(sr: false, model: 0);
-            Open(form, "cs14_01");
+            TestSupport.Open(form, "cs14_01");
             object channel = TestSupport.Field<object>(form, "_cs14_Sub_CH");
 
-            Enter(form, TestSupport.Field<MaskedTextBoxEx[]>(channel, "Time_TextBox")[0], "0175");
-            Enter(form, TestSupport.Field<TextBoxEx[]>(channel, "Pattern_Link_TextBox")[0], "3");
-            Open(form, "cs15_01");
-            Open(form, "cs14_01");
+            TestSupport.Enter(TestSupport.Field<MaskedTextBoxEx[]>(channel, "Time_TextBox")[0], "0175");
+            TestSupport.Enter(TestSupport.Field<TextBoxEx[]>(channel, "Pattern_Link_TextBox")[0], "3");
+            TestSupport.Open(form, "cs15_01");
+            TestSupport.Open(form, "cs14_01");
 
             Assert.Equal(215, form.cs14_Sub_CH[0].TextBox_Value_Delay_Time);
             Assert.Equal(3, form.cs14_Sub_CH[0].TextBox_Value_Pattern[0]);
@@ -52,7 +52,7 @@ namespace ParameterAssistant.Tests
         {
             Form1 form = StartTwoChannels();
             form.cs15_Sub_PTN[11].TextBox_Value_Number_Of_Step = 7;
-            Open(form, "cs14_01");
+            TestSupport.Open(form, "cs14_01");
             ComboBox count = TestSupport.Field<ComboBoxEx[]>(TestSupport.Field<object>(form, "_cs14_Sub_CH"), "_ComboBox")[0];
 
             count.Focus();
@@ -115,7 +115,7 @@ namespace ParameterAssistant.Tests
 
             scroll.Value = 5;
             TestSupport.Call(scroll, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 5));
-            Enter(form, TestSupport.Field<TextBoxEx[]>(ptn, "SV_TextBox")[1], "123");
+            TestSupport.Enter(TestSupport.Field<TextBoxEx[]>(ptn, "SV_TextBox")[1], "123");
 
             Assert.Equal("5", TestSupport.Field<LabelEx[]>(ptn, "Step_Label")[0].Text);
             Assert.Equal(1230, form.cs15_Sub_PTN[0].TextBox_Value_SV[6]);
@@ -128,8 +128,8 @@ namespace ParameterAssistant.Tests
             Form1 form = StartStepScreen();
             object ptn = TestSupport.Field<object>(form, "_cs15_Sub_PTN");
 
-            Enter(form, TestSupport.Field<TextBoxEx[]>(ptn, "SV_TextBox")[1], "800.1");
-            Enter(form, TestSupport.Field<MaskedTextBoxEx[]>(ptn, "Time_TextBox")[1], "9975");
+            TestSupport.Enter(TestSupport.Field<TextBoxEx[]>(ptn, "SV_TextBox")[1], "800.1");
+            TestSupport.Enter(TestSupport.Field<MaskedTextBoxEx[]>(ptn, "Time_TextBox")[1], "9975");
 
             Assert.Equal(0, form.cs15_Sub_PTN[0].TextBox_Value_SV[1]);
             Assert.Equal(1, form.cs15_Sub_PTN[0].TextBox_Value_Time[1]);
@@ -145,10 +145,10 @@ namespace ParameterAssistant.Tests
             TestSupport.Field<Button[]>(ptn, "Panel_Switching_Button")[2].PerformClick();
             Application.DoEvents();
 
-            Enter(form, TestSupport.Field<TextBoxEx[]>(ptn, "On_Step_TextBox")[0], "2");
-            Enter(form, TestSupport.Field<MaskedTextBoxEx[]>(ptn, "On_Time_TextBox")[0], "0010");
-            Enter(form, TestSupport.Field<TextBoxEx[]>(ptn, "Off_Step_TextBox")[0], "3");
-            Enter(form, TestSupport.Field<MaskedTextBoxEx[]>(ptn, "Off_Time_TextBox")[0], "9900");
+            TestSupport.Enter(TestSupport.Field<TextBoxEx[]>(ptn, "On_Step_TextBox")[0], "2");
+            TestSupport.Enter(TestSupport.Field<MaskedTextBoxEx[]>(ptn, "On_Time_TextBox")[0], "0010");
+            TestSupport.Enter(TestSupport.Field<TextBoxEx[]>(ptn, "Off_Step_TextBox")[0], "3");
+            TestSupport.Enter(TestSupport.Field<MaskedTextBoxEx[]>(ptn, "Off_Time_TextBox")[0], "9900");
 
             Assert.Equal(2, form.cs15_Sub_PTN[0].TextBox_Value_On_Step[0]);
             Assert.Equal(10, form.cs15_Sub_PTN[0].TextBox_Value_On_Time[0]);
@@ -213,7 +213,7 @@ namespace ParameterAssistant.Tests
             Menu(form, "cs15_01", "PTN_Copy_to_File");
             string file = Directory.GetFiles(dir, "*_PTN01_CH1.csv").Single();
             string message = null;
-            OpenFile(Path.GetFileName(file), m => message = TestSupport.MessageText(m));
+            TestSupport.AnswerFileDialog(file, m => message = TestSupport.MessageText(m));
             Menu(form, "cs15_03", "PTN_Paste_from_File");
 
             Assert.Equal(ParameterAssistant.Properties.Resources.id_form1_Open_Completed_Message, message);
@@ -243,14 +243,14 @@ namespace ParameterAssistant.Tests
         public void Step_count_takes_no_more_than_the_steps_the_other_patterns_leave()
         {
             Form1 form = TestSupport.StartMainWindow(sr: false, model: 0);
-            Open(form, "cs15_02");
+            TestSupport.Open(form, "cs15_02");
             TextBox steps = TestSupport.Field<TextBoxEx[]>(TestSupport.Field<object>(form, "_cs15_Sub_PTN"), "Common_TextBox")[0];
 
             // Twenty patterns share 400 steps and pattern 1 holds 20.
-            Enter(form, steps, "381");
+            TestSupport.Enter(steps, "381");
             Assert.Equal(0, form.cs15_Sub_PTN[1].TextBox_Value_Number_Of_Step);
             Assert.Equal("0", steps.Text);
-            Enter(form, steps, "380");
+            TestSupport.Enter(steps, "380");
             Assert.Equal(380, form.cs15_Sub_PTN[1].TextBox_Value_Number_Of_Step);
             TestSupport.Close(form);
         }
@@ -260,7 +260,7 @@ namespace ParameterAssistant.Tests
         {
             Form1 form = TestSupport.StartMainWindow(sr: false, model: 0);
             form.cs15_Sub_PTN[1].TextBox_Value_Number_Of_Step = 380;
-            Open(form, "cs15_03");
+            TestSupport.Open(form, "cs15_03");
             Menu(form, "cs15_01", "PTN_Copy_to_Memory");
 
             string message = TestSupport.MessageDuring(() => Menu(form, "cs15_03", "PTN_Paste_from_Memory"));
@@ -299,7 +299,7 @@ namespace ParameterAssistant.Tests
         {
             Form1 form = TestSupport.StartMainWindow(sr: false, model: 0);
             string dir = UseFolder(form);
-            Open(form, "cs15_02");
+            TestSupport.Open(form, "cs15_02");
             // A pattern file whose time-chart interval is 0: the file's line 32.
             string[] lines = new string[69];
             for (int i = 0; i < lines.Length; i++)
@@ -317,7 +317,7 @@ namespace ParameterAssistant.Tests
             File.WriteAllLines(Path.Combine(dir, "bad.csv"), lines);
 
             string message = null;
-            OpenFile("bad.csv", m => message = TestSupport.MessageText(m));
+            TestSupport.AnswerFileDialog(Path.Combine(dir, "bad.csv"), m => message = TestSupport.MessageText(m));
             Menu(form, "cs15_02", "PTN_Paste_from_File");
 
             Assert.Equal(ParameterAssistant.Properties.Resources.id_form1_Open_File_Error_Message + " Line : 32", message);
@@ -325,26 +325,10 @@ namespace ParameterAssistant.Tests
             TestSupport.Close(form);
         }
 
-        /// <summary>Selects the tree node of this name, as a click on it does.</summary>
-        private static void Open(Form1 form, string name)
-        {
-            form.TreeView1.SelectedNode = form.TreeView1.Nodes.Find(name, true)[0];
-            Application.DoEvents();
-        }
-
-        /// <summary>Types into the box and leaves it, which is when the screens take a value.</summary>
-        private static void Enter(Form1 form, Control box, string text)
-        {
-            box.Focus();
-            box.Text = text;
-            form.Base_Panel.Focus();
-            Application.DoEvents();
-        }
-
         /// <summary>Right-clicks the pattern node and picks the context-menu item held in this Form1 field.</summary>
         private static void Menu(Form1 form, string node, string item)
         {
-            Open(form, node);
+            TestSupport.Open(form, node);
             TreeNode selected = form.TreeView1.SelectedNode;
             TestSupport.Call(form, "TreeView1_NodeMouseClick", form.TreeView1, new TreeNodeMouseClickEventArgs(selected, MouseButtons.Right, 1, 0, 0));
             TestSupport.Field<ToolStripMenuItem>(form, item).PerformClick();
@@ -355,7 +339,7 @@ namespace ParameterAssistant.Tests
         private static Form1 StartStepScreen()
         {
             Form1 form = TestSupport.StartMainWindow(sr: false, model: 0);
-            Open(form, "cs15_01");
+            TestSupport.Open(form, "cs15_01");
             TestSupport.Field<Button[]>(TestSupport.Field<object>(form, "_cs15_Sub_PTN"), "Panel_Switching_Button")[1].PerformClick();
             Application.DoEvents();
             return form;
@@ -379,10 +363,10 @@ namespace ParameterAssistant.Tests
         {
             object ptn = TestSupport.Field<object>(form, "_cs15_Sub_PTN");
             TextBox[] sv = TestSupport.Field<TextBoxEx[]>(ptn, "SV_TextBox");
-            Enter(form, sv[1], "100");
-            Enter(form, sv[2], "300");
-            Enter(form, sv[3], "250");
-            Enter(form, TestSupport.Field<MaskedTextBoxEx[]>(ptn, "Time_TextBox")[2], "0130");
+            TestSupport.Enter(sv[1], "100");
+            TestSupport.Enter(sv[2], "300");
+            TestSupport.Enter(sv[3], "250");
+            TestSupport.Enter(TestSupport.Field<MaskedTextBoxEx[]>(ptn, "Time_TextBox")[2], "0130");
         }
 
         private static void AssertSameSteps(Form1.cs15_Sub_PTN_Structure expected, Form1.cs15_Sub_PTN_Structure actual)
@@ -399,17 +383,6 @@ namespace ParameterAssistant.Tests
             string dir = Directory.GetCurrentDirectory();
             typeof(Form1).GetField("MyDocument_Dratelio_Path", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, dir);
             return dir;
-        }
-
-        /// <summary>Answers the next open dialog with this file, then hands the message box that follows to read.</summary>
-        private static void OpenFile(string name, Action<Form> read)
-        {
-            TestSupport.Answer(d =>
-            {
-                TestSupport.Answer(m => { read(m); TestSupport.Click(m, "OK"); });
-                TestSupport.All(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*.")).Text = name;
-                TestSupport.Click(d, "Open");
-            });
         }
 
         /// <summary>The pixel of the chart control at this axis value, from the axis's own mapping.</summary>

@@ -19,7 +19,7 @@ namespace ParameterAssistant.Tests
         public void Product_code_screen_keeps_the_comment_and_a_code_segment()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs01_01");
+            TestSupport.Open(form, "cs01_01");
             TextBoxEx comment = Control<TextBoxEx>(form, "_cs01_Product_Name", "Comment_TextBox");
             comment.Text = "line1\r\nline2";
             comment.Text = "a\r\nb\r\nc\r\nd\r\ne";
@@ -40,16 +40,16 @@ namespace ParameterAssistant.Tests
         public void Cascade_screen_stores_the_slave_scale_and_filter_as_it_shows_them()
         {
             Form1 form = StartDCode(true, 2);
-            Open(form, "cs02_01");
+            TestSupport.Open(form, "cs02_01");
             Assert.Equal("cs02_01", form.SelectedPanelName);
             TextBoxEx[] boxes = Controls<TextBoxEx>(form, "_cs02_UNIT_RANGE", "_TextBox");
-            Type(boxes[2], "2.6");
+            TestSupport.Enter(boxes[2], "2.6");
             Assert.Equal(3, form.cs02_TextBox_Value_Cascade_Option[2]);
             Assert.Equal("3", boxes[2].Text);
-            Type(boxes[0], "900");
+            TestSupport.Enter(boxes[0], "900");
             Assert.Equal(0, form.cs02_TextBox_Value_Cascade_Option[0]);
             Assert.Equal("0.0", boxes[0].Text);
-            Type(boxes[0], "100");
+            TestSupport.Enter(boxes[0], "100");
             Assert.Equal(1000, form.cs02_TextBox_Value_Cascade_Option[0]);
 
             Reopen(form, "cs02_01");
@@ -61,12 +61,12 @@ namespace ParameterAssistant.Tests
         public void Unit_range_node_opens_channel_1_and_keeps_the_pv_bias()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs02_01");
+            TestSupport.Open(form, "cs02_01");
             Assert.Equal("cs03_01", form.SelectedPanelName);
             TextBoxEx bias = Controls<TextBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "_TextBox")[0];
-            Type(bias, "1.5");
+            TestSupport.Enter(bias, "1.5");
             Assert.Equal(15, form.cs03_Sub_UNIT_RANGE[0].TextBox_Value_PV_Bias);
-            Type(bias, "1500");
+            TestSupport.Enter(bias, "1500");
             Assert.Equal(15, form.cs03_Sub_UNIT_RANGE[0].TextBox_Value_PV_Bias);
 
             Reopen(form, "cs03_01");
@@ -78,16 +78,16 @@ namespace ParameterAssistant.Tests
         public void Sv_screen_keeps_a_set_value_inside_the_sv_limit()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs04_01");
+            TestSupport.Open(form, "cs04_01");
             TextBoxEx[] boxes = Controls<TextBoxEx>(form, "_cs04_SV", "SV_TextBox");
-            Type(boxes[0], "100");
+            TestSupport.Enter(boxes[0], "100");
             Assert.Equal(1000, form.cs04_TextBox_Value_SV[0]);
-            Type(boxes[0], "900");
+            TestSupport.Enter(boxes[0], "900");
             Assert.Equal(1000, form.cs04_TextBox_Value_SV[0]);
             Assert.Equal("100.0", boxes[0].Text);
 
             // A lower SV limit pulls the set values down to it.
-            Type(boxes[31], "50");
+            TestSupport.Enter(boxes[31], "50");
             Assert.Equal(500, form.cs04_SV_Limit[0].TextBox_Value_Max);
             Assert.Equal(500, form.cs04_TextBox_Value_SV[0]);
 
@@ -100,15 +100,15 @@ namespace ParameterAssistant.Tests
         public void Pid_screen_keeps_zones_rising_and_inside_the_pv_limits()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs05_01");
+            TestSupport.Open(form, "cs05_01");
             Pick(Controls<ComboBoxEx>(form, "_cs05_PID", "PID_ComboBox")[0], 1);
             Assert.Equal(1, form.cs05_ZonePID[0].ComboBox_SelectIndex_PID);
             TextBoxEx[] boxes = Controls<TextBoxEx>(form, "_cs05_PID", "PID_TextBox");
-            Type(boxes[2], "100");
+            TestSupport.Enter(boxes[2], "100");
             Assert.All(form.cs05_TextBox_Value_Zone.Take(10), zone => Assert.Equal(1000, zone));
-            Type(boxes[3], "50");
+            TestSupport.Enter(boxes[3], "50");
             Assert.Equal(1000, form.cs05_TextBox_Value_Zone[1]);
-            Type(boxes[2], "900");
+            TestSupport.Enter(boxes[2], "900");
             Assert.Equal(1000, form.cs05_TextBox_Value_Zone[0]);
 
             Reopen(form, "cs05_01");
@@ -120,12 +120,12 @@ namespace ParameterAssistant.Tests
         public void Pid_number_screen_keeps_its_own_proportional_band()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs06_03");
+            TestSupport.Open(form, "cs06_03");
             TextBoxEx band = Controls<TextBoxEx>(form, "_cs06_Sub_PID", "Sub_PID_TextBox")[0];
-            Type(band, "5.5");
+            TestSupport.Enter(band, "5.5");
             Assert.Equal(55, form.cs06_Sub_PID[2].TextBox_Value_P[0]);
             Assert.Equal(30, form.cs06_Sub_PID[0].TextBox_Value_P[0]);
-            Type(band, "1000");
+            TestSupport.Enter(band, "1000");
             Assert.Equal(55, form.cs06_Sub_PID[2].TextBox_Value_P[0]);
 
             Reopen(form, "cs06_03");
@@ -138,17 +138,17 @@ namespace ParameterAssistant.Tests
         {
             // SD: one input, two outputs on one loop. CH1 shows no decimal (Short), CH2 one.
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs01_01");
-            Confirmed(() => Pick(Controls<ComboBoxEx>(form, "_cs01_Product_Name", "Specification_ComboBox")[0], 1));
+            TestSupport.Open(form, "cs01_01");
+            TestSupport.MessageDuring(() => Pick(Controls<ComboBoxEx>(form, "_cs01_Product_Name", "Specification_ComboBox")[0], 1));
             Controls<RadioButton>(form, "_cs01_Product_Name", "OperationMode_Output_RadioButton")[1].Checked = true;
-            Open(form, "cs03_01");
+            TestSupport.Open(form, "cs03_01");
             Pick(Controls<ComboBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "Range_ComboBox")[3], 1);
             Assert.Equal(0, form.Real_DecimalPoint_CH[0]);
 
-            Open(form, "cs06_01");
+            TestSupport.Open(form, "cs06_01");
             TextBoxEx[] boxes = Controls<TextBoxEx>(form, "_cs06_Sub_PID", "Sub_PID_TextBox");
-            Type(boxes[8], "0");
-            Type(boxes[11], "5");
+            TestSupport.Enter(boxes[8], "0");
+            TestSupport.Enter(boxes[11], "5");
             Assert.Equal(5, form.cs06_Sub_PID[0].TextBox_Value_OperatingGap[1]);
             Assert.Equal("5", boxes[11].Text);
             TestSupport.Close(form);
@@ -158,7 +158,7 @@ namespace ParameterAssistant.Tests
         public void Event_screen_sets_the_operating_point_by_its_action_mode()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "dd07_00");
+            TestSupport.Open(form, "dd07_00");
             Assert.Equal("cs07_01", form.SelectedPanelName);
             ComboBoxEx mode = Controls<ComboBoxEx>(form, "_cs07_Sub_EVENT_DO", "Sub_EVENT_DO_ComboBox")[0];
             Pick(mode, mode.FindStringExact("PV Hi"));
@@ -166,9 +166,9 @@ namespace ParameterAssistant.Tests
             Assert.Equal(8000, form.cs07_Sub_EVENT_DO[0].TextBox_Value_OperationPoint);
             Assert.Equal(8000, form.cs12_Sub_FIX_MODE_TextBox_Value_EV_DO[0]);
             TextBoxEx point = Controls<TextBoxEx>(form, "_cs07_Sub_EVENT_DO", "Sub_EVENT_DO_TextBox")[0];
-            Type(point, "900");
+            TestSupport.Enter(point, "900");
             Assert.Equal(8000, form.cs07_Sub_EVENT_DO[0].TextBox_Value_OperationPoint);
-            Type(point, "700");
+            TestSupport.Enter(point, "700");
             Assert.Equal(7000, form.cs07_Sub_EVENT_DO[0].TextBox_Value_OperationPoint);
 
             Reopen(form, "cs07_01");
@@ -180,17 +180,17 @@ namespace ParameterAssistant.Tests
         public void Di_option_screen_keeps_a_di_mode_and_an_analog_output_limit()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs01_01");
+            TestSupport.Open(form, "cs01_01");
             ComboBoxEx analog = Controls<ComboBoxEx>(form, "_cs01_Product_Name", "Specification_ComboBox")[4];
             Pick(analog, analog.FindString("3"));
-            Open(form, "cs08_01");
+            TestSupport.Open(form, "cs08_01");
             ComboBoxEx di1 = Controls<ComboBoxEx>(form, "_cs08_DI_OPTION", "DI_OPTION_ComboBox")[0];
             Pick(di1, di1.FindStringExact("MAN"));
             Assert.Equal("MAN", form.cs08_ComboBox_Text_DI_Mode[0]);
             TextBoxEx low = Controls<TextBoxEx>(form, "_cs08_DI_OPTION", "DI_OPTION_TextBox")[0];
-            Type(low, "900");
+            TestSupport.Enter(low, "900");
             Assert.Equal(0, form.cs08_Analog_Output[0].TextBox_Value_Lower_Limit_Output);
-            Type(low, "10");
+            TestSupport.Enter(low, "10");
             Assert.Equal(100, form.cs08_Analog_Output[0].TextBox_Value_Lower_Limit_Output);
 
             Reopen(form, "cs08_01");
@@ -203,18 +203,18 @@ namespace ParameterAssistant.Tests
         public void Servo_screen_of_an_ms_code_keeps_dead_band_and_preset()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs01_01");
-            Confirmed(() => Pick(Controls<ComboBoxEx>(form, "_cs01_Product_Name", "Specification_ComboBox")[0], 3));
+            TestSupport.Open(form, "cs01_01");
+            TestSupport.MessageDuring(() => Pick(Controls<ComboBoxEx>(form, "_cs01_Product_Name", "Specification_ComboBox")[0], 3));
             Assert.Equal("MS", form.cs01_ComboBox_Text_ProductCode[0]);
-            Open(form, "cs09_01");
+            TestSupport.Open(form, "cs09_01");
             Assert.Equal("cs09_01", form.SelectedPanelName);
             TextBoxEx[] boxes = Controls<TextBoxEx>(form, "_cs09_CTRL_OUTPUT", "CTRL_OUTPUT_TextBox");
-            Type(boxes[0], "3.5");
+            TestSupport.Enter(boxes[0], "3.5");
             Assert.Equal(35, form.cs09_TextBox_Value_Servo_Dead_Band);
-            Type(boxes[0], "20");
+            TestSupport.Enter(boxes[0], "20");
             Assert.Equal(35, form.cs09_TextBox_Value_Servo_Dead_Band);
-            Type(boxes[2], "50");
-            Type(boxes[2], "150");
+            TestSupport.Enter(boxes[2], "50");
+            TestSupport.Enter(boxes[2], "150");
             Assert.Equal(50, form.cs09_TextBox_Value_Servo_Preset_Value[0]);
 
             Reopen(form, "cs09_01");
@@ -226,13 +226,13 @@ namespace ParameterAssistant.Tests
         public void Control_output_node_opens_out1_and_keeps_its_cycle_time()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs09_01");
+            TestSupport.Open(form, "cs09_01");
             Assert.Equal("cs10_01", form.SelectedPanelName);
             Pick(Controls<ComboBoxEx>(form, "_cs10_Sub_CTRL_OUTPUT", "Sub_CTRL_OUTPUT_ComboBox")[0], 1);
             Assert.Equal(1, form.cs10_CTRL_OUTPUT[0].ComboBox_SelectIndex_Output_Characteristics);
             TextBoxEx cycle = Controls<TextBoxEx>(form, "_cs10_Sub_CTRL_OUTPUT", "Sub_CTRL_OUTPUT_TextBox")[2];
-            Type(cycle, "45");
-            Type(cycle, "0");
+            TestSupport.Enter(cycle, "45");
+            TestSupport.Enter(cycle, "0");
             Assert.Equal(45, form.cs10_CTRL_OUTPUT[0].TextBox_Value_Proportional_Cycle_Time_Y);
 
             Reopen(form, "cs10_01");
@@ -244,13 +244,13 @@ namespace ParameterAssistant.Tests
         public void Lock_screen_key_lock_stays_when_the_wheel_turns_over_its_closed_list()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs11_01");
+            TestSupport.Open(form, "cs11_01");
             ComboBoxEx keyLock = Control<ComboBoxEx>(form, "_cs11_LOCK", "_ComboBox");
             Pick(keyLock, 2);
 
             // One notch down, with the plain MouseEventArgs Mono hands on.
             TestSupport.Call(keyLock, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
-            LostFocus(keyLock);
+            TestSupport.LostFocus(keyLock);
 
             Assert.Equal("LOCK2", keyLock.Text);
             Assert.Equal(2, form.cs11_LOCK[0].ComboBox_SelectIndex_Key_Lock);
@@ -261,11 +261,11 @@ namespace ParameterAssistant.Tests
         public void Fix_mode_node_opens_channel_1_and_keeps_a_fix_sv_inside_the_sv_limit()
         {
             Form1 form = TestSupport.StartMainWindow(sr: false);
-            Open(form, "dd12_00");
+            TestSupport.Open(form, "dd12_00");
             Assert.Equal("cs12_01", form.SelectedPanelName);
             TextBoxEx fixSv = Controls<TextBoxEx>(form, "_cs12_Sub_FIX_MODE", "Sub_FIX_MODE_TextBox")[0];
-            Type(fixSv, "100");
-            Type(fixSv, "900");
+            TestSupport.Enter(fixSv, "100");
+            TestSupport.Enter(fixSv, "900");
             Assert.Equal(1000, form.cs12_Sub_FIX_MODE[0].TextBox_Value_Setting_Value);
             Pick(Controls<ComboBoxEx>(form, "_cs12_Sub_FIX_MODE", "Sub_FIX_MODE_ComboBox")[2], 1);
             Assert.Equal(1, form.cs12_Sub_FIX_MODE[0].ComboBox_SelectIndex_Mode_Transition);
@@ -279,13 +279,13 @@ namespace ParameterAssistant.Tests
         public void New_range_resets_pv_limits_sv_limits_and_set_values()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs04_01");
-            Type(Controls<TextBoxEx>(form, "_cs04_SV", "SV_TextBox")[0], "100");
-            Open(form, "cs03_01");
-            Type(Controls<TextBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "_TextBox")[0], "1.5");
+            TestSupport.Open(form, "cs04_01");
+            TestSupport.Enter(Controls<TextBoxEx>(form, "_cs04_SV", "SV_TextBox")[0], "100");
+            TestSupport.Open(form, "cs03_01");
+            TestSupport.Enter(Controls<TextBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "_TextBox")[0], "1.5");
 
             // 07 K4: 0.0 to 1370.0 C.
-            Confirmed(() => Pick(Controls<ComboBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "Range_ComboBox")[0], 6));
+            TestSupport.MessageDuring(() => Pick(Controls<ComboBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "Range_ComboBox")[0], 6));
             Assert.Equal(6, form.cs03_Sub_UNIT_RANGE[0].ComboBox_SelectIndex_InputRange);
             Assert.Equal(13700, form.cs03_Sub_UNIT_RANGE[0].PV_Limit_Max);
             Assert.Equal(13700, form.cs04_SV_Limit[0].TextBox_Value_Max);
@@ -298,14 +298,14 @@ namespace ParameterAssistant.Tests
         public void New_unit_pulls_set_values_into_the_new_sv_limit()
         {
             Form1 form = TestSupport.StartMainWindow();
-            Open(form, "cs03_01");
+            TestSupport.Open(form, "cs03_01");
             Pick(Controls<ComboBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "Range_ComboBox")[1], 1);
             Assert.Equal(15000, form.cs04_SV_Limit[0].TextBox_Value_Max);
-            Open(form, "cs04_01");
-            Type(Controls<TextBoxEx>(form, "_cs04_SV", "SV_TextBox")[0], "1200");
+            TestSupport.Open(form, "cs04_01");
+            TestSupport.Enter(Controls<TextBoxEx>(form, "_cs04_SV", "SV_TextBox")[0], "1200");
             Assert.Equal(12000, form.cs04_TextBox_Value_SV[0]);
 
-            Open(form, "cs03_01");
+            TestSupport.Open(form, "cs03_01");
             Pick(Controls<ComboBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "Range_ComboBox")[1], 0);
             Assert.Equal(8000, form.cs04_SV_Limit[0].TextBox_Value_Max);
             Assert.Equal(8000, form.cs04_TextBox_Value_SV[0]);
@@ -317,13 +317,13 @@ namespace ParameterAssistant.Tests
         {
             // Program controller with two loops: EV1 watches the PV of CH1.
             Form1 form = StartDCode(false, 3);
-            Open(form, "cs07_01");
+            TestSupport.Open(form, "cs07_01");
             ComboBoxEx mode = Controls<ComboBoxEx>(form, "_cs07_Sub_EVENT_DO", "Sub_EVENT_DO_ComboBox")[0];
             Pick(mode, mode.FindStringExact("PV Hi"));
             Assert.Equal(8000, form.cs12_Sub_FIX_MODE_TextBox_Value_EV_DO[0]);
 
             // deg.F on CH2: 0.0 to 1500.0.
-            Open(form, "cs03_02");
+            TestSupport.Open(form, "cs03_02");
             Pick(Controls<ComboBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "Range_ComboBox")[1], 1);
             Assert.Equal(15000, form.cs03_Sub_UNIT_RANGE[1].PV_Limit_Max);
             Assert.Equal(8000, form.cs12_Sub_FIX_MODE_TextBox_Value_EV_DO[0]);
@@ -341,17 +341,17 @@ namespace ParameterAssistant.Tests
             int border = SystemInformation.FrameBorderSize.Width;
 
             width.Text = "1000";
-            LostFocus(width);
+            TestSupport.LostFocus(width);
             Assert.Equal(1000 + border * 2, form.Width);
             Assert.Equal("1000", width.Text);
 
             width.Text = "100";
-            LostFocus(width);
+            TestSupport.LostFocus(width);
             Assert.Equal(form.MinimumSize.Width, form.Width);
             Assert.Equal((form.MinimumSize.Width - border * 2).ToString(), width.Text);
 
             height.Text = "99999";
-            LostFocus(height);
+            TestSupport.LostFocus(height);
             Assert.Equal(Screen.GetWorkingArea(form).Height.ToString(), height.Text);
             TestSupport.Close(form);
         }
@@ -360,25 +360,18 @@ namespace ParameterAssistant.Tests
         private static Form1 StartDCode(bool sr, int input)
         {
             Form1 form = TestSupport.StartMainWindow(sr);
-            Open(form, "cs01_01");
-            Confirmed(() => Pick(Controls<ComboBoxEx>(form, "_cs01_Product_Name", "Specification_ComboBox")[0], 2));
+            TestSupport.Open(form, "cs01_01");
+            TestSupport.MessageDuring(() => Pick(Controls<ComboBoxEx>(form, "_cs01_Product_Name", "Specification_ComboBox")[0], 2));
             Controls<RadioButton>(form, "_cs01_Product_Name", "OperationMode_Input_RadioButton")[input].Checked = true;
             Application.DoEvents();
             Assert.Equal(input, form.cs01_RadioButton_SelectIndex_Input);
             return form;
         }
 
-        /// <summary>Selects the node as a click does: the tree's AfterSelect opens its screen.</summary>
-        private static void Open(Form1 form, string node)
-        {
-            form.TreeView1.SelectedNode = form.TreeView1.Nodes.Find(node, true)[0];
-            Application.DoEvents();
-        }
-
         private static void Reopen(Form1 form, string node)
         {
-            Open(form, node == "cs11_01" ? "cs04_01" : "cs11_01");
-            Open(form, node);
+            TestSupport.Open(form, node == "cs11_01" ? "cs04_01" : "cs11_01");
+            TestSupport.Open(form, node);
         }
 
         private static T Control<T>(Form1 form, string screen, string name)
@@ -391,42 +384,10 @@ namespace ParameterAssistant.Tests
             return Control<T[]>(form, screen, name);
         }
 
-        /// <summary>Types a value and leaves the box, which is when the screens store it.</summary>
-        private static void Type(TextBox box, string text)
-        {
-            box.Text = text;
-            LostFocus(box);
-        }
-
         private static void Pick(ComboBox box, int index)
         {
             box.SelectedIndex = index;
-            LostFocus(box);
-        }
-
-        private static void LostFocus(object control)
-        {
-            control.GetType().GetMethod("OnLostFocus", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
-                .Invoke(control, new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
-
-        /// <summary>Runs an action whose reset question is answered with OK.</summary>
-        private static void Confirmed(Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
-                if (dialog != null)
-                {
-                    TestSupport.Click(dialog, "OK");
-                }
-            };
-            timer.Start();
-            action();
-            timer.Stop();
-            timer.Dispose();
+            TestSupport.LostFocus(box);
         }
     }
 }

@@ -35,11 +35,52 @@ namespace ParameterAssistant.Tests
         public static Form1 StartMainWindow(bool sr = true, int model = 0)
         {
             Form1 form = Start();
+            PickSeries(form, sr, model);
+            return form;
+        }
+
+        /// <summary>Chooses the series (SR or FP) and model in the series selection and presses OK.</summary>
+        public static void PickSeries(Form1 form, bool sr, int model)
+        {
             cs51_Select_Product select = Field<cs51_Select_Product>(form, "_Select_Product");
             (sr ? select.cs51_SR_RadioButton : select.cs51_FP_RadioButton).Checked = true;
             select.cs51_23_Model_Code_ComboBox.SelectedIndex = model;
             Click(select.Select_Product_Panel, "OK");
-            return form;
+        }
+
+        /// <summary>Selects the tree node of this name, as a click does: the tree's AfterSelect opens its screen.</summary>
+        public static void Open(Form1 form, string node)
+        {
+            form.TreeView1.SelectedNode = form.TreeView1.Nodes.Find(node, true)[0];
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a value and leaves the box, which is when the screens store it.</summary>
+        public static void Enter(Control box, string text)
+        {
+            box.Text = text;
+            LostFocus(box);
+        }
+
+        public static void LostFocus(object control)
+        {
+            control.GetType().GetMethod("OnLostFocus", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
+                .Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Answers the next file dialog (Mono's dialog form) with this path, then hands the message
+        /// box that follows to read and presses its OK.
+        /// </summary>
+        public static void AnswerFileDialog(string path, Action<Form> read)
+        {
+            Answer(d =>
+            {
+                Answer(m => { read(m); Click(m, "OK"); });
+                All(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)d.AcceptButton).PerformClick();
+            });
         }
 
         /// <summary>Presses the button with this text among the control's children.</summary>
