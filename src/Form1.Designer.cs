@@ -66,7 +66,7 @@ namespace ParameterAssistant
 
             if (sfd.ShowDialog() == DialogResult.OK) {
                 try {
-                    if (Selected_TreeNode.Node.Parent.Index == 0){
+                if (Selected_TreeNode.Node.Parent.Index == 0){
 				        k = Selected_TreeNode.Node.Index;
 			        }else{
 				        k = Selected_TreeNode.Node.Index + cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern;
@@ -173,17 +173,15 @@ namespace ParameterAssistant
                 //総ステップ数 を超えた場合はエラーにする
                 // The pattern pasted over, by its index among all patterns (CH2's follow CH1's),
                 // gives the channel counted and is left out of the count.
-                k = Selected_TreeNode.Node.Index + (Selected_TreeNode.Node.Parent.Index == 0 ? 0 : cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern);
-                if (Copied_PTN_Params.TextBox_Value_Number_Of_Step > Remaining_Number_of_Step_Value(k, k)) {
-                    System.Windows.Forms.MessageBox.Show(Resources.id_form1_PTN_Paste_Error_Message, Resources.id__Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                    dummy_txt = "総ステップ数が上限を超えました";
-                } else {
-
-                    if (Selected_TreeNode.Node.Parent.Index == 0){
+                if (Selected_TreeNode.Node.Parent.Index == 0){
 				        k = Selected_TreeNode.Node.Index;
 			        }else{
 				        k = Selected_TreeNode.Node.Index + cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern;
 			        }
+                if (Copied_PTN_Params.TextBox_Value_Number_Of_Step > Remaining_Number_of_Step_Value(k, k)) {
+                    System.Windows.Forms.MessageBox.Show(Resources.id_form1_PTN_Paste_Error_Message, Resources.id__Message, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    dummy_txt = "総ステップ数が上限を超えました";
+                } else {
 
                     cs15_Sub_PTN[k].TextBox_Value_Number_Of_Step = Copied_PTN_Params.TextBox_Value_Number_Of_Step;                      //ﾊﾟﾀｰﾝｽﾃｯﾌﾟ数
                     cs15_Sub_PTN[k].TextBox_Value_Start_Step = Copied_PTN_Params.TextBox_Value_Start_Step;

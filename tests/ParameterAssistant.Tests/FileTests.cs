@@ -38,9 +38,7 @@ namespace ParameterAssistant.Tests
             TestSupport.Close(form);
 
             form = TestSupport.StartMainWindow(sr: false);
-            TestSupport.AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
-            form.Open_Menu_Click(null, EventArgs.Empty);
-            Assert.Equal(Resources.id_form1_Open_Completed_Message, message);
+            Assert.Equal(Resources.id_form1_Open_Completed_Message, OpenAnswered(form, path));
             Assert.Equal(path, form.Text);
             Assert.Equal(0, form.cs51_ProductType_Value);
             Assert.Equal("first line\r\nsecond line", form.cs01_TextBox_Comment_Text);
@@ -82,10 +80,7 @@ namespace ParameterAssistant.Tests
             // Lines without any comma: the reader must stop at each line's end.
             string path = Path.Combine(Directory.GetCurrentDirectory(), "notes.23p");
             File.WriteAllText(path, "just some text\r\nno commas here\r\n");
-            string message = null;
-            TestSupport.AnswerFileDialog(path, m => message = TestSupport.MessageText(m));
-            form.Open_Menu_Click(null, EventArgs.Empty);
-            Assert.Equal(Resources.id_form1_Open_File_Error_Message + " Line : 1", message);
+            Assert.Equal(Resources.id_form1_Open_File_Error_Message + " Line : 1", OpenAnswered(form, path));
             Assert.Equal(title, form.Text);
             TestSupport.Close(form);
         }
