@@ -128,6 +128,7 @@ namespace ParameterAssistant
         private bool Select_Product_Back_Button_Click_flg;
 
         bool Multi_Start_Occurred_flg;
+        private System.Threading.Mutex single_Instance_Mutex;
         int ini_File_Error_Mode;
 
         public string File_Name_for_Print;
@@ -518,7 +519,7 @@ namespace ParameterAssistant
             {
                 // A named mutex is shared across processes, so a second instance cannot take it at
                 // once. Wait time 0 means an immediate answer with no blocking.
-                System.Threading.Mutex mutex = new System.Threading.Mutex(false, mutex_Name);
+                System.Threading.Mutex mutex = single_Instance_Mutex = new System.Threading.Mutex(false, mutex_Name);
 
                 try
                 {
