@@ -1396,7 +1396,7 @@ namespace ParameterAssistant
                             this._form1.dummy_txt = "■8.DI/DOの設定が異なります。\r\n";
                         }
 
-                        if ((this.Result_of_Check_Option_Value >> 13) % 2 == 1)
+                        if ((this.Result_of_Check_Option_Value >> 13) % 2 == 1 || (this.Result_of_Check_Option_Value >> 15) % 2 == 1)
                         {
                             this.Comm_Write_Error_Message_Text = this.Comm_Write_Error_Message_Text + ParameterAssistant.Properties.Resources.id_form3_Input_Code_Error_Message + Environment.NewLine;
                             this._form1.dummy_txt = "■入力モードの設定が異なります。\r\n";
