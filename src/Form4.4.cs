@@ -637,7 +637,7 @@ namespace ParameterAssistant
                     if (_form1.cs06_Sub_PID[i].TextBox_Value_P[C_2ch] == 0)
                     {
                         Draw_Text(_form1.Convert_disit_to_Text(C_IntegerLength2set, _form1.cs06_Sub_PID[i].TextBox_Value_OperatingGap[C_2ch], 
-                            C_Decimallength1set), Pos_X, Pos_Y, Narrow_WIDTH, e);
+                            C_Decimallength2set), Pos_X, Pos_Y, Narrow_WIDTH, e);
                     }
                     else
                     {
