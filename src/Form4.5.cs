@@ -309,11 +309,11 @@ namespace ParameterAssistant
             Draw_Text(tmp_Text, Pos_X, Pos_Y, 100, e, 10);
             Pos_X = Ref_Pos_X; Pos_Y = Ref_Pos_Y + 50;
             Draw_Text("HLA", Pos_X, Pos_Y, 0, e, 1);
-            // The HLA row is gated the same way as HBA. Its OFF test reads the HB alarm value, and
-            // the displayed current comes from the HL alarm value.
+            // The HLA row is gated the same way as HBA. Its OFF test and the displayed current
+            // both come from the HL alarm value.
             if (_form1.cs01_ComboBox_Text_ProductCode[3] == "31" || _form1.cs01_ComboBox_Text_ProductCode[3] == "32")
             {
-                if (_form1.cs08_TextBox_Value_HB_Alarm == 0)
+                if (_form1.cs08_TextBox_Value_HL_Alarm == 0)
                 {
                     tmp_Text = "OFF";
                 }
