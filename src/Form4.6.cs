@@ -766,7 +766,7 @@ namespace ParameterAssistant
             // a zero width, so sizing is skipped in those cases.
             if (form4_Loaded_flg)
             {
-                if (_panel.Width > 0)
+                if (ClientSize.Width > 0)
                 {
                     _panel.Size = new Size(ClientSize.Width, ClientSize.Height);
                     // Leaves 30 units at the bottom of the panel for the controls under the

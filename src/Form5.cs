@@ -633,7 +633,7 @@ namespace ParameterAssistant
             // Resize fires while the constructor sets Size, which is before Load has created
             // _panel and the other controls. The flag keeps this method away from those null
             // fields until Load has finished.
-            if (form5_Loaded_flg && _panel.Width > 0)
+            if (form5_Loaded_flg && ClientSize.Width > 0)
             {
                 _panel.Size = new System.Drawing.Size(ClientSize.Width, ClientSize.Height);
                 _Preview_Panel.Size = new System.Drawing.Size(_panel.Width, _panel.Height - 30);
