@@ -20,9 +20,11 @@ namespace ParameterAssistant
             base.WndProc(ref m);
             if (m.Msg == WM_PAINT)
             {
-                Graphics g = Graphics.FromHwnd(this.Handle);
-                Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
-                ControlPaint.DrawBorder(g, rect, _borderColor, _borderStyle);
+                using (Graphics g = Graphics.FromHwnd(this.Handle))
+                {
+                    Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
+                    ControlPaint.DrawBorder(g, rect, _borderColor, _borderStyle);
+                }
             }
         }
 
