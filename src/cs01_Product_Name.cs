@@ -777,7 +777,7 @@ namespace ParameterAssistant
                     break;
 
                 case 3:
-                    if (Specification_ComboBox[num].Text != _form1.cs01_ComboBox_Text_ProductCode[num])
+                    if (_form1.Get_SubString(Specification_ComboBox[num].Text, 0, 2) != _form1.cs01_ComboBox_Text_ProductCode[num])
                     {
 
                         switch (_form1.cs51_ProductType_Value)
@@ -842,7 +842,7 @@ namespace ParameterAssistant
                     break;
 
                 case 6:
-                    if (Specification_ComboBox[num].Text != _form1.cs01_ComboBox_Text_ProductCode[num])
+                    if (_form1.Get_SubString(Specification_ComboBox[num].Text, 0, 1) != _form1.cs01_ComboBox_Text_ProductCode[num])
                     {
                         _form1.cs01_ComboBox_Text_ProductCode[6] = _form1.Get_SubString(Specification_ComboBox[6].Text, 0, 1);
 
