@@ -935,7 +935,10 @@ namespace ParameterAssistant
 							_form1.cs04_TextBox_Value_RemoteSV[1] = Math.Round(_form1.cs04_TextBox_Value_RemoteSV[1]*10, MidpointRounding.AwayFromZero);//桁数を1ケタ増やして置けば，Short状態の桁になる
 							if(_form1.cs04_TextBox_Value_RemoteSV[1] > 10000)
 								{_form1.cs04_TextBox_Value_RemoteSV[1] = 10000;}
-							_form1.cs04_TextBox_Value_RemoteSV[3] = Math.Round(_form1.cs04_TextBox_Value_RemoteSV[3]*10, MidpointRounding.AwayFromZero);//桁数を1ケタ増やして置けば，Short状態の桁になる
+							if((sub_num == 1) == (_form1.cs04_ComboBox_SelectIndex_RemoteSV[1] == 2 || _form1.cs04_ComboBox_SelectIndex_RemoteSV[1] == 3))
+							{
+								_form1.cs04_TextBox_Value_RemoteSV[3] = Math.Round(_form1.cs04_TextBox_Value_RemoteSV[3]*10, MidpointRounding.AwayFromZero);//桁数を1ケタ増やして置けば，Short状態の桁になる
+							}
 							switch(_form1.cs51_ProductType_Value)
 							{
 								case 0:
@@ -974,7 +977,10 @@ namespace ParameterAssistant
 									break;
 							}
 	
-							_form1.cs04_TextBox_Value_RemoteSV[4] = Math.Round(_form1.cs04_TextBox_Value_RemoteSV[4]*10, MidpointRounding.AwayFromZero);//桁数を1ケタ増やして置けば，Short状態の桁になる
+							if((sub_num == 1) == (_form1.cs04_ComboBox_SelectIndex_RemoteSV[1] == 2 || _form1.cs04_ComboBox_SelectIndex_RemoteSV[1] == 3))
+							{
+								_form1.cs04_TextBox_Value_RemoteSV[4] = Math.Round(_form1.cs04_TextBox_Value_RemoteSV[4]*10, MidpointRounding.AwayFromZero);//桁数を1ケタ増やして置けば，Short状態の桁になる
+							}
 							switch(_form1.cs51_ProductType_Value)
 							{
 								case 0:
@@ -1101,21 +1107,33 @@ namespace ParameterAssistant
 									case "PV":
 									case "SV":
 										_form1.cs08_Analog_Output[0].TextBox_Value_Lower_Limit_Output = Math.Round(_form1.cs08_Analog_Output[0].TextBox_Value_Lower_Limit_Output*10, MidpointRounding.AwayFromZero);
-										_form1.cs08_Analog_Output[1].TextBox_Value_Lower_Limit_Output = Math.Round(_form1.cs08_Analog_Output[1].TextBox_Value_Lower_Limit_Output*10, MidpointRounding.AwayFromZero);
 										_form1.cs08_Analog_Output[0].TextBox_Value_Upper_Limit_Output = Math.Round(_form1.cs08_Analog_Output[0].TextBox_Value_Upper_Limit_Output*10, MidpointRounding.AwayFromZero);
+										break;
+								}
+								switch(_form1.cs08_Analog_Output[1].ComboBox_Text_Kind_Of_Output)
+								{
+									case "PV":
+									case "SV":
+										_form1.cs08_Analog_Output[1].TextBox_Value_Lower_Limit_Output = Math.Round(_form1.cs08_Analog_Output[1].TextBox_Value_Lower_Limit_Output*10, MidpointRounding.AwayFromZero);
 										_form1.cs08_Analog_Output[1].TextBox_Value_Upper_Limit_Output = Math.Round(_form1.cs08_Analog_Output[1].TextBox_Value_Upper_Limit_Output*10, MidpointRounding.AwayFromZero);
 										break;
 								}
 							}
 							else
 							{
-								switch(_form1.cs08_Analog_Output[1].ComboBox_Text_Kind_Of_Output)
+								switch(_form1.cs08_Analog_Output[0].ComboBox_Text_Kind_Of_Output)
 								{
 									case "CH2_PV":
 									case "CH2_SV":
 										_form1.cs08_Analog_Output[0].TextBox_Value_Lower_Limit_Output = Math.Round(_form1.cs08_Analog_Output[0].TextBox_Value_Lower_Limit_Output*10, MidpointRounding.AwayFromZero);
-										_form1.cs08_Analog_Output[1].TextBox_Value_Lower_Limit_Output = Math.Round(_form1.cs08_Analog_Output[1].TextBox_Value_Lower_Limit_Output*10, MidpointRounding.AwayFromZero);
 										_form1.cs08_Analog_Output[0].TextBox_Value_Upper_Limit_Output = Math.Round(_form1.cs08_Analog_Output[0].TextBox_Value_Upper_Limit_Output*10, MidpointRounding.AwayFromZero);
+										break;
+								}
+								switch(_form1.cs08_Analog_Output[1].ComboBox_Text_Kind_Of_Output)
+								{
+									case "CH2_PV":
+									case "CH2_SV":
+										_form1.cs08_Analog_Output[1].TextBox_Value_Lower_Limit_Output = Math.Round(_form1.cs08_Analog_Output[1].TextBox_Value_Lower_Limit_Output*10, MidpointRounding.AwayFromZero);
 										_form1.cs08_Analog_Output[1].TextBox_Value_Upper_Limit_Output = Math.Round(_form1.cs08_Analog_Output[1].TextBox_Value_Upper_Limit_Output*10, MidpointRounding.AwayFromZero);
 										break;
 								}
