@@ -512,7 +512,7 @@ namespace ParameterAssistant
 						}
 						// Only the operating point is reset here. The gap and delay keep their
 						// values and are rescaled or clamped below.
-						Initialize_TextBox(0,1);
+						Initialize_TextBox(0,0);
 						//---------
 						//状態の整理
 							if(_form1.cs03_Sub_UNIT_RANGE[Pre_CH].ComboBox_SelectIndex_DecimalType==0 && _form1.cs03_Sub_UNIT_RANGE[Now_CH].ComboBox_SelectIndex_DecimalType==1){
