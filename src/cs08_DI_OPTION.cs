@@ -1165,6 +1165,7 @@ namespace ParameterAssistant
 									DI_OPTION_ComboBox[i].Enabled = false;
 									DI_OPTION_ComboBox[i].SelectedIndex = 0;
 									_form1.cs08_ComboBox_Text_DI_Mode[i] = "EXTRA_SV";
+									_form1.cs08_ComboBox_Text_CH[i] = _form1.cs08_ComboBox_Text_CH[6];
 									DI_OPTION_ComboBox[i + 10].SelectedIndex = DI_OPTION_ComboBox[i + 10].FindString(_form1.cs08_ComboBox_Text_CH[6]);
 									DI_OPTION_ComboBox[i + 10].Enabled = false;
 								}//for
@@ -1386,14 +1387,20 @@ namespace ParameterAssistant
 							if (_form1.cs08_ComboBox_Text_DI_Mode[2] == "P2" || _form1.cs08_ComboBox_Text_DI_Mode[2] == "P3")
 							{
 								DI_OPTION_ComboBox[2].Enabled = true;
-								Refresh_FP23_DI_MODE_ComboBox(2, 0);
+								if (_form1.cs51_ProductType_Value == 0 || _form1.cs51_ProductType_Value == 2 || _form1.cs51_ProductType_Value == 4 || _form1.cs51_ProductType_Value == 5)
+									Refresh_SR23_DI_MODE_ComboBox(2, 0);
+								else
+									Refresh_FP23_DI_MODE_ComboBox(2, 0);
 								DI_OPTION_ComboBox[2].SelectedIndex = DI_OPTION_ComboBox[2].FindString("None");
 								_form1.cs08_ComboBox_Text_DI_Mode[2] = "None";
 							}
 							if (_form1.cs08_ComboBox_Text_DI_Mode[3] == "P3")
 							{
 								DI_OPTION_ComboBox[3].Enabled = true;
-								Refresh_FP23_DI_MODE_ComboBox(3, 0);
+								if (_form1.cs51_ProductType_Value == 0 || _form1.cs51_ProductType_Value == 2 || _form1.cs51_ProductType_Value == 4 || _form1.cs51_ProductType_Value == 5)
+									Refresh_SR23_DI_MODE_ComboBox(3, 0);
+								else
+									Refresh_FP23_DI_MODE_ComboBox(3, 0);
 								DI_OPTION_ComboBox[3].SelectedIndex = DI_OPTION_ComboBox[3].FindString("None");
 								_form1.cs08_ComboBox_Text_DI_Mode[3] = "None";
 							}
@@ -1403,7 +1410,10 @@ namespace ParameterAssistant
 							if (_form1.cs08_ComboBox_Text_DI_Mode[3] == "P3")
 							{
 								DI_OPTION_ComboBox[3].Enabled = true;
-								Refresh_FP23_DI_MODE_ComboBox(3, 0);
+								if (_form1.cs51_ProductType_Value == 0 || _form1.cs51_ProductType_Value == 2 || _form1.cs51_ProductType_Value == 4 || _form1.cs51_ProductType_Value == 5)
+									Refresh_SR23_DI_MODE_ComboBox(3, 0);
+								else
+									Refresh_FP23_DI_MODE_ComboBox(3, 0);
 								DI_OPTION_ComboBox[3].SelectedIndex = DI_OPTION_ComboBox[3].FindString("None");
 								_form1.cs08_ComboBox_Text_DI_Mode[3] = "None";
 							}
