@@ -468,6 +468,15 @@ namespace ParameterAssistant
                                         _form1.cs12_Sub_FIX_MODE_TextBox_Value_EV_DO[wk_num - 1] = wk2_d;
                                     }
                                     break;
+                                case "Posi.H":
+                                case "Posi.L":
+                                    // Position modes take the percent as typed, 0 to 100, as the EV/DO screen does.
+                                    wk2_d = _form1.Convert_Input_to_disit_Value(sub_num, wk_d, 2);
+                                    if (wk2_d >= 0 && wk2_d <= 100)
+                                    {
+                                        _form1.cs12_Sub_FIX_MODE_TextBox_Value_EV_DO[wk_num - 1] = wk2_d;
+                                    }
+                                    break;
                             }
                             break;
                     }

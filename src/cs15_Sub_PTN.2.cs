@@ -663,6 +663,16 @@ namespace ParameterAssistant
 										_form1.cs15_Sub_PTN[sub_num].TextBox_Value_EV_DO[index-7] = Work1;
 									}
 									break;
+
+								case "Posi.H":
+								case "Posi.L":
+									// Position modes take the percent as typed, 0 to 100.
+									Work1 = _form1.Convert_Input_to_disit_Value(_form1.cs15_Sub_PTN[sub_num].my_CH_Number, cCheckVal, 2);
+									if((Work1 >= 0) && (Work1 <= 100))
+									{
+										_form1.cs15_Sub_PTN[sub_num].TextBox_Value_EV_DO[index-7] = Work1;
+									}
+									break;
 							}
 						}
 						break;
