@@ -669,6 +669,7 @@ namespace ParameterAssistant
                             // unchanged, each slot is copied onto itself.
                             for (int j = 0; j < S_Selected_P; j++)
                             {
+                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].my_CH_Number = 1;
                                 _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Step = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Number_Of_Step;
                                 _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Start_Step = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Start_Step;
                                 _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Pattern_Executions = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Number_Of_Pattern_Executions;
