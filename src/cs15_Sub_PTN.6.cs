@@ -200,6 +200,7 @@ namespace ParameterAssistant
             // The comment is saved only on leaving the box, so the Enter and Escape focus bounce
             // below is what saves it.
             _form1.cs15_Sub_PTN[sub_num].Time_Chart_Comment_Text = Time_Chart_Comment_TextBox.Text;
+            Key_Escape_Pushed_flg = false;
         }
 
 
