@@ -79,6 +79,28 @@ namespace ParameterAssistant.Tests
         }
 
         [Fact]
+        public void Write_to_a_controller_without_output_2_stops_and_names_the_input_mode()
+        {
+            Form1 form = TestSupport.StartMainWindow();
+            using (Controller controller = new Controller())
+            {
+                // Heat/cool on one input needs output 2, which this controller (005F bit 15 off) lacks.
+                form.cs01_RadioButton_SelectIndex_Output = 1;
+                string message = null;
+                TestSupport.Answer(f3 =>
+                {
+                    TestSupport.Answer(box => { message = TestSupport.MessageText(box); TestSupport.Click(box, "OK"); });
+                    TestSupport.Click(f3, Res.id_form3_Comm_Write);
+                });
+                form.Comm_Write_Menu_Click(null, EventArgs.Empty);
+
+                Assert.Equal(Res.id_form3_Input_Code_Error_Message + Environment.NewLine, message);
+                Assert.DoesNotContain(controller.Writes, w => w.StartsWith("W 1 0300"));
+            }
+            TestSupport.Close(form);
+        }
+
+        [Fact]
         public void Read_brings_the_controller_values_into_the_program()
         {
             Form1 form = TestSupport.StartMainWindow();

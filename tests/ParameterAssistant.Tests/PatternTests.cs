@@ -144,6 +144,10 @@ namespace ParameterAssistant.Tests
             object ptn = TestSupport.Field<object>(form, "_cs15_Sub_PTN");
             TestSupport.Field<Button[]>(ptn, "Panel_Switching_Button")[2].PerformClick();
             Application.DoEvents();
+            // Escape in the comment box, then leaving it, cancels no later edit.
+            TextBox comment = TestSupport.Field<TextBoxEx>(ptn, "Time_Chart_Comment_TextBox");
+            TestSupport.Call(ptn, "Time_Chart_Comment_TextBox_PreviewKeyDown", comment, new PreviewKeyDownEventArgs(Keys.Escape));
+            TestSupport.LostFocus(comment);
 
             TestSupport.Enter(TestSupport.Field<TextBoxEx[]>(ptn, "On_Step_TextBox")[0], "2");
             TestSupport.Enter(TestSupport.Field<MaskedTextBoxEx[]>(ptn, "On_Time_TextBox")[0], "0010");

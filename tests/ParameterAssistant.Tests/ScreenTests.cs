@@ -193,6 +193,11 @@ namespace ParameterAssistant.Tests
             TestSupport.Enter(low, "10");
             Assert.Equal(100, form.cs08_Analog_Output[0].TextBox_Value_Lower_Limit_Output);
 
+            // Leaving code segment 6 unchanged keeps the DI modes it resets when it changes.
+            TestSupport.Open(form, "cs01_01");
+            TestSupport.LostFocus(Controls<ComboBoxEx>(form, "_cs01_Product_Name", "Specification_ComboBox")[6]);
+            Assert.Equal("MAN", form.cs08_ComboBox_Text_DI_Mode[0]);
+
             Reopen(form, "cs08_01");
             Assert.Equal("MAN", Controls<ComboBoxEx>(form, "_cs08_DI_OPTION", "DI_OPTION_ComboBox")[0].Text);
             Assert.Equal("10.0", Controls<TextBoxEx>(form, "_cs08_DI_OPTION", "DI_OPTION_TextBox")[0].Text);
@@ -327,6 +332,35 @@ namespace ParameterAssistant.Tests
             Pick(Controls<ComboBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "Range_ComboBox")[1], 1);
             Assert.Equal(15000, form.cs03_Sub_UNIT_RANGE[1].PV_Limit_Max);
             Assert.Equal(8000, form.cs12_Sub_FIX_MODE_TextBox_Value_EV_DO[0]);
+
+            // EV1 moved to CH2: its operating point takes CH2's default, its FIX value stays.
+            TestSupport.Open(form, "cs07_01");
+            Pick(Controls<ComboBoxEx>(form, "_cs07_Sub_EVENT_DO", "Sub_EVENT_DO_ComboBox")[2], 1);
+            Assert.Equal(1, form.cs07_Sub_EVENT_DO[0].ComboBox_SelectIndex_Channel);
+            Assert.Equal(15000, form.cs07_Sub_EVENT_DO[0].TextBox_Value_OperationPoint);
+            Assert.Equal(8000, form.cs12_Sub_FIX_MODE_TextBox_Value_EV_DO[0]);
+            TestSupport.Close(form);
+        }
+
+        [Fact]
+        public void Channel_1_decimal_type_short_and_back_leaves_the_values_of_channel_2()
+        {
+            Form1 form = StartDCode(true, 2);
+            // The remote deviation alarms belong to CH2, and so does analog output 2.
+            form.cs04_ComboBox_SelectIndex_RemoteSV[1] = 2;
+            form.cs04_TextBox_Value_RemoteSV[3] = 500;
+            form.cs08_Analog_Output[0].ComboBox_Text_Kind_Of_Output = "PV";
+            form.cs08_Analog_Output[1].ComboBox_Text_Kind_Of_Output = "CH2_PV";
+            form.cs08_Analog_Output[1].TextBox_Value_Upper_Limit_Output = 700;
+            TestSupport.Open(form, "cs03_01");
+            ComboBoxEx decimalType = Controls<ComboBoxEx>(form, "_cs03_Sub_UNIT_RANGE", "Range_ComboBox")[3];
+
+            Pick(decimalType, 1);
+            Pick(decimalType, 0);
+
+            Assert.Equal(0, form.cs03_Sub_UNIT_RANGE[0].ComboBox_SelectIndex_DecimalType);
+            Assert.Equal(500, form.cs04_TextBox_Value_RemoteSV[3]);
+            Assert.Equal(700, form.cs08_Analog_Output[1].TextBox_Value_Upper_Limit_Output);
             TestSupport.Close(form);
         }
 
