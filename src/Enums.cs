@@ -1,8 +1,8 @@
 namespace ParameterAssistant
 {
     /// <summary>
-    /// Names of the parameter tree's nodes as Form1.4.cs gives them, so that the screen switch
-    /// in Form1.5.cs can select on SelectedPanelName.
+    /// Names of the parameter tree's nodes as Form1.TreeView.cs gives them, so that the screen switch
+    /// in Form1.Screen_Changes.cs can select on SelectedPanelName.
     /// </summary>
     public static class ID_WORD
     {
@@ -92,8 +92,8 @@ namespace ParameterAssistant
     }
 
     /// <summary>
-    /// Product types (cs51_ProductType_Value, as Form1.6.cs sets it) whose patterns have steps:
-    /// 1 and 3 allow 400 steps, 6 and 7 allow 150 (Initialize_cs15 in Form1.2.cs).
+    /// Product types (cs51_ProductType_Value, as Form1.New_and_Open.cs sets it) whose patterns have steps:
+    /// 1 and 3 allow 400 steps, 6 and 7 allow 150 (Initialize_cs15 in Form1.Initialize_Screens.cs).
     /// </summary>
     public enum Const_Values
     {

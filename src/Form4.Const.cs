@@ -10,12 +10,12 @@ namespace ParameterAssistant
         private const int CH1 = 0;
         private const int CH2 = 1;
 
-        // Zone PID combo indexes of cs05_ZonePID[].ComboBox_SelectIndex_PID (the CH2 switch in Form4.4.cs lists them as 0, 1, 2).
+        // Zone PID combo indexes of cs05_ZonePID[].ComboBox_SelectIndex_PID (the CH2 switch in Form4.Common_Page_02.cs lists them as 0, 1, 2).
         private const int OFF = 0;
         private const int SV = 1;
         private const int PV = 2;
 
-        // Value box widths: each box is drawn 5 wider than txt_Width, so width = column pitch - 5 (literal pieces: 100 at a 105 pitch, 90 at a 95 pitch; Form4.4.cs PID tables: 70 pitch).
+        // Value box widths: each box is drawn 5 wider than txt_Width, so width = column pitch - 5 (literal pieces: 100 at a 105 pitch, 90 at a 95 pitch; Form4.Common_Page_02.cs PID tables: 70 pitch).
         private const int Narrow_WIDTH = 65;
         private const int Normal_Narrow_WIDTH = 90;
         private const int Normal_WIDTH = 100;
@@ -27,7 +27,7 @@ namespace ParameterAssistant
         private const int Title_Gap_X4 = 100;
         private const int Title_Gap_X5 = 205;
 
-        // Draw_Text modes (Form4.6.cs): 1 plain Middle for titles, 2 plain Middle_Minus for titles too long for Middle, 10 boxed Middle for values.
+        // Draw_Text modes (Form4.Step_Pages_and_Draw_Text.cs): 1 plain Middle for titles, 2 plain Middle_Minus for titles too long for Middle, 10 boxed Middle for values.
         private const int S_ID_12_Small = 2;
         private const int S_ID_13_Normal = 1;
         private const int Sys_GOTHIC_STANDARD_08 = 10;
@@ -47,7 +47,7 @@ namespace ParameterAssistant
         // Output selection (cs01_RadioButton_SelectIndex_Output): 1 is dual output (cs06_Sub_PID.cs uses "== 1" for the 2-out manual reset).
         private const int C_2outCtrl = 1;
 
-        // Input selection (cs01_RadioButton_SelectIndex_Input) with its own CH2 tuning mode: 3, two-input two-loop (cs05_PID.cs enables it and Form3.5.cs sends it only there).
+        // Input selection (cs01_RadioButton_SelectIndex_Input) with its own CH2 tuning mode: 3, two-input two-loop (cs05_PID.cs enables it and Form3.Write_Parameters.cs sends it only there).
         private const int C_2h2oyCH = 3;
         private const int C_4h4oyCH = 3;
 

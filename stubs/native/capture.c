@@ -1,6 +1,6 @@
 /*
  * Stands in for the user32.dll, gdi32.dll and dwmapi.dll calls of the screen capture
- * (Form1.cs declares them, Form1.10.cs uses them): GetForegroundWindow, GetWindowDC, GetDC,
+ * (Form1.cs declares them, Form1.Menus.cs uses them): GetForegroundWindow, GetWindowDC, GetDC,
  * ReleaseDC, GetWindowRect, DwmGetWindowAttribute and BitBlt, on X11 and libgdiplus.
  *
  * A window handle here is an X window id; the program only hands GetForegroundWindow's value
