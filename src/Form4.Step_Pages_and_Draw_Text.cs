@@ -308,7 +308,6 @@ namespace ParameterAssistant
         {
 
             int i;
-            string Operation_Item;
 
             //見出し　PTN Num.
             Ref_Pos_X = 90;
@@ -584,8 +583,7 @@ namespace ParameterAssistant
                 // Deviation and PV modes use the channel's unit, and position modes use percent.
                 if (_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel == _form1.cs15_Sub_PTN[PTN_Number].my_CH_Number)
                 {
-                    Operation_Item = _form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode;
-                    switch (Operation_Item)
+                    switch (_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode)
                     {
                         case "DEV Hi":
                         case "DEV Low":
@@ -619,8 +617,7 @@ namespace ParameterAssistant
                 // unit always sits over a value. Other outputs print "---".
                 if (_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel == _form1.cs15_Sub_PTN[PTN_Number].my_CH_Number)
                 {
-                    Operation_Item = _form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode;
-                    switch (Operation_Item)
+                    switch (_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode)
                     {
                         case "DEV Hi":
                         case "DEV Low":
@@ -633,7 +630,7 @@ namespace ParameterAssistant
                             break;
                         case "Posi.H":
                         case "Posi.L":
-                            // Position values are printed with two fixed decimals and not with the
+                            // Position values are printed as whole percent and not with the
                             // channel's decimal point, so 99 is passed in place of a channel
                             // number.
                             tmp_Text = _form1.Convert_disit_to_Text(99,//2桁小数
@@ -663,7 +660,7 @@ namespace ParameterAssistant
         /// </summary>
         private void Draw_Text(string txt, int Pos_X, int Pos_Y, float txt_Width, System.Drawing.Printing.PrintPageEventArgs e, int Mode = 10)
         {
-            SizeF proper005;
+            SizeF size;
 
             switch (Mode)
             {
@@ -684,13 +681,13 @@ namespace ParameterAssistant
                     break;
                 case 10:
                     //MiddleでサイズがOverならMiddle minusに変更し、それでもOVERならSmallに変更
-                    proper005 = e.Graphics.MeasureString(txt, _font_Middle);
-                    if (proper005.Width > txt_Width)
+                    size = e.Graphics.MeasureString(txt, _font_Middle);
+                    if (size.Width > txt_Width)
                     {
                         // Text less than 10% too wide for the box drops one size, to Middle_Minus.
                         // Anything wider falls to Small. The box height still comes from the
                         // Middle measurement.
-                        if (proper005.Width / txt_Width < 1.1)
+                        if (size.Width / txt_Width < 1.1)
                         {
                             e.Graphics.DrawString(txt, _font_Middle_Minus, Brushes.Black, Pos_X, Pos_Y);
                         }
@@ -707,23 +704,23 @@ namespace ParameterAssistant
                     // appears in every boxed mode.
                     if (_form1.Manual_Search_Keyword_Text != "CHS")
                     {
-                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, txt_Width + 5, proper005.Height + 3);
+                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, txt_Width + 5, size.Height + 3);
                     }
                     else
                     {
-                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, txt_Width + 5, proper005.Height + 0);
+                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, txt_Width + 5, size.Height + 0);
                     }
                     break;
                 case 13:
                     e.Graphics.DrawString(txt, _font_Small_Minus, Brushes.Black, Pos_X, Pos_Y);
-                    proper005 = e.Graphics.MeasureString(txt, _font_Small_Minus);
+                    size = e.Graphics.MeasureString(txt, _font_Small_Minus);
                     if (_form1.Manual_Search_Keyword_Text != "CHS")
                     {
-                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, txt_Width + 5, proper005.Height + 4);
+                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, txt_Width + 5, size.Height + 4);
                     }
                     else
                     {
-                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, txt_Width + 5, proper005.Height + 3);
+                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, txt_Width + 5, size.Height + 3);
                     }
                     break;
                 case 14:
@@ -731,26 +728,26 @@ namespace ParameterAssistant
                     // The text is drawn with Small_Minus, but the box height is measured with
                     // Very_Small. The box top is at Pos_Y with no -3 offset, so rows 10 units
                     // apart do not overlap.
-                    proper005 = e.Graphics.MeasureString(txt, _font_Very_Small);
+                    size = e.Graphics.MeasureString(txt, _font_Very_Small);
                     if (_form1.Manual_Search_Keyword_Text != "CHS")
                     {
-                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y, txt_Width + 5, proper005.Height + 2);
+                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y, txt_Width + 5, size.Height + 2);
                     }
                     else
                     {
-                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y, txt_Width + 5, proper005.Height + 1);
+                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y, txt_Width + 5, size.Height + 1);
                     }
                     break;
                 case 20:
                     e.Graphics.DrawString(txt, _font_Middle, Brushes.Black, Pos_X, Pos_Y);
-                    proper005 = e.Graphics.MeasureString(txt, _font_Middle);
+                    size = e.Graphics.MeasureString(txt, _font_Middle);
                     if (_form1.Manual_Search_Keyword_Text != "CHS")
                     {
-                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, proper005.Width + 5, proper005.Height + 3);
+                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, size.Width + 5, size.Height + 3);
                     }
                     else
                     {
-                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, proper005.Width + 5, proper005.Height + 2);
+                        e.Graphics.DrawRectangle(new Pen(Color.Black, 1), Pos_X - 3, Pos_Y - 3, size.Width + 5, size.Height + 2);
                     }
                     break;
                 default:
