@@ -50,7 +50,7 @@ namespace ParameterAssistant
                 Pos_Y = Ref_Pos_Y + 50 + (i * 25);
                 // When a channel's zone PID is set to OFF (index 0), its ten zone values are
                 // replaced by "---" instead of being printed.
-                if (_form1.cs05_ZonePID[C_1ch].ComboBox_SelectIndex_PID == 0)
+                if (_form1.cs05_ZonePID[C_1ch].ComboBox_SelectIndex_PID == OFF)
                 {
                     Draw_Text("---", Pos_X, Pos_Y, Normal_Narrow_WIDTH, e);
                 }
@@ -61,13 +61,13 @@ namespace ParameterAssistant
                         C_HysDecimalLength1set), Pos_X, Pos_Y, 
                         Normal_Narrow_WIDTH, e);
                 }
-                Pos_X = Ref_Pos_X + Gap_X4 + 105;
+                Pos_X = Ref_Pos_X + Gap_X5;
                 Pos_Y = Ref_Pos_Y + 50 + (i * 25);
                 // CH2 columns throughout this page are filled only when the input selection index
                 // is 2 or more. Below that, the second channel is not in use and prints "---".
                 if (_form1.cs01_RadioButton_SelectIndex_Input >= 2)
                 {
-                    if (_form1.cs05_ZonePID[C_2ch].ComboBox_SelectIndex_PID == 0)
+                    if (_form1.cs05_ZonePID[C_2ch].ComboBox_SelectIndex_PID == OFF)
                     {
                         Draw_Text("---", Pos_X, Pos_Y, Normal_Narrow_WIDTH, e);
                     }
@@ -124,15 +124,13 @@ namespace ParameterAssistant
             {
                 switch (_form1.cs05_ZonePID[C_2ch].ComboBox_SelectIndex_PID)
                 {
-                    // The CH2 cases use the literals 0, 1 and 2, where CH1 uses OFF, SV and PV.
-                    // The two switches must be kept in the same order.
-                    case 0:
+                    case OFF:
                         tmp_Text = "OFF";
                         break;
-                    case 1:
+                    case SV:
                         tmp_Text = "SV";
                         break;
-                    case 2:
+                    case PV:
                         tmp_Text = "PV";
                         break;
                 }
@@ -185,16 +183,16 @@ namespace ParameterAssistant
             // Temperature or Freq. Conv or Temp.&Humi or Temp.&Humi. 2CH
             switch (_form1.cs51_ProductType_Value)
             {
-                case (int)C_Temperature:
-                case (int)C_FreqConv:
-                case (int)C_TemAndHumi:
-                case (int)C_TemAndHumi_2CH:
+                case C_Temperature:
+                case C_FreqConv:
+                case C_TemAndHumi:
+                case C_TemAndHumi_2CH:
                     switch (_form1.cs05_AutoTuning[C_1ch].ComboBox_SelectIndex_TuningMode)
                     {
-                        case (int)C_SelectIndex_Zero:
+                        case C_SelectIndex_Zero:
                             tmp_Text = "Auto";
                             break;
-                        case (int)C_Fixed1:
+                        case C_Fixed1:
                             tmp_Text = "Self";
                             break;
                     }
@@ -206,24 +204,24 @@ namespace ParameterAssistant
             // Temperature or Freq. Conv or Temp.&Humi or Temp.&Humi. 2CH
             switch (_form1.cs51_ProductType_Value)
             {
-                case (int)C_Temperature:
-                case (int)C_FreqConv:
-                case (int)C_TemAndHumi:
-                case (int)C_TemAndHumi_2CH:
+                case C_Temperature:
+                case C_FreqConv:
+                case C_TemAndHumi:
+                case C_TemAndHumi_2CH:
                     Pos_X = Ref_Pos_X + Gap_X5;
                     Pos_Y = Ref_Pos_Y + 50;
                     // The CH2 tuning mode is limited to the two input selections C_2h2oyCH and
                     // C_4h4oyCH. This is narrower than the ">= 2" test used for the other CH2
                     // cells on this page.
-                    if (_form1.cs01_RadioButton_SelectIndex_Input == (int)C_2h2oyCH || 
-                        _form1.cs01_RadioButton_SelectIndex_Input == (int)C_4h4oyCH)
+                    if (_form1.cs01_RadioButton_SelectIndex_Input == C_2h2oyCH || 
+                        _form1.cs01_RadioButton_SelectIndex_Input == C_4h4oyCH)
                     {
                         switch (_form1.cs05_AutoTuning[C_2ch].ComboBox_SelectIndex_TuningMode)
                         {
-                            case (int)C_SelectIndex_Zero:
+                            case C_SelectIndex_Zero:
                                 tmp_Text = "Auto";
                                 break;
-                            case (int)C_Fixed1:
+                            case C_Fixed1:
                                 tmp_Text = "Self";
                                 break;
                         }
@@ -244,10 +242,10 @@ namespace ParameterAssistant
             // Temperature or Freq. Conv or Temp.&Humi or Temp.&Humi. 2CH
             switch (_form1.cs51_ProductType_Value)
             {
-                case (int)C_Temperature:
-                case (int)C_FreqConv:
-                case (int)C_TemAndHumi:
-                case (int)C_TemAndHumi_2CH:
+                case C_Temperature:
+                case C_FreqConv:
+                case C_TemAndHumi:
+                case C_TemAndHumi_2CH:
                     // Hunting width is always labelled in percent, not in the channel's unit,
                     // unlike the hysteresis and AT point values.
                     Draw_Text(_form1.Convert_disit_to_Text(C_IntegerLength3, 
@@ -261,10 +259,10 @@ namespace ParameterAssistant
             // Temperature or Freq. Conv or Temp.&Humi or Temp.&Humi_2CH
             switch (_form1.cs51_ProductType_Value)
             {
-                case (int)C_Temperature:
-                case (int)C_FreqConv:
-                case (int)C_TemAndHumi:
-                case (int)C_TemAndHumi_2CH:
+                case C_Temperature:
+                case C_FreqConv:
+                case C_TemAndHumi:
+                case C_TemAndHumi_2CH:
                     if (_form1.cs01_RadioButton_SelectIndex_Input >= 2)
                     {
                         Draw_Text(_form1.Convert_disit_to_Text(C_IntegerLength3, 
@@ -321,13 +319,13 @@ namespace ParameterAssistant
                         // Any other index leaves the cell blank.
                         switch (_form1.cs05_ComboBox_SelectIndex_DF_Mode[C_1ch])
                         {
-                            case (int)C_SelectIndex_Zero:
+                            case C_SelectIndex_Zero:
                                 Draw_Text("Center", Pos_X, Pos_Y, Normal_WIDTH, e);
                                 break;
-                            case (int)C_Fixed1:
+                            case C_Fixed1:
                                 Draw_Text("SV OFF", Pos_X, Pos_Y, Normal_WIDTH, e);
                                 break;
-                            case (int)C_Fixed2:
+                            case C_Fixed2:
                                 Draw_Text("SV ON", Pos_X, Pos_Y, Normal_WIDTH, e);
                                 break;
                         }
@@ -337,13 +335,13 @@ namespace ParameterAssistant
                         {
                             switch (_form1.cs05_ComboBox_SelectIndex_DF_Mode[C_2ch])
                             {
-                                case (int)C_SelectIndex_Zero:
+                                case C_SelectIndex_Zero:
                                     Draw_Text("Center", Pos_X, Pos_Y, Normal_WIDTH, e);
                                     break;
-                                case (int)C_Fixed1:
+                                case C_Fixed1:
                                     Draw_Text("SV OFF", Pos_X, Pos_Y, Normal_WIDTH, e);
                                     break;
-                                case (int)C_Fixed2:
+                                case C_Fixed2:
                                     Draw_Text("SV ON", Pos_X, Pos_Y, Normal_WIDTH, e);
                                     break;
                             }

@@ -177,18 +177,18 @@ namespace ParameterAssistant
                                 // as an index into cs03_Sub_UNIT_RANGE, so it must be a valid
                                 // index there.
                                 Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint, 0)
-                                          + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, (float)90, e, 10);
+                                          + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, 90, e, 10);
                                 break;
 
                             case "Posi.H":
                             case "Posi.L":
                                 // Posi values are printed as stored, with no channel formatting,
                                 // and followed by the percent resource in brackets.
-                                Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, (float)90, e, 10);
+                                Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 90, e, 10);
                                 break;
 
                             default:
-                                Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                                Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                                 break;
                         }
                     }
@@ -211,7 +211,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + i * 95;
                 Pos_Y = Ref_Pos_Y + 100;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 13
@@ -221,7 +221,7 @@ namespace ParameterAssistant
                 Pos_Y = Ref_Pos_Y + 125;
                 // The mode text is printed as the combo box shows it, with no mapping and no "---"
                 // substitute.
-                Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 14
@@ -240,7 +240,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + i * 95;
                 Pos_Y = Ref_Pos_Y + 150;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 15
@@ -261,16 +261,16 @@ namespace ParameterAssistant
                     case "SV Hi":
                     case "SV Low":
                         Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap, 0)
-                                  + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, (float)90, e, 10);
+                                  + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, 90, e, 10);
                         break;
 
                     case "Posi.H":
                     case "Posi.L":
-                        Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, (float)90, e, 10);
+                        Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 90, e, 10);
                         break;
 
                     default:
-                        Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                        Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                         break;
                 }
             }
@@ -318,7 +318,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + i * 95;
                 Pos_Y = Ref_Pos_Y + 200;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 17
@@ -357,7 +357,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + i * 95;
                 Pos_Y = Ref_Pos_Y + 225;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 18
@@ -401,7 +401,7 @@ namespace ParameterAssistant
                         }
                         Pos_X = Ref_Pos_X + 100 + i * 95;
                         Pos_Y = Ref_Pos_Y + 250;
-                        Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                        Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
                         break;
                 }
             }
@@ -435,7 +435,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + i * 95;
                 Pos_Y = Ref_Pos_Y + 275;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 21
@@ -445,11 +445,11 @@ namespace ParameterAssistant
                 Pos_Y = Ref_Pos_Y + 300;
                 if (_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode == "LOGIC")
                 {
-                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_SRC1, Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_SRC1, Pos_X, Pos_Y, 90, e, 10);
                 }
                 else
                 {
-                    Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                 }
             }
 
@@ -480,7 +480,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + i * 95;
                 Pos_Y = Ref_Pos_Y + 325;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 23
@@ -490,11 +490,11 @@ namespace ParameterAssistant
                 Pos_Y = Ref_Pos_Y + 350;
                 if (_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode == "LOGIC")
                 {
-                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_SRC2, Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_SRC2, Pos_X, Pos_Y, 90, e, 10);
                 }
                 else
                 {
-                    Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                 }
             }
 
@@ -524,7 +524,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + i * 95;
                 Pos_Y = Ref_Pos_Y + 375;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
 
@@ -657,22 +657,22 @@ namespace ParameterAssistant
                                 case "PV Low":
                                 case "SV Hi":
                                 case "SV Low":
-                                    Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint, 0) + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, (float)90, e, 10);
+                                    Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint, 0) + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, 90, e, 10);
                                     break;
 
                                 case "Posi.H":
                                 case "Posi.L":
-                                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, (float)90, e, 10);
+                                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 90, e, 10);
                                     break;
 
                                 default:
-                                    Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                                    Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                                     break;
                             }
                         }
                         else
                         {
-                            Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                            Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                         }
                     }
                     break;
@@ -702,7 +702,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 6) * 95;
                 Pos_Y = Ref_Pos_Y + 100;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 13
@@ -712,11 +712,11 @@ namespace ParameterAssistant
                 Pos_Y = Ref_Pos_Y + 125;
                 if ((i <= 7) || ((i > 7) && (_form1.cs01_ComboBox_Text_ProductCode[6] != "0")))
                 {
-                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode, Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode, Pos_X, Pos_Y, 90, e, 10);
                 }
                 else
                 {
-                    Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                 }
             }
 
@@ -742,7 +742,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 6) * 95;
                 Pos_Y = Ref_Pos_Y + 150;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 15
@@ -762,22 +762,22 @@ namespace ParameterAssistant
                         case "PV Low":
                         case "SV Hi":
                         case "SV Low":
-                            Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap, 0) + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, (float)90, e, 10);
+                            Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap, 0) + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, 90, e, 10);
                             break;
 
                         case "Posi.H":
                         case "Posi.L":
-                            Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, (float)90, e, 10);
+                            Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 90, e, 10);
                             break;
 
                         default:
-                            Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                            Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                             break;
                     }
                 }
                 else
                 {
-                    Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                 }
             }
 
@@ -829,7 +829,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 6) * 95;
                 Pos_Y = Ref_Pos_Y + 200;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 17
@@ -870,7 +870,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 6) * 95;
                 Pos_Y = Ref_Pos_Y + 225;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 18
@@ -922,7 +922,7 @@ namespace ParameterAssistant
                         }
                         Pos_X = Ref_Pos_X + 100 + (i - 6) * 95;
                         Pos_Y = Ref_Pos_Y + 250;
-                        Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                        Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
                         break;
                 }
             }
@@ -950,7 +950,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 6) * 95;
                 Pos_Y = Ref_Pos_Y + 275;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
             // Line 20
             for (int i = 6; i < 8; i++)
@@ -959,11 +959,11 @@ namespace ParameterAssistant
                 Pos_Y = Ref_Pos_Y + 300;
                 if (_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode == "LOGIC")
                 {
-                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_SRC, Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_SRC, Pos_X, Pos_Y, 90, e, 10);
                 }
                 else
                 {
-                    Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                 }
             }
 
@@ -989,7 +989,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 6) * 95;
                 Pos_Y = Ref_Pos_Y + 325;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
 
@@ -1101,22 +1101,22 @@ namespace ParameterAssistant
                                 case "PV Low":
                                 case "SV Hi":
                                 case "SV Low":
-                                    Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint, 0) + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, (float)90, e, 10);
+                                    Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint, 0) + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, 90, e, 10);
                                     break;
 
                                 case "Posi.H":
                                 case "Posi.L":
-                                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, (float)90, e, 10);
+                                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperationPoint + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 90, e, 10);
                                     break;
 
                                 default:
-                                    Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                                    Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                                     break;
                             }
                         }
                         else
                         {
-                            Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                            Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                         }
                     }
                     break;
@@ -1145,7 +1145,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 12) * 95;
                 Pos_Y = Ref_Pos_Y + 100;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 13
@@ -1155,11 +1155,11 @@ namespace ParameterAssistant
                 Pos_Y = Ref_Pos_Y + 125;
                 if (_form1.cs01_ComboBox_Text_ProductCode[6] == "2")
                 {
-                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode, Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_Text_OperationMode, Pos_X, Pos_Y, 90, e, 10);
                 }
                 else
                 {
-                    Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                 }
             }
 
@@ -1185,7 +1185,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 12) * 95;
                 Pos_Y = Ref_Pos_Y + 150;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 15
@@ -1205,22 +1205,22 @@ namespace ParameterAssistant
                         case "PV Low":
                         case "SV Hi":
                         case "SV Low":
-                            Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap, 0) + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, (float)90, e, 10);
+                            Draw_Text(_form1.Convert_disit_to_Text(_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel, _form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap, 0) + _form1.cs03_Sub_UNIT_RANGE[_form1.cs07_Sub_EVENT_DO[i].ComboBox_SelectIndex_Channel].Unit_Text_for_Print, Pos_X, Pos_Y, 90, e, 10);
                             break;
 
                         case "Posi.H":
                         case "Posi.L":
-                            Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, (float)90, e, 10);
+                            Draw_Text(_form1.cs07_Sub_EVENT_DO[i].TextBox_Value_OperatingGap + "[" + ParameterAssistant.Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 90, e, 10);
                             break;
 
                         default:
-                            Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                            Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                             break;
                     }
                 }
                 else
                 {
-                    Draw_Text("---", Pos_X, Pos_Y, (float)90, e, 10);
+                    Draw_Text("---", Pos_X, Pos_Y, 90, e, 10);
                 }
             }
 
@@ -1272,7 +1272,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 12) * 95;
                 Pos_Y = Ref_Pos_Y + 200;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 17
@@ -1313,7 +1313,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100 + (i - 12) * 95;
                 Pos_Y = Ref_Pos_Y + 225;
-                Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
             }
 
             // Line 18
@@ -1364,7 +1364,7 @@ namespace ParameterAssistant
                         }
                         Pos_X = Ref_Pos_X + 100 + (i - 12) * 95;
                         Pos_Y = Ref_Pos_Y + 250;
-                        Draw_Text(tmp_Text, Pos_X, Pos_Y, (float)90, e, 10);
+                        Draw_Text(tmp_Text, Pos_X, Pos_Y, 90, e, 10);
                         break;
                 }
             }

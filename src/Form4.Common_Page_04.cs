@@ -506,7 +506,7 @@ namespace ParameterAssistant
                 // The OUT2 column is filled when the input radio index is 2 or more, or when it is
                 // below 2 and the output radio index is 1. The ACT, STBY, ERR, CYC and Rate
                 // Limiter rows all repeat this test, so they must change together.
-                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == 1))
+                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == C_2outCtrl))
                 {
                     switch (_form1.cs10_CTRL_OUTPUT[1].ComboBox_SelectIndex_Output_Characteristics)
                     {
@@ -532,7 +532,7 @@ namespace ParameterAssistant
                 // and OUT2.
                 Draw_Text(_form1.Convert_disit_to_Text(99, _form1.cs10_CTRL_OUTPUT[0].TextBox_Value_Standby_Preset, 3) + "[" + Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 100, e, 10);
                 Pos_X = Ref_Pos_X + 100 + 105; Pos_Y = Ref_Pos_Y + 125;
-                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == 1))
+                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == C_2outCtrl))
                 {
                     Draw_Text(_form1.Convert_disit_to_Text(99, _form1.cs10_CTRL_OUTPUT[1].TextBox_Value_Standby_Preset, 3) + "[" + Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 100, e, 10);
                 }
@@ -545,7 +545,7 @@ namespace ParameterAssistant
                 Pos_X = Ref_Pos_X + 100; Pos_Y = Ref_Pos_Y + 150;
                 Draw_Text(_form1.Convert_disit_to_Text(99, _form1.cs10_CTRL_OUTPUT[0].TextBox_Value_Error_Output, 3) + "[" + Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 100, e, 10);
                 Pos_X = Ref_Pos_X + 100 + 105; Pos_Y = Ref_Pos_Y + 150;
-                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == 1))
+                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == C_2outCtrl))
                 {
                     Draw_Text(_form1.Convert_disit_to_Text(99, _form1.cs10_CTRL_OUTPUT[1].TextBox_Value_Error_Output, 3) + "[" + Properties.Resources.id__Percent + "]", Pos_X, Pos_Y, 100, e, 10);
                 }
@@ -572,7 +572,7 @@ namespace ParameterAssistant
                         break;
                 }
                 Pos_X = Ref_Pos_X + 100 + 105; Pos_Y = Ref_Pos_Y + 175;
-                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == 1))
+                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == C_2outCtrl))
                 {
                     // OUT2 matches the two-character codes "Y-" and "P-" in ProductCode[2]. Plain
                     // "Y" or "P" there falls through to "---".
@@ -609,7 +609,7 @@ namespace ParameterAssistant
                 }
                 Pos_X = Ref_Pos_X + 100; Pos_Y = Ref_Pos_Y + 200;
                 Draw_Text(tmp_Text, Pos_X, Pos_Y, 100, e, 10);
-                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == 1))
+                if (_form1.cs01_RadioButton_SelectIndex_Input >= 2 || (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == C_2outCtrl))
                 {
                     if (_form1.cs10_CTRL_OUTPUT[1].TextBox_Value_Rate_Of_Change_Limiter == 0)
                     {
