@@ -477,8 +477,7 @@ namespace ParameterAssistant
             // footer.
             switch (_form1.Screen_Print[0].Orientation)
             {
-                //Port
-                case 0:
+                case ORIENTATION_OF_PRINTER_PAGE.PRINTER_PAGE_PORTLAIT:
                     // 0.7 is close to 750/1060, the drawing box used below. Images wider than that
                     // ratio are scaled to a width of 750, and taller ones to a height of 1060, so
                     // the image fits the box either way. For example, a 1000x800 image at
@@ -499,8 +498,7 @@ namespace ParameterAssistant
                             (int)(_form1.Capture_Image.Width * 1060 * _form1.Screen_Print[0].Reduced_Image_Ratio / (_form1.Capture_Image.Height * 100)),
                             (int)(1060.0 * _form1.Screen_Print[0].Reduced_Image_Ratio / 100.0));
                     break;
-                //LandScape
-                case 1:
+                case ORIENTATION_OF_PRINTER_PAGE.PRINTER_PAGE_LANDSCAPE:
                     // 1.41 is close to 1060/750, the landscape box, so the same fit-to-width or
                     // fit-to-height choice holds with the sides swapped.
                     if ((double)_form1.Capture_Image.Width / _form1.Capture_Image.Height > 1.41)
@@ -643,8 +641,7 @@ namespace ParameterAssistant
 
                 switch (_form1.Screen_Print[0].Orientation)
                 {
-                    //Port
-                    case 0:
+                    case ORIENTATION_OF_PRINTER_PAGE.PRINTER_PAGE_PORTLAIT:
                         // Zoom_UpDown.Value is a decimal, so everything after the first multiply
                         // is decimal math and the cast truncates once at the end. For example, a
                         // panel 517 wide at 100% gives a width of (517-17)*100/100 = 500. 17
@@ -657,8 +654,7 @@ namespace ParameterAssistant
                         _Preview_Control.Size = new Size(Width1, Height1);
                         break;
 
-                    //LandScape
-                    case 1:
+                    case ORIENTATION_OF_PRINTER_PAGE.PRINTER_PAGE_LANDSCAPE:
                         Width1 = (int)((_Preview_Panel.Width - 17) * Zoom_UpDown.Value / 100);
                         // In landscape the height is about 70% of the panel width. A panel 517
                         // wide at 100% gives 517*70/100 = 361.
