@@ -20,8 +20,8 @@ namespace ParameterAssistant
             // code the user chose against those registers. On success it hands over to the next
             // worker or timer; on any mismatch it shows a message box and closes the port and this
             // form.
-            string wasWord;
-            string wasWord_2 = "";
+            string Data_Address;
+            string Write_Data = "";
             bool Error_flg = false;
             string Error_Message = "";
             int i;
@@ -34,11 +34,11 @@ namespace ParameterAssistant
             Thread.Sleep(500);
 
             //'  形式情報()機種情報（スレーブ機種）
-            wasWord = "018C";
+            Data_Address = "018C";
             // This first write of 0001 to 018C is what the error exits below undo: they write 018C
             // back to 0001 or 0000, depending on bit 8 of tmp_EXE_FLG_Value[0].
-            wasWord_2 = "0001";
-            this.Comm_Write_Operation("1", wasWord, wasWord_2);
+            Write_Data = "0001";
+            this.Comm_Write_Operation("1", Data_Address, Write_Data);
             // Every write in this method is followed by this wait. The loop returns only once
             // Comm_Next_Message_flg has been set elsewhere and has no limit of its own. Clearing
             // the flag afterwards stops the next wait from passing at once on the old reply.
@@ -659,9 +659,9 @@ namespace ParameterAssistant
                                         // Builds the register name from i: i = 3 gives "0583" and
                                         // i = 9 gives "0589". i stays below 10, so one hex digit
                                         // is enough.
-                                        wasWord = (Convert.ToInt32("058" + i.ToString("X1"), 16)).ToString("X4");
-                                        wasWord_2 = "0000";
-                                        this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                        Data_Address = (Convert.ToInt32("058" + i.ToString("X1"), 16)).ToString("X4");
+                                        Write_Data = "0000";
+                                        this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                         while (!this.Comm_Next_Message_flg)
                                         {
                                         }
@@ -673,9 +673,9 @@ namespace ParameterAssistant
                                 }
 
                                 //'  Ala [加熱軸1状態出力]
-                                wasWord = "0186";
-                                wasWord_2 = "0001";
-                                this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                Data_Address = "0186";
+                                Write_Data = "0001";
+                                this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
@@ -686,9 +686,9 @@ namespace ParameterAssistant
                                 if (this.Comm_2CH_Enable_flg)
                                 {
                                     //'  Ala [加熱軸1状態出力]
-                                    wasWord = "0186";
-                                    wasWord_2 = "0001";
-                                    this.Comm_Write_Operation("2", wasWord, wasWord_2);
+                                    Data_Address = "0186";
+                                    Write_Data = "0001";
+                                    this.Comm_Write_Operation("2", Data_Address, Write_Data);
                                     while (!this.Comm_Next_Message_flg)
                                     {
                                     }
@@ -704,11 +704,11 @@ namespace ParameterAssistant
                                 //'  DI割付（共通）
                                 //'<0190>
 
-                                wasWord = "0190";
+                                Data_Address = "0190";
                                 // Types 1, 3, 6 and 7 skip the per-DI loop and only write 0000 to
                                 // 0190, on both targets when two channels are enabled.
-                                wasWord_2 = "0000";
-                                this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                Write_Data = "0000";
+                                this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
@@ -717,9 +717,9 @@ namespace ParameterAssistant
                                 {
                                     //'  DI割付（共通）
 
-                                    wasWord = "0190";
-                                    wasWord_2 = "0000";
-                                    this.Comm_Write_Operation("2", wasWord, wasWord_2);
+                                    Data_Address = "0190";
+                                    Write_Data = "0000";
+                                    this.Comm_Write_Operation("2", Data_Address, Write_Data);
                                     while (!this.Comm_Next_Message_flg)
                                     {
                                     }
@@ -763,9 +763,9 @@ namespace ParameterAssistant
                             // during this write or the message box.
                             if ((tmp_EXE_FLG_Value[0] >> 8) % 2 == 1)
                             {
-                                wasWord = "018C";
-                                wasWord_2 = "0001";
-                                this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                Data_Address = "018C";
+                                Write_Data = "0001";
+                                this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
@@ -773,9 +773,9 @@ namespace ParameterAssistant
                             }
                             else
                             {
-                                wasWord = "018C";
-                                wasWord_2 = "0000";
-                                this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                Data_Address = "018C";
+                                Write_Data = "0000";
+                                this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
@@ -812,9 +812,9 @@ namespace ParameterAssistant
                         // Same 018C restore as on the mismatch path above.
                         if ((tmp_EXE_FLG_Value[0] >> 8) % 2 == 1)
                         {
-                            wasWord = "018C";
-                            wasWord_2 = "0001";
-                            this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                            Data_Address = "018C";
+                            Write_Data = "0001";
+                            this.Comm_Write_Operation("1", Data_Address, Write_Data);
                             while (!this.Comm_Next_Message_flg)
                             {
                             }
@@ -822,9 +822,9 @@ namespace ParameterAssistant
                         }
                         else
                         {
-                            wasWord = "018C";
-                            wasWord_2 = "0000";
-                            this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                            Data_Address = "018C";
+                            Write_Data = "0000";
+                            this.Comm_Write_Operation("1", Data_Address, Write_Data);
                             while (!this.Comm_Next_Message_flg)
                             {
                             }
@@ -1307,9 +1307,9 @@ namespace ParameterAssistant
 
                         if ((tmp_EXE_FLG_Value[0] >> 8) % 2 == 1)
                         {
-                            wasWord = "018C";
-                            wasWord_2 = "0001";
-                            this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                            Data_Address = "018C";
+                            Write_Data = "0001";
+                            this.Comm_Write_Operation("1", Data_Address, Write_Data);
                             while (!this.Comm_Next_Message_flg)
                             {
                             }
@@ -1317,9 +1317,9 @@ namespace ParameterAssistant
                         }
                         else
                         {
-                            wasWord = "018C";
-                            wasWord_2 = "0000";
-                            this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                            Data_Address = "018C";
+                            Write_Data = "0000";
+                            this.Comm_Write_Operation("1", Data_Address, Write_Data);
                             while (!this.Comm_Next_Message_flg)
                             {
                             }
@@ -1443,10 +1443,10 @@ namespace ParameterAssistant
                     }
 
                     //'  一旦エラーメメッセージを検出するためのDI動作を「何もしない」に切り替える。
-                    wasWord = "018C";
+                    Data_Address = "018C";
                     // Same 018C write as at the start. Only the error exits restore it.
-                    wasWord_2 = "0001";
-                    this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                    Write_Data = "0001";
+                    this.Comm_Write_Operation("1", Data_Address, Write_Data);
                     while (!this.Comm_Next_Message_flg)
                     {
                     }
@@ -1457,9 +1457,9 @@ namespace ParameterAssistant
                     // reading the DI mode and without a pause between writes.
                     for (i = 0; i < 10; i++)
                     {
-                        wasWord = (Convert.ToInt32("058" + i.ToString("X1"), 16)).ToString("X4");
-                        wasWord_2 = "0000";
-                        this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                        Data_Address = (Convert.ToInt32("058" + i.ToString("X1"), 16)).ToString("X4");
+                        Write_Data = "0000";
+                        this.Comm_Write_Operation("1", Data_Address, Write_Data);
                         while (!this.Comm_Next_Message_flg)
                         {
                         }
@@ -1473,9 +1473,9 @@ namespace ParameterAssistant
                         case 2:
                         case 4:
                         case 5:
-                            wasWord = "0186";
-                            wasWord_2 = "0001";
-                            this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                            Data_Address = "0186";
+                            Write_Data = "0001";
+                            this.Comm_Write_Operation("1", Data_Address, Write_Data);
                             while (!this.Comm_Next_Message_flg)
                             {
                             }
@@ -1483,9 +1483,9 @@ namespace ParameterAssistant
                             Thread.Sleep(500);
                             if (this.Comm_2CH_Enable_flg)
                             {
-                                wasWord = "0186";
-                                wasWord_2 = "0001";
-                                this.Comm_Write_Operation("2", wasWord, wasWord_2);
+                                Data_Address = "0186";
+                                Write_Data = "0001";
+                                this.Comm_Write_Operation("2", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
@@ -1499,18 +1499,18 @@ namespace ParameterAssistant
                         case 7:
                             // Types 1, 3, 6 and 7 write 0001 to 0800 before clearing 0190, on each
                             // enabled channel. Types 0, 2, 4 and 5 write 0186 instead.
-                            wasWord = "0800";
-                            wasWord_2 = "0001";
-                            this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                            Data_Address = "0800";
+                            Write_Data = "0001";
+                            this.Comm_Write_Operation("1", Data_Address, Write_Data);
                             while (!this.Comm_Next_Message_flg)
                             {
                             }
                             this.Comm_Next_Message_flg = false;
                             Thread.Sleep(500);
 
-                            wasWord = "0190";
-                            wasWord_2 = "0000";
-                            this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                            Data_Address = "0190";
+                            Write_Data = "0000";
+                            this.Comm_Write_Operation("1", Data_Address, Write_Data);
                             while (!this.Comm_Next_Message_flg)
                             {
                             }
@@ -1519,18 +1519,18 @@ namespace ParameterAssistant
                             if (this.Comm_2CH_Enable_flg)
                             {
                                 //'  Ala [加熱軸1状態出力]
-                                wasWord = "0800";
-                                wasWord_2 = "0001";
-                                this.Comm_Write_Operation("2", wasWord, wasWord_2);
+                                Data_Address = "0800";
+                                Write_Data = "0001";
+                                this.Comm_Write_Operation("2", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
                                 this.Comm_Next_Message_flg = false;
                                 Thread.Sleep(500);
 
-                                wasWord = "0190";
-                                wasWord_2 = "0000";
-                                this.Comm_Write_Operation("2", wasWord, wasWord_2);
+                                Data_Address = "0190";
+                                Write_Data = "0000";
+                                this.Comm_Write_Operation("2", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
@@ -1555,9 +1555,9 @@ namespace ParameterAssistant
                         {
                             case "0000":
                             case "0002":
-                                wasWord = "0614";
-                                wasWord_2 = "0000";
-                                this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                Data_Address = "0614";
+                                Write_Data = "0000";
+                                this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
@@ -1565,9 +1565,9 @@ namespace ParameterAssistant
                                 break;
                             case "0001":
                             case "0003":
-                                wasWord = "0614";
-                                wasWord_2 = "0001";
-                                this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                Data_Address = "0614";
+                                Write_Data = "0001";
+                                this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
@@ -1592,11 +1592,11 @@ namespace ParameterAssistant
                         this._Time_Out_Timer.Enabled = false;
 
                         //'  反映確認
-                        wasWord = "0999";
+                        Data_Address = "0999";
                         // When the mode does change, the timer stays stopped. 0999 is written 0001
                         // first, and only then does 0x070D get the new mode.
-                        wasWord_2 = "0001";
-                        this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                        Write_Data = "0001";
+                        this.Comm_Write_Operation("1", Data_Address, Write_Data);
 
                         while (!this.Comm_Next_Message_flg)
                         {
@@ -1605,7 +1605,7 @@ namespace ParameterAssistant
                         this.Comm_Next_Message_flg = false;
 
                         //'  出力モード変更対応
-                        wasWord = "070D";
+                        Data_Address = "070D";
 
                         // A-output targets are written as their V counterpart: "0001" goes out as
                         // "0000" and "0003" as "0002". "0000", "0002", "0004" and "0005" go out
@@ -1613,24 +1613,24 @@ namespace ParameterAssistant
                         switch (tmp_0x070D_Text)
                         {
                             case "0001":
-                                wasWord_2 = "0000";
-                                this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                Write_Data = "0000";
+                                this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
                                 this.Comm_Next_Message_flg = false;
                                 break;
                             case "0003":
-                                wasWord_2 = "0002";
-                                this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                Write_Data = "0002";
+                                this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }
                                 this.Comm_Next_Message_flg = false;
                                 break;
                             default:
-                                wasWord_2 = tmp_0x070D_Text;
-                                this.Comm_Write_Operation("1", wasWord, wasWord_2);
+                                Write_Data = tmp_0x070D_Text;
+                                this.Comm_Write_Operation("1", Data_Address, Write_Data);
                                 while (!this.Comm_Next_Message_flg)
                                 {
                                 }

@@ -30,15 +30,15 @@ namespace ParameterAssistant
 
                 switch (i)
                 {
-                    case (int)0:
+                    case 0:
                         this._GroupBox[i].Location = new Point(10, 10);
                         this._GroupBox[i].Size = new Size(220, 140);
                         break;
-                    case (int)1:
+                    case 1:
                         this._GroupBox[i].Location = new Point(240, 10);
                         this._GroupBox[i].Size = new Size(220, 140);
                         break;
-                    case (int)2:
+                    case 2:
                         this._GroupBox[i].Location = new Point(10, 160);
                         this._GroupBox[i].Size = new Size(220, 140);
                         break;
@@ -142,7 +142,7 @@ namespace ParameterAssistant
 
                 switch (i)
                 {
-                    case (int)0:
+                    case 0:
 
                         for (int j = 1; j <= 10; j++)
                         {
@@ -156,7 +156,7 @@ namespace ParameterAssistant
 
                         break;
 
-                    case (int)1:
+                    case 1:
                         this.Comm_Port_ComboBox[1].Items.Add("2400");
                         this.Comm_Port_ComboBox[1].Items.Add("4800");
                         this.Comm_Port_ComboBox[1].Items.Add("9600");
@@ -166,7 +166,7 @@ namespace ParameterAssistant
 
                         break;
 
-                    case (int)2:
+                    case 2:
                         this.Comm_Port_ComboBox[2].Items.Add("7");
                         this.Comm_Port_ComboBox[2].Items.Add("8");
 
@@ -174,7 +174,7 @@ namespace ParameterAssistant
 
                         break;
 
-                    case (int)3:
+                    case 3:
                         this.Comm_Port_ComboBox[3].Items.Add("EVEN");
                         this.Comm_Port_ComboBox[3].Items.Add("ODD");
                         this.Comm_Port_ComboBox[3].Items.Add("NONE");
@@ -183,7 +183,7 @@ namespace ParameterAssistant
 
                         break;
 
-                    case (int)4:
+                    case 4:
                         this.Comm_Port_ComboBox[4].Items.Add("1");
                         this.Comm_Port_ComboBox[4].Items.Add("2");
 

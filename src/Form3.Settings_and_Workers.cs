@@ -192,9 +192,9 @@ namespace ParameterAssistant
 
         private void _BackgroundWorker_1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // The shared body uses Background_Number to decide whether to read the 0104 flags.
+            // The shared body uses BackgroundWorker_Number to decide whether to read the 0104 flags.
             // Only worker 1 reads them.
-            Background_Number = 1;
+            BackgroundWorker_Number = 1;
             _BackgroundWorker_DoWork_1_2();
         }
 
@@ -216,7 +216,7 @@ namespace ParameterAssistant
 
         private void _BackgroundWorker_2_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            Background_Number = 2;
+            BackgroundWorker_Number = 2;
             _BackgroundWorker_DoWork_1_2();
         }
 
@@ -354,7 +354,7 @@ namespace ParameterAssistant
             else if (tmp_0x0060_Text == "0001") Comm_2CH_Enable_flg = false;
             else if (tmp_0x0060_Text == "0000") Comm_2CH_Enable_flg = false;
             
-            if (Background_Number == 1)
+            if (BackgroundWorker_Number == 1)
             {
                 // Starting at 1 sends the 0104 replies of channels 1 and 2 to slots 1 and 2.
                 Comm_Read_Message_Counter = 1;

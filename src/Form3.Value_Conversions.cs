@@ -36,14 +36,14 @@ namespace ParameterAssistant
 					{
 						switch (_form1.Diff_Param_only_Comm_Write_Mode)
 						{
-							case 0:
+							case (int)Diff_Param_only_Comm_Write_Mode_Value.Off:
 							{
 								_PictureBox[4].Visible = true;
 								_PictureBox[5].Visible = false;
 								_PictureBox[6].Visible = false;
 								break;
 							}
-							case 1:
+							case (int)Diff_Param_only_Comm_Write_Mode_Value.On:
 							{
 								_PictureBox[7].Visible = true;
 								_PictureBox[8].Visible = false;
@@ -57,14 +57,14 @@ namespace ParameterAssistant
 					{
 						switch (_form1.Diff_Param_only_Comm_Write_Mode)
 						{
-							case 0:
+							case (int)Diff_Param_only_Comm_Write_Mode_Value.Off:
 							{
 								_PictureBox[4].Visible = false;
 								_PictureBox[5].Visible = true;
 								_PictureBox[6].Visible = false;
 								break;
 							}
-							case 1:
+							case (int)Diff_Param_only_Comm_Write_Mode_Value.On:
 							{
 								_PictureBox[7].Visible = false;
 								_PictureBox[8].Visible = true;
@@ -78,14 +78,14 @@ namespace ParameterAssistant
 					{
 						switch (_form1.Diff_Param_only_Comm_Write_Mode)
 						{
-							case 0:
+							case (int)Diff_Param_only_Comm_Write_Mode_Value.Off:
 							{
 								_PictureBox[4].Visible = false;
 								_PictureBox[5].Visible = false;
 								_PictureBox[6].Visible = true;
 								break;
 							}
-							case 1:
+							case (int)Diff_Param_only_Comm_Write_Mode_Value.On:
 							{
 								_PictureBox[7].Visible = false;
 								_PictureBox[8].Visible = false;
@@ -264,14 +264,14 @@ namespace ParameterAssistant
 				case 1:
 				case 3:
 				{
-					string a = _form1.cs03_Sub_UNIT_RANGE[Sub_Number].ComboBox_Text_Polyline_Mode;
-					if (a != null)
+					string polyline_Mode_Text = _form1.cs03_Sub_UNIT_RANGE[Sub_Number].ComboBox_Text_Polyline_Mode;
+					if (polyline_Mode_Text != null)
 					{
-						if (a == "OFF")
+						if (polyline_Mode_Text == "OFF")
 						{
 							result = 0;
 						}
-						else if (a == "ON")
+						else if (polyline_Mode_Text == "ON")
 						{
 							result = 1;
 						}
@@ -289,22 +289,22 @@ namespace ParameterAssistant
 					// side shifts every code after OFF.
 					if (int.Parse(_form1.Get_SubString(_form1.Input_Range[_form1.cs03_Sub_UNIT_RANGE[Sub_Number].ComboBox_SelectIndex_InputRange].range, 0, 2)) < 71)
 					{
-						string a = _form1.cs03_Sub_UNIT_RANGE[Sub_Number].ComboBox_Text_Polyline_Mode;
-						if (a != null)
+						string polyline_Mode_Text = _form1.cs03_Sub_UNIT_RANGE[Sub_Number].ComboBox_Text_Polyline_Mode;
+						if (polyline_Mode_Text != null)
 						{
-							if (a == "OFF")
+							if (polyline_Mode_Text == "OFF")
 							{
 								result = 0;
 							}
-							else if (a == "PV_MBIAS(PV)")
+							else if (polyline_Mode_Text == "PV_MBIAS(PV)")
 							{
 								result = 1;
 							}
-							else if (a == "PV_MBIAS(SV)")
+							else if (polyline_Mode_Text == "PV_MBIAS(SV)")
 							{
 								result = 2;
 							}
-							else if (a == "RSV_MBIAS(SV)")
+							else if (polyline_Mode_Text == "RSV_MBIAS(SV)")
 							{
 								result = 3;
 							}
@@ -313,26 +313,26 @@ namespace ParameterAssistant
 					}
 					else
 					{
-						string a = _form1.cs03_Sub_UNIT_RANGE[Sub_Number].ComboBox_Text_Polyline_Mode;
-						if (a != null)
+						string polyline_Mode_Text = _form1.cs03_Sub_UNIT_RANGE[Sub_Number].ComboBox_Text_Polyline_Mode;
+						if (polyline_Mode_Text != null)
 						{
-							if (a == "OFF")
+							if (polyline_Mode_Text == "OFF")
 							{
 								result = 0;
 							}
-							else if (a == "Linearizer")
+							else if (polyline_Mode_Text == "Linearizer")
 							{
 								result = 1;
 							}
-							else if (a == "PV_MBIAS(PV)")
+							else if (polyline_Mode_Text == "PV_MBIAS(PV)")
 							{
 								result = 2;
 							}
-							else if (a == "PV_MBIAS(SV)")
+							else if (polyline_Mode_Text == "PV_MBIAS(SV)")
 							{
 								result = 3;
 							}
-							else if (a == "RSV_MBIAS(SV)")
+							else if (polyline_Mode_Text == "RSV_MBIAS(SV)")
 							{
 								result = 4;
 							}
@@ -1974,8 +1974,8 @@ namespace ParameterAssistant
 					this.Comm_Comment_Label.Text = Properties.Resources.id_form3_Comm_Reading_Message;
 					this._form1.dummy_txt = "読込み中...";
 					// This hides the settings panel and lets the progress panel fill the form.
-					this._Panel[0].Size = new Size(0, 0);
-					this._Panel[1].Size = new Size(this.ClientSize.Width - 10, this.ClientSize.Height - 10);
+					this._Panel[(int)FormWindows.Main].Size = new Size(0, 0);
+					this._Panel[(int)FormWindows.Process].Size = new Size(this.ClientSize.Width - 10, this.ClientSize.Height - 10);
 					// Comm_Setting must run before the worker starts, so the port and timeout use
 					// the current selections.
 					this.Comm_Setting();
@@ -2019,21 +2019,21 @@ namespace ParameterAssistant
 					// animates.
 					switch (this._form1.Diff_Param_only_Comm_Write_Mode)
 					{
-						case 0:
+						case (int)Diff_Param_only_Comm_Write_Mode_Value.Off:
 						{
 							this.Comm_Comment_Label.Text = Properties.Resources.id_form3_Comm_Writing_Message;
 							this._form1.dummy_txt = "書込み中...";
 							break;
 						}
-						case 1:
+						case (int)Diff_Param_only_Comm_Write_Mode_Value.On:
 						{
 							this.Comm_Comment_Label.Text = Properties.Resources.id_form3_Comm_Writing_Message;
 							this._form1.dummy_txt = "書込み中...";
 							break;
 						}
 					}
-					this._Panel[0].Size = new Size(0, 0);
-					this._Panel[1].Size = new Size(this.ClientSize.Width - 10, this.ClientSize.Height - 10);
+					this._Panel[(int)FormWindows.Main].Size = new Size(0, 0);
+					this._Panel[(int)FormWindows.Process].Size = new Size(this.ClientSize.Width - 10, this.ClientSize.Height - 10);
 					this.Comm_Setting();
 					this.Save_Com_Settings();
 					switch (this._form1.cs51_ProductType_Value)
@@ -2212,9 +2212,7 @@ namespace ParameterAssistant
 			// sum, high nibble then low nibble in hex, followed by CR.
 			string checksum_High = (checksum % 256 / 16).ToString("X1");
 			string checksum_Low = (checksum % 16).ToString("X1");
-			string tmp_Send_data = tmp_Send_data_prefix + checksum_High + checksum_Low + "\r";
-
-			Send_Command(tmp_Send_data);
+			Send_Command(tmp_Send_data_prefix + checksum_High + checksum_Low + "\r");
 
 			// This polls every 100 ms. wait_Counter passes 20 after 20 sleeps, so the wait gives
 			// up after about 2 s. It returns 1 when Comm_Next_Message_flg is seen and 0 on either
@@ -2247,7 +2245,6 @@ namespace ParameterAssistant
 
 		private void Comm_Read_Operation(string ch_Address, string Data_Address, string Number_of_Data)
 		{
-			string tmp_Send_data = "";
 			int checksum = 0;
 
 			// The request's channel, address and count are recorded before the frame is sent.
@@ -2271,16 +2268,15 @@ namespace ParameterAssistant
 			// after % 256. That gives "A" from 167 / 16 = 10 and "7" from 167 % 16.
 			string checksum_High = (checksum % 256 / 16).ToString("X1");
 			string checksum_Low = (checksum % 16).ToString("X1");
-			tmp_Send_data = tmp_Send_data_prefix + checksum_High + checksum_Low + "\r";
-			Send_Command(tmp_Send_data);
+			Send_Command(tmp_Send_data_prefix + checksum_High + checksum_Low + "\r");
 
-			// Progress goes to worker 1 or 2 in step 0, chosen by Background_Number, and to worker
+			// Progress goes to worker 1 or 2 in step 0, chosen by BackgroundWorker_Number, and to worker
 			// 3 in step 1. Other combinations report nothing.
 			switch (Comm_Step_Number)
 			{
 				case 0:
 				{
-					switch (Background_Number)
+					switch (BackgroundWorker_Number)
 					{
 						case 1:
 						{

@@ -158,9 +158,9 @@ namespace ParameterAssistant
         //-----------------------------------
 
         //-----------------------------------
-        // 背景色確認用（途中で背景色が変更されていないか）
+        // Number (1 or 2) of the BackgroundWorker that runs the model check
         //-----------------------------------
-        private int Background_Number;
+        private int BackgroundWorker_Number;
         //-----------------------------------
 
 
@@ -235,7 +235,7 @@ namespace ParameterAssistant
         private int array_num_FB_Servo;
 
         //---------------------------------
-        //SRP-016 FB 有効化用
+        //FB 有効化用
         //---------------------------------
         private bool tmp_STBY_exist_at_DI_Mode_CH1_flg;
         private bool tmp_STBY_exist_at_DI_Mode_CH2_flg;
@@ -277,32 +277,27 @@ namespace ParameterAssistant
             // Comm_Setting_Mode picks the dialog's purpose: 0 for settings, 1 for read, 2 for
             // write. Any other value matches no case and leaves both the title and
             // _form1.dummy_txt as they were.
-            int x = _form1.Comm_Setting_Mode;
-
-            switch (x)
+            switch (_form1.Comm_Setting_Mode)
             {
-                case 0:
+                case (int)Comm_Setting_Mode_Value.Default:
                     this.Text = Properties.Resources.id_form3_Comm_Settings_Message;
                     _form1.dummy_txt = "通信設定";
                     break;
-                case 1:
+                case (int)Comm_Setting_Mode_Value.Device_COM_Setting_Default:
                     this.Text = Properties.Resources.id_form3_Comm_READ_Message;
                     _form1.dummy_txt = "通信READ (本アプリのパラメータが上書きされます)";
                     break;
-                case 2:
+                case (int)Comm_Setting_Mode_Value.Device_COM_Setting:
                     {
-                        // x is reused for the write variant once the outer case is chosen. 0
-                        // writes every parameter and 1 writes only changed ones; any other value
+                        // 0 writes every parameter and 1 writes only changed ones; any other value
                         // again leaves the title unset.
-                        x = _form1.Diff_Param_only_Comm_Write_Mode;
-
-                        switch (x)
+                        switch (_form1.Diff_Param_only_Comm_Write_Mode)
                         {
-                            case 0:
+                            case (int)Diff_Param_only_Comm_Write_Mode_Value.Off:
                                 this.Text = Properties.Resources.id_form3_Comm_WRITE_Message;
                                 _form1.dummy_txt = "通信WRITE (調節計のパラメータが上書きされます)";
                                 break;
-                            case 1:
+                            case (int)Diff_Param_only_Comm_Write_Mode_Value.On:
                                 this.Text = Properties.Resources.id_form3_Comm_Diff_WRITE_Message;
                                 _form1.dummy_txt = "変更値のみ通信WRITE (調節計のパラメータが上書きされます)";
                                 break;
@@ -477,8 +472,8 @@ namespace ParameterAssistant
 
             // Width and height are ClientSize minus 10, leaving a 5-pixel margin on every side; a
             // client area W wide gives a panel W-10 wide.
-            _Panel[0].Size = new System.Drawing.Size(ClientSize.Width - 10, ClientSize.Height - 10);
-            _Panel[1].Size = new Size(0, 0);
+            _Panel[(int)FormWindows.Main].Size = new System.Drawing.Size(ClientSize.Width - 10, ClientSize.Height - 10);
+            _Panel[(int)FormWindows.Process].Size = new Size(0, 0);
 
             // Called last, after the settings slots and both panels exist.
             Create_com_Setting_Panel();
