@@ -338,7 +338,7 @@ namespace ParameterAssistant
         /// </summary>
         private void Initialize_cs08()
         {
-            for (int Pattern_Input_No = 0; Pattern_Input_No < 10; Pattern_Input_No ++)
+            for (int DI_No = 0; DI_No < 10; DI_No ++)
             {
                 // The first digital input defaults to RUN/RST only on product types 1, 3, 6 and 7;
                 // on other known types all inputs are None.
@@ -348,23 +348,23 @@ namespace ParameterAssistant
                     case 2:
                     case 4:
                     case 5:
-                        cs08_ComboBox_Text_DI_Mode[Pattern_Input_No] = "None";
+                        cs08_ComboBox_Text_DI_Mode[DI_No] = "None";
                         break;
                     case 1:
                     case 3:
                     case 6:
                     case 7:
-                        if (Pattern_Input_No == 0)
+                        if (DI_No == (int)DI_Number.adr0)
                         {   // RUN/RST DI1
-                            cs08_ComboBox_Text_DI_Mode[Pattern_Input_No] = "RUN/RST";
+                            cs08_ComboBox_Text_DI_Mode[DI_No] = "RUN/RST";
                         }
                         else
                         {
-                            cs08_ComboBox_Text_DI_Mode[Pattern_Input_No] = "None";
+                            cs08_ComboBox_Text_DI_Mode[DI_No] = "None";
                         }
                         break;
                 }
-                cs08_ComboBox_Text_CH[Pattern_Input_No] = "CH1";
+                cs08_ComboBox_Text_CH[DI_No] = "CH1";
             }
 
             cs08_Check_HB_Y_P_Status_Value = 0;
@@ -453,7 +453,7 @@ namespace ParameterAssistant
         /// </summary>
         private void Initialize_cs12()
         {
-            int CH_No;
+            int Event_DO_No;
             for (int FIX_No = 0; FIX_No < 2; FIX_No ++)
             {
                 cs12_Sub_FIX_MODE[FIX_No].ComboBox_SelectIndex_FIX_Mode = 0;
@@ -463,9 +463,9 @@ namespace ParameterAssistant
                 cs12_Sub_FIX_MODE[FIX_No].ComboBox_SelectIndex_Mode_Transition = 0;
             }
             // 状態監視のデバイス出力
-            for (CH_No = 0; CH_No < 16; CH_No ++)
+            for (Event_DO_No = 0; Event_DO_No < 16; Event_DO_No ++)
             {
-                cs12_Sub_FIX_MODE_TextBox_Value_EV_DO[CH_No] = cs07_Sub_EVENT_DO[CH_No].TextBox_Value_OperationPoint;
+                cs12_Sub_FIX_MODE_TextBox_Value_EV_DO[Event_DO_No] = cs07_Sub_EVENT_DO[Event_DO_No].TextBox_Value_OperationPoint;
             }
         }
         #endregion

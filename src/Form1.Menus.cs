@@ -139,27 +139,27 @@ namespace ParameterAssistant
             Bitmap tmp_Bitmap = null;
 
             // What window are we taking a screenshot of
-            IntPtr Desktop_hdc = IntPtr.Zero;
+            IntPtr Foreground_hwnd = IntPtr.Zero;
             IntPtr Active_Window_hdc = IntPtr.Zero;
             IntPtr ImageHdc = IntPtr.Zero;  // actual image DC
 
             // The handle is taken from whatever window is in the foreground when the timer fires,
             // not from this form, so the capture depends on this form still being active at that
             // moment.
-            Desktop_hdc = GetForegroundWindow();
+            Foreground_hwnd = GetForegroundWindow();
             //Textが表示されないので、GetDCの代替品（DWM-ON OK）
-            Active_Window_hdc = GetWindowDC(Desktop_hdc);
+            Active_Window_hdc = GetWindowDC(Foreground_hwnd);
 
             int width;
             int height;
 
             //DWMのお陰でSizeが大きくなっているので補正する為
-            RECT Smart_Window_Rect = new RECT();
+            RECT DWM_Window_Rect = new RECT();
             RECT Window_Rect = new RECT();
             // Only Window_Rect is used for the size below; the DWM rectangle is read but not used
             // in the arithmetic.
-            DwmGetWindowAttribute(Desktop_hdc, 9, out Smart_Window_Rect, Marshal.SizeOf(typeof(RECT)));
-            GetWindowRect(Desktop_hdc, ref Window_Rect);
+            DwmGetWindowAttribute(Foreground_hwnd, 9, out DWM_Window_Rect, Marshal.SizeOf(typeof(RECT)));
+            GetWindowRect(Foreground_hwnd, ref Window_Rect);
 
             // Width and height are computed first so a window too small to hold the offsets falls
             // to the error branch rather than reaching new Bitmap with a zero or negative size,
@@ -190,7 +190,7 @@ namespace ParameterAssistant
                 gfxBMP.Dispose();
                 // The window DC is released only on this branch, because the else branch never
                 // draws from it.
-                ReleaseDC(Desktop_hdc, Active_Window_hdc);
+                ReleaseDC(Foreground_hwnd, Active_Window_hdc);
             }
             else
             {

@@ -394,10 +394,8 @@ namespace ParameterAssistant
 
             // Open_Menu_Work returns 1 only when a file was read without an exception. A cancel or
             // a failed read leaves the current panels in place.
-            int temp = Open_Menu_Work(0);
-
             // 読み込みが完了した場合のみ
-            if (temp == 1)
+            if (Open_Menu_Work(0) == 1)
             {
                 Refresh_Base_Panel_with_Open_File();
             }
@@ -444,7 +442,7 @@ namespace ParameterAssistant
         {
             int temp = 0;
 
-            int temp_int10 = 0;
+            int Array_Counter = 0;
 
             // The document folder is created if it is missing, so the dialog's initial directory
             // exists.
@@ -466,7 +464,7 @@ namespace ParameterAssistant
                 {
                     // Mode=0:ファイル読込030:定値出力031:プリント用読込032:定値出力+プリント用
                     // 030,031,032で読み込みファイルを置き換えるとき
-                    Open_File_Work(Open_File_Dialog.FileName, Mode, ref temp_int10);
+                    Open_File_Work(Open_File_Dialog.FileName, Mode, ref Array_Counter);
 
                     // オプション情報の再読み込み
                     chk_option();
@@ -478,9 +476,9 @@ namespace ParameterAssistant
                 }
                 catch
                 {
-                    // temp_int10 is filled in by Open_File_Work as it reads. The message adds 1 to
+                    // Array_Counter is filled in by Open_File_Work as it reads. The message adds 1 to
                     // it, so a value of 9 is reported as line 10.
-                    MessageBox.Show(Resources.id_form1_Open_File_Error_Message + " Line : " + (temp_int10 + 1).ToString(), Resources.id__Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Resources.id_form1_Open_File_Error_Message + " Line : " + (Array_Counter + 1).ToString(), Resources.id__Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     dummy_txt = "ファイルの読み込みに失敗しました";
                 }
             }

@@ -28,27 +28,27 @@ namespace ParameterAssistant
       Read_File_Value_Item = new string[Read_File_All.Length];
 
       /* カンマ区切りデータを分割 */
-      int xxx;
+      int c_idx;
       // Each line is cut at its first comma. Only the text before that comma is kept, and anything
       // after it on the line is ignored.
       for (int r_idx = 0; r_idx < Read_File_All.Length; r_idx++)
       {
         // Scanning starts again at the first character of every line.
-        xxx = 0;
+        c_idx = 0;
         string SplitedString = "";
         string Splited = "";
         // The loop ends at the first comma, or at the end of a line that has none. Past the end,
         // Get_SubString returns "!", so such a line keeps a trailing "!" and fails to parse.
         do
         {
-          Splited = Get_SubString(Read_File_All[r_idx], xxx, 1);
+          Splited = Get_SubString(Read_File_All[r_idx], c_idx, 1);
 
           if (Splited != ",")
             SplitedString += Splited;
 
-          xxx++;
+          c_idx++;
 
-        } while (Splited != "," && xxx <= Read_File_All[r_idx].Length);
+        } while (Splited != "," && c_idx <= Read_File_All[r_idx].Length);
         // The line's value without its comma. From here on the file is handled only through this
         // array.
         Read_File_Value_Item[r_idx] = SplitedString; //＜＜＜完成形、Read_File_Value_Item[0]    成型

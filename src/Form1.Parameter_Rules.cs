@@ -21,7 +21,7 @@ namespace ParameterAssistant
             int j;
             switch (ch_num)
             {
-                case 1:
+                case (int)mode_number.mode1:
                     // Only a call for channel index 1 copies that channel's scale into cascade
                     // options 0 and 1. A call for channel 0 leaves them as they are.
                     cs02_TextBox_Value_Cascade_Option[0] = cs03_Sub_UNIT_RANGE[1].TextBox_Value_Scale_Min;     //제어 방식 설정 / Dual Scaling시 LowerPV = RemoteSV1.LowerPV
@@ -332,8 +332,8 @@ namespace ParameterAssistant
                         // done after a PV limit change.
                         cs03_Sub_UNIT_RANGE[(int)mode_number.mode1].ComboBox_SelectIndex_InputRange = cs03_Sub_UNIT_RANGE[(int)mode_number.mode0].ComboBox_SelectIndex_InputRange;
                         cs03_Sub_UNIT_RANGE[(int)mode_number.mode1].ComboBox_Text_UnitType = cs03_Sub_UNIT_RANGE[(int)mode_number.mode0].ComboBox_Text_UnitType;
-                        cs03_Sub_UNIT_RANGE[(int)mode_number.mode1].TextBox_Value_Scale_Min = cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Min;
-                        cs03_Sub_UNIT_RANGE[(int)mode_number.mode1].TextBox_Value_Scale_Max = cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Max;
+                        cs03_Sub_UNIT_RANGE[(int)mode_number.mode1].TextBox_Value_Scale_Min = cs03_Sub_UNIT_RANGE[(int)mode_number.mode0].TextBox_Value_Scale_Min;
+                        cs03_Sub_UNIT_RANGE[(int)mode_number.mode1].TextBox_Value_Scale_Max = cs03_Sub_UNIT_RANGE[(int)mode_number.mode0].TextBox_Value_Scale_Max;
                         cs03_Sub_UNIT_RANGE[(int)mode_number.mode1].ComboBox_SelectIndex_DecimalPoint = cs03_Sub_UNIT_RANGE[(int)mode_number.mode0].ComboBox_SelectIndex_DecimalPoint;
                         cs03_Sub_UNIT_RANGE[(int)mode_number.mode1].ComboBox_SelectIndex_DecimalType = cs03_Sub_UNIT_RANGE[(int)mode_number.mode0].ComboBox_SelectIndex_DecimalType;
                         cs03_Sub_UNIT_RANGE[(int)mode_number.mode1].ComboBox_SelectIndex_CJ = cs03_Sub_UNIT_RANGE[(int)mode_number.mode0].ComboBox_SelectIndex_CJ;

@@ -54,9 +54,8 @@ namespace ParameterAssistant
             if (!Directory.Exists(MyDocument_Dratelio_Path)) Directory.CreateDirectory(MyDocument_Dratelio_Path);
             DateTime dt = DateTime.Now;
             SaveFileDialog sfd = new SaveFileDialog();
-            string FileName = dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00") + "-" +
+            sfd.FileName = dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00") + "-" +
                     dt.Hour.ToString("00") + dt.Minute.ToString("00") + dt.Second.ToString("00") + "_" + Selected_TreeNode.Node.Text.Replace("_", "") + "_CH" + (Selected_TreeNode.Node.Parent.Index + 1) + ".csv";
-            sfd.FileName = FileName;
             sfd.InitialDirectory = MyDocument_Dratelio_Path;
             sfd.Filter = Resources.id_form1_csv_File;
             dummy_txt = "csvファイル(*.csv)|*.csv";

@@ -9,8 +9,8 @@ namespace ParameterAssistant
     {
         private void PTN_Paste_from_File_Click(object sender, EventArgs e)
         {
-            // wk_Combo_BOX_RESULT_1 Use by ON Time Setting Check check#10.
-            int x_cnt, y_cnt, Validation_Result = 0, WriteCSV_LINE, PID_No, wk_Combo_BOX_RESULT_1;
+            // wk_TS_No Use by ON Time Setting Check.
+            int x_cnt, y_cnt, Validation_Result = 0, ReadCSV_Value, TS_No, wk_TS_No;
 
             // Save internal array for split method.
             string[] readfile_save = new string[402];
@@ -56,7 +56,7 @@ namespace ParameterAssistant
                             // that column throws and lands in the catch block, which reports no
                             // line number. A non-numeric value stops the loop with the 1-based
                             // file line (x_cnt + 1) as the error code.
-                            if (int.TryParse(Read_File_All[x_cnt].Split(',')[1], out WriteCSV_LINE))
+                            if (int.TryParse(Read_File_All[x_cnt].Split(',')[1], out ReadCSV_Value))
                             {
                                 switch (x_cnt)
                                 {
@@ -73,12 +73,12 @@ namespace ParameterAssistant
                                                     // Remaining_Number_of_Step_Value allows for this
                                                     // pattern, so a pattern cannot take more steps than
                                                     // are left in the shared total.
-                                                    if (0 <= WriteCSV_LINE && WriteCSV_LINE <= 400)
+                                                    if (0 <= ReadCSV_Value && ReadCSV_Value <= 400)
                                                     {
                                                         // Unused part is 400 in ALL verion.
-                                                        if (WriteCSV_LINE <= Remaining_Number_of_Step_Value(y_cnt, y_cnt))
+                                                        if (ReadCSV_Value <= Remaining_Number_of_Step_Value(y_cnt, y_cnt))
                                                         {
-                                                            Tmp_PTN_Params.TextBox_Value_Number_Of_Step = WriteCSV_LINE;
+                                                            Tmp_PTN_Params.TextBox_Value_Number_Of_Step = ReadCSV_Value;
                                                         }
                                                         else
                                                         {
@@ -99,12 +99,12 @@ namespace ParameterAssistant
                                                     // rejected, and that path skips the remaining step
                                                     // check. The inner break leaves only the product
                                                     // type switch.
-                                                    if (0 <= WriteCSV_LINE && WriteCSV_LINE <= 150)
+                                                    if (0 <= ReadCSV_Value && ReadCSV_Value <= 150)
                                                     {
                                                         // Unused part is 150 in FP23C Verion.
-                                                        if (WriteCSV_LINE <= Remaining_Number_of_Step_Value(y_cnt, y_cnt))
+                                                        if (ReadCSV_Value <= Remaining_Number_of_Step_Value(y_cnt, y_cnt))
                                                         {
-                                                            Tmp_PTN_Params.TextBox_Value_Number_Of_Step = WriteCSV_LINE;
+                                                            Tmp_PTN_Params.TextBox_Value_Number_Of_Step = ReadCSV_Value;
                                                         }
                                                         else
                                                         {
@@ -113,7 +113,7 @@ namespace ParameterAssistant
                                                             Validation_Result = x_cnt + 1;
                                                         }
                                                     }
-                                                    else if (150 < WriteCSV_LINE)
+                                                    else if (150 < ReadCSV_Value)
                                                     {
                                                         Tmp_PTN_Params.TextBox_Value_Number_Of_Step = 150;
                                                         break;
@@ -131,15 +131,15 @@ namespace ParameterAssistant
                                         // The start step is checked against the step count set
                                         // from row 1 just before, so these cases depend on the
                                         // loop running in row order.
-                                        if (0 <= WriteCSV_LINE && WriteCSV_LINE <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
-                                            Tmp_PTN_Params.TextBox_Value_Start_Step = WriteCSV_LINE;
+                                        if (0 <= ReadCSV_Value && ReadCSV_Value <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
+                                            Tmp_PTN_Params.TextBox_Value_Start_Step = ReadCSV_Value;
                                         else
                                             Validation_Result = x_cnt + 1;
                                         break;
 
                                     case 3:				// PTN Number of Pattern Executions
-                                        if(1 <= WriteCSV_LINE && WriteCSV_LINE <= 9999)
-                                            Tmp_PTN_Params.TextBox_Value_Number_Of_Pattern_Executions = WriteCSV_LINE;
+                                        if(1 <= ReadCSV_Value && ReadCSV_Value <= 9999)
+                                            Tmp_PTN_Params.TextBox_Value_Number_Of_Pattern_Executions = ReadCSV_Value;
                                         else
                                             Validation_Result = x_cnt + 1;
                                         break;
@@ -148,11 +148,11 @@ namespace ParameterAssistant
                                         // When the pattern has no steps, the loop start and end
                                         // are taken as they are, without a range check.
                                         if (Tmp_PTN_Params.TextBox_Value_Number_Of_Step == 0)  // case to Confirm step at some time.
-                                            Tmp_PTN_Params.TextBox_Value_Step_Loop_Start_step = WriteCSV_LINE;
+                                            Tmp_PTN_Params.TextBox_Value_Step_Loop_Start_step = ReadCSV_Value;
                                         else
                                         {
-                                            if (1 <= WriteCSV_LINE && WriteCSV_LINE <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
-                                                Tmp_PTN_Params.TextBox_Value_Step_Loop_Start_step = WriteCSV_LINE;
+                                            if (1 <= ReadCSV_Value && ReadCSV_Value <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
+                                                Tmp_PTN_Params.TextBox_Value_Step_Loop_Start_step = ReadCSV_Value;
                                             else
                                                 Validation_Result = x_cnt + 1;
                                         }
@@ -160,40 +160,40 @@ namespace ParameterAssistant
 
                                     case 5:				// Step Loop End Step.
                                         if (Tmp_PTN_Params.TextBox_Value_Number_Of_Step == 0)  // case to Confirm step at some time.
-                                            Tmp_PTN_Params.TextBox_Value_Step_Loop_End_step = WriteCSV_LINE;
+                                            Tmp_PTN_Params.TextBox_Value_Step_Loop_End_step = ReadCSV_Value;
                                         else
                                         {
-                                            if (1 <= WriteCSV_LINE && WriteCSV_LINE <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
-                                                Tmp_PTN_Params.TextBox_Value_Step_Loop_End_step = WriteCSV_LINE;
+                                            if (1 <= ReadCSV_Value && ReadCSV_Value <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
+                                                Tmp_PTN_Params.TextBox_Value_Step_Loop_End_step = ReadCSV_Value;
                                             else
                                                 Validation_Result = x_cnt + 1;
                                         }
                                         break;
 
                                     case 6:				// Step Loop Number of Executions.
-                                        if (1 <= WriteCSV_LINE && WriteCSV_LINE <= 9999)
-                                            Tmp_PTN_Params.TextBox_Value_Step_Loop_Number_Of_Executions = WriteCSV_LINE;
+                                        if (1 <= ReadCSV_Value && ReadCSV_Value <= 9999)
+                                            Tmp_PTN_Params.TextBox_Value_Step_Loop_Number_Of_Executions = ReadCSV_Value;
                                         else
                                             Validation_Result = x_cnt + 1;
                                         break;
 
                                     case 7:				// PV Start.
-                                        if (0 <= WriteCSV_LINE && WriteCSV_LINE <= 1)
-                                            Tmp_PTN_Params.ComboBox_SelectIndex_PV_Start = WriteCSV_LINE;
+                                        if (0 <= ReadCSV_Value && ReadCSV_Value <= 1)
+                                            Tmp_PTN_Params.ComboBox_SelectIndex_PV_Start = ReadCSV_Value;
                                         else
                                             Validation_Result = x_cnt + 1;
                                         break;
 
                                     case 8:				// PV Guarantee Soak Zone.
-                                        if (0 <= WriteCSV_LINE && WriteCSV_LINE <= 9999)
-                                            Tmp_PTN_Params.TextBox_Value_Guarantee_Soak_Zone = WriteCSV_LINE;
+                                        if (0 <= ReadCSV_Value && ReadCSV_Value <= 9999)
+                                            Tmp_PTN_Params.TextBox_Value_Guarantee_Soak_Zone = ReadCSV_Value;
                                         else
                                             Validation_Result = x_cnt + 1;
                                         break;
 
                                     case 9:				// PV Guarantee Soak Time.
-                                        if (0 <= WriteCSV_LINE && WriteCSV_LINE <= 09959)
-                                            Tmp_PTN_Params.TextBox_Value_Guarantee_Soak_Time = WriteCSV_LINE;
+                                        if (0 <= ReadCSV_Value && ReadCSV_Value <= 09959)
+                                            Tmp_PTN_Params.TextBox_Value_Guarantee_Soak_Time = ReadCSV_Value;
                                         else
                                             Validation_Result = x_cnt + 1;
                                         break;
@@ -225,8 +225,8 @@ namespace ParameterAssistant
                                         {
                                             case "DEV Hi":
                                             case "DEV Low":
-                                                if (-25000 <= WriteCSV_LINE && WriteCSV_LINE <= 25000)
-                                                    Tmp_PTN_Params.TextBox_Value_EV_DO[x_cnt - 10] = WriteCSV_LINE;
+                                                if (-25000 <= ReadCSV_Value && ReadCSV_Value <= 25000)
+                                                    Tmp_PTN_Params.TextBox_Value_EV_DO[x_cnt - 10] = ReadCSV_Value;
                                                 else
                                                 {
                                                     Validation_Result = x_cnt + 1;
@@ -236,8 +236,8 @@ namespace ParameterAssistant
 
                                             case "DEV Out":
                                             case "DEV In":
-                                                if (0 <= WriteCSV_LINE && WriteCSV_LINE <= 25000)
-                                                    Tmp_PTN_Params.TextBox_Value_EV_DO[x_cnt - 10] = WriteCSV_LINE;
+                                                if (0 <= ReadCSV_Value && ReadCSV_Value <= 25000)
+                                                    Tmp_PTN_Params.TextBox_Value_EV_DO[x_cnt - 10] = ReadCSV_Value;
                                                 else
                                                 {
                                                     Validation_Result = x_cnt + 1;
@@ -250,8 +250,8 @@ namespace ParameterAssistant
                                                 // PV events are limited by the range of the channel
                                                 // of the target pattern, looked up through its
                                                 // stored my_CH_Number.
-                                                if (this.cs03_Sub_UNIT_RANGE[this.cs15_Sub_PTN[y_cnt].my_CH_Number].PV_Limit_Min <= WriteCSV_LINE && WriteCSV_LINE <= this.cs03_Sub_UNIT_RANGE[this.cs15_Sub_PTN[y_cnt].my_CH_Number].PV_Limit_Max)
-                                                    Tmp_PTN_Params.TextBox_Value_EV_DO[x_cnt - 10] = WriteCSV_LINE;
+                                                if (this.cs03_Sub_UNIT_RANGE[this.cs15_Sub_PTN[y_cnt].my_CH_Number].PV_Limit_Min <= ReadCSV_Value && ReadCSV_Value <= this.cs03_Sub_UNIT_RANGE[this.cs15_Sub_PTN[y_cnt].my_CH_Number].PV_Limit_Max)
+                                                    Tmp_PTN_Params.TextBox_Value_EV_DO[x_cnt - 10] = ReadCSV_Value;
                                                 else
                                                     Validation_Result = x_cnt + 1;
                                                 break;
@@ -286,9 +286,9 @@ namespace ParameterAssistant
                         // is skipped as a label. Setpoint values are not range checked here.
                         for (x_cnt = 0; x_cnt <= 400; x_cnt++)
                         {
-                            if (int.TryParse(readfile_save[x_cnt+1], out WriteCSV_LINE))
+                            if (int.TryParse(readfile_save[x_cnt+1], out ReadCSV_Value))
                             {
-                                Tmp_PTN_Params.TextBox_Value_SV[x_cnt] = WriteCSV_LINE;
+                                Tmp_PTN_Params.TextBox_Value_SV[x_cnt] = ReadCSV_Value;
                             }
                             else
                             {
@@ -309,10 +309,10 @@ namespace ParameterAssistant
                         // bound 09959 is the decimal number 9959.
                         for (x_cnt = 0; x_cnt <= 400; x_cnt++)
                         {
-                            if (int.TryParse(readfile_save[x_cnt + 1], out WriteCSV_LINE))
+                            if (int.TryParse(readfile_save[x_cnt + 1], out ReadCSV_Value))
                             {
-                                if (0 <= WriteCSV_LINE && WriteCSV_LINE <= 09959)
-                                    Tmp_PTN_Params.TextBox_Value_Time[x_cnt] = WriteCSV_LINE;
+                                if (0 <= ReadCSV_Value && ReadCSV_Value <= 09959)
+                                    Tmp_PTN_Params.TextBox_Value_Time[x_cnt] = ReadCSV_Value;
                                 else
                                 {
                                     Validation_Result = 29;
@@ -337,11 +337,11 @@ namespace ParameterAssistant
                         // Row 29 holds 401 PID selections, each an index from 0 to 10.
                         for (x_cnt = 0; x_cnt <= 400; x_cnt++)
                         {
-                            if (int.TryParse(readfile_save[x_cnt + 1], out WriteCSV_LINE))
+                            if (int.TryParse(readfile_save[x_cnt + 1], out ReadCSV_Value))
                             {
-                                if (0 <= WriteCSV_LINE && WriteCSV_LINE <= 10)
+                                if (0 <= ReadCSV_Value && ReadCSV_Value <= 10)
                                 {
-                                    Tmp_PTN_Params.ComboBox_SelectedIndex_PID[x_cnt] = WriteCSV_LINE;
+                                    Tmp_PTN_Params.ComboBox_SelectedIndex_PID[x_cnt] = ReadCSV_Value;
                                 }
                                 else
                                 {
@@ -365,10 +365,10 @@ namespace ParameterAssistant
                     // Time chart X interval auto save value.
                     if (Validation_Result == 0)
                     {
-                        if (int.TryParse(Read_File_All[31].Split(',')[1], out WriteCSV_LINE))
+                        if (int.TryParse(Read_File_All[31].Split(',')[1], out ReadCSV_Value))
                         {
-                            if (1 <= WriteCSV_LINE && WriteCSV_LINE <= int.MaxValue)
-                                Tmp_PTN_Params.Time_Chart_X_Interval_Value[0] = WriteCSV_LINE;
+                            if (1 <= ReadCSV_Value && ReadCSV_Value <= int.MaxValue)
+                                Tmp_PTN_Params.Time_Chart_X_Interval_Value[0] = ReadCSV_Value;
                             else
                                 Validation_Result = 32;
                         }
@@ -379,10 +379,10 @@ namespace ParameterAssistant
                     // Time chart X interval manual save value.
                     if (Validation_Result == 0)
                     {
-                        if (int.TryParse(Read_File_All[32].Split(',')[1], out WriteCSV_LINE))
+                        if (int.TryParse(Read_File_All[32].Split(',')[1], out ReadCSV_Value))
                         {
-                            if (1 <= WriteCSV_LINE && WriteCSV_LINE <= int.MaxValue)
-                                Tmp_PTN_Params.Time_Chart_X_Interval_Value[1] = WriteCSV_LINE;
+                            if (1 <= ReadCSV_Value && ReadCSV_Value <= int.MaxValue)
+                                Tmp_PTN_Params.Time_Chart_X_Interval_Value[1] = ReadCSV_Value;
                             else
                                 Validation_Result = 33;
                         }
@@ -393,8 +393,8 @@ namespace ParameterAssistant
                     // Time chart X Zoom Start.
                     if (Validation_Result == 0)
                     {
-                        if (int.TryParse(Read_File_All[33].Split(',')[1], out WriteCSV_LINE))
-                            Tmp_PTN_Params.Time_Chart_xZoom_Start = WriteCSV_LINE;
+                        if (int.TryParse(Read_File_All[33].Split(',')[1], out ReadCSV_Value))
+                            Tmp_PTN_Params.Time_Chart_xZoom_Start = ReadCSV_Value;
                         else
                             Validation_Result = 34;
                     }
@@ -402,8 +402,8 @@ namespace ParameterAssistant
                     // Time chart X Zoom End.
                     if (Validation_Result == 0)
                     {
-                        if (int.TryParse(Read_File_All[34].Split(',')[1], out WriteCSV_LINE))
-                            Tmp_PTN_Params.Time_Chart_xZoom_End = WriteCSV_LINE;
+                        if (int.TryParse(Read_File_All[34].Split(',')[1], out ReadCSV_Value))
+                            Tmp_PTN_Params.Time_Chart_xZoom_End = ReadCSV_Value;
                         else
                             Validation_Result = 35;
                     }
@@ -414,35 +414,35 @@ namespace ParameterAssistant
                         // Events 0 to 7 each use two rows: ON at 36 + 2n and OFF at 37 + 2n.
                         // Column 1 holds the step and column 2 the time. Event 3, for example,
                         // reads rows 42 and 43 and reports file line 43 or 44 on failure.
-                        for (wk_Combo_BOX_RESULT_1 = 0; wk_Combo_BOX_RESULT_1 < 8; wk_Combo_BOX_RESULT_1++)
+                        for (wk_TS_No = 0; wk_TS_No < 8; wk_TS_No++)
                         {
                             // Check EV No ON Step value.
-                            if (int.TryParse(Read_File_All[36 + (wk_Combo_BOX_RESULT_1 * 2)].Split(',')[1], out WriteCSV_LINE))
+                            if (int.TryParse(Read_File_All[36 + (wk_TS_No * 2)].Split(',')[1], out ReadCSV_Value))
                             {
                                 // An ON or OFF step may be 0 up to the step count read from row 1,
                                 // so row 1 must be validated before this.
-                                if (0 <= WriteCSV_LINE && WriteCSV_LINE <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
-                                    Tmp_PTN_Params.TextBox_Value_On_Step[wk_Combo_BOX_RESULT_1] = WriteCSV_LINE;
+                                if (0 <= ReadCSV_Value && ReadCSV_Value <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
+                                    Tmp_PTN_Params.TextBox_Value_On_Step[wk_TS_No] = ReadCSV_Value;
                                 else
                                 {
-                                    Validation_Result = 36 + (wk_Combo_BOX_RESULT_1 * 2) + 1;
+                                    Validation_Result = 36 + (wk_TS_No * 2) + 1;
                                     break;
                                 }
                             }
                             else
                             {
-                                Validation_Result = 36 + (wk_Combo_BOX_RESULT_1 * 2) + 1;
+                                Validation_Result = 36 + (wk_TS_No * 2) + 1;
                                 break;
                             }
 
-                            // Check EN No ON time value(For Limit check=>ON Time Setting Check check#10).
-                            if (int.TryParse(Read_File_All[36 + (wk_Combo_BOX_RESULT_1 * 2)].Split(',')[2], out WriteCSV_LINE))
+                            // Check EN No ON time value(For Limit check=>ON Time Setting Check).
+                            if (int.TryParse(Read_File_All[36 + (wk_TS_No * 2)].Split(',')[2], out ReadCSV_Value))
                             {
-                                int min_val = 0, sec_val = WriteCSV_LINE;
+                                int min_val = 0, sec_val = ReadCSV_Value;
 
                                 // It is the limit check of the on time whether it is the following.
-                                min_val = WriteCSV_LINE / 100;
-                                sec_val = WriteCSV_LINE % 100;
+                                min_val = ReadCSV_Value / 100;
+                                sec_val = ReadCSV_Value % 100;
                                 while (60 <= sec_val)
                                 {
                                     min_val = min_val + 1;
@@ -454,46 +454,46 @@ namespace ParameterAssistant
                                 // check works in plain seconds, and its result is turned back into
                                 // the same minutes * 100 + seconds form, so 135 s is stored as
                                 // 215.
-                                sec_val = _cs15_Sub_PTN.Result_of_Limit_Check_On_Time_Value(wk_Combo_BOX_RESULT_1, (min_val * 60) + sec_val, Tmp_PTN_Params);
+                                sec_val = _cs15_Sub_PTN.Result_of_Limit_Check_On_Time_Value(wk_TS_No, (min_val * 60) + sec_val, Tmp_PTN_Params);
                                 min_val = 0;
                                 while (60 <= sec_val)
                                 {
                                     min_val = min_val + 1;
                                     sec_val = sec_val - 60;
                                 }
-                                Tmp_PTN_Params.TextBox_Value_On_Time[wk_Combo_BOX_RESULT_1] = (min_val * 100) + sec_val;
+                                Tmp_PTN_Params.TextBox_Value_On_Time[wk_TS_No] = (min_val * 100) + sec_val;
                             }
                             else
                             {
-                                Validation_Result = 36 + (wk_Combo_BOX_RESULT_1 * 2) + 1;
+                                Validation_Result = 36 + (wk_TS_No * 2) + 1;
                                 break;
                             }
 
                             // Check EV No OFF Step value.
-                            if (int.TryParse(Read_File_All[37 + (wk_Combo_BOX_RESULT_1 * 2)].Split(',')[1], out WriteCSV_LINE))
+                            if (int.TryParse(Read_File_All[37 + (wk_TS_No * 2)].Split(',')[1], out ReadCSV_Value))
                             {
-                                if (0 <= WriteCSV_LINE && WriteCSV_LINE <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
-                                    Tmp_PTN_Params.TextBox_Value_Off_Step[wk_Combo_BOX_RESULT_1] = WriteCSV_LINE;
+                                if (0 <= ReadCSV_Value && ReadCSV_Value <= Tmp_PTN_Params.TextBox_Value_Number_Of_Step)
+                                    Tmp_PTN_Params.TextBox_Value_Off_Step[wk_TS_No] = ReadCSV_Value;
                                 else
                                 {
-                                    Validation_Result = 37 + (wk_Combo_BOX_RESULT_1 * 2) + 1;
+                                    Validation_Result = 37 + (wk_TS_No * 2) + 1;
                                     break;
                                 }
                             }
                             else
                             {
-                                Validation_Result = 37 + (wk_Combo_BOX_RESULT_1 * 2) + 1;
+                                Validation_Result = 37 + (wk_TS_No * 2) + 1;
                                 break;
                             }
 
-                            // Check EN No OFF time value(For Limit check=>OFF Time Setting Check check#10).
-                            if (int.TryParse(Read_File_All[37 + (wk_Combo_BOX_RESULT_1 * 2)].Split(',')[2], out WriteCSV_LINE))
+                            // Check EN No OFF time value(For Limit check=>OFF Time Setting Check).
+                            if (int.TryParse(Read_File_All[37 + (wk_TS_No * 2)].Split(',')[2], out ReadCSV_Value))
                             {
-                                int min_val = 0, sec_val = WriteCSV_LINE;
+                                int min_val = 0, sec_val = ReadCSV_Value;
 
                                 // It is the limit check of the on time whether it is the following.
-                                min_val = WriteCSV_LINE / 100;
-                                sec_val = WriteCSV_LINE % 100;
+                                min_val = ReadCSV_Value / 100;
+                                sec_val = ReadCSV_Value % 100;
                                 while (60 <= sec_val)
                                 {
                                     min_val = min_val + 1;
@@ -501,52 +501,52 @@ namespace ParameterAssistant
                                 }
                                 // Same minutes * 100 + seconds round trip as the ON time above,
                                 // but checked against the OFF time limits for the same event.
-                                sec_val = _cs15_Sub_PTN.Result_of_Limit_Check_Off_Time_Value(wk_Combo_BOX_RESULT_1, (min_val * 60) + sec_val, Tmp_PTN_Params);
+                                sec_val = _cs15_Sub_PTN.Result_of_Limit_Check_Off_Time_Value(wk_TS_No, (min_val * 60) + sec_val, Tmp_PTN_Params);
                                 min_val = 0;
                                 while (60 <= sec_val)
                                 {
                                     min_val = min_val + 1;
                                     sec_val = sec_val - 60;
                                 }
-                                Tmp_PTN_Params.TextBox_Value_Off_Time[wk_Combo_BOX_RESULT_1] = (min_val * 100) + sec_val;
+                                Tmp_PTN_Params.TextBox_Value_Off_Time[wk_TS_No] = (min_val * 100) + sec_val;
                             }
                             else
                             {
-                                Validation_Result = 37 + (wk_Combo_BOX_RESULT_1 * 2) + 1;
+                                Validation_Result = 37 + (wk_TS_No * 2) + 1;
                                 break;
                             }
                         }
                     }
 
 
-                    // MULTI EV ON Time Setting Check check#10.
+                    // MULTI EV ON Time Setting Check.
                     if (Validation_Result == 0)
                     {
                         // Rows 53 to 68 hold the multi ON/OFF times: ON for event n at 53 + 2n,
                         // OFF at 54 + 2n, each with 150 values in columns 1 to 150. These rows are
                         // filled for all product types, not only the 150 step ones.
-                        for (PID_No = 0; PID_No < 8; PID_No++)			// Check CSV EV Number LOOP.
+                        for (TS_No = 0; TS_No < 8; TS_No++)			// Check CSV EV Number LOOP.
                         {
                             Array.Clear(readfile_save, 0, readfile_save.Length);		// Confirm array element count.
 
-                            Array.Copy(Read_File_All[53 + (PID_No * 2)].Split(','), readfile_save, Read_File_All[53 + (PID_No * 2)].Split(',').Length);
+                            Array.Copy(Read_File_All[53 + (TS_No * 2)].Split(','), readfile_save, Read_File_All[53 + (TS_No * 2)].Split(',').Length);
                             for (x_cnt = 0; x_cnt <= 149; x_cnt++)						// Check TXT EV No value.
                             {
-                                if (int.TryParse(readfile_save[x_cnt + 1], out WriteCSV_LINE))
+                                if (int.TryParse(readfile_save[x_cnt + 1], out ReadCSV_Value))
                                 {
                                     // Besides 0 to 9959, the value 65535 is also accepted; it is
                                     // the same value the reset writes into every entry.
-                                    if ((0 <= WriteCSV_LINE && WriteCSV_LINE <= 09959) || (WriteCSV_LINE == 65535))
-                                        Tmp_PTN_Params.TextBox_Value_Ver0A_On_Time[x_cnt, PID_No] = WriteCSV_LINE;
+                                    if ((0 <= ReadCSV_Value && ReadCSV_Value <= 09959) || (ReadCSV_Value == 65535))
+                                        Tmp_PTN_Params.TextBox_Value_Ver0A_On_Time[x_cnt, TS_No] = ReadCSV_Value;
                                     else
                                     {
-                                        Validation_Result = 53 + (PID_No * 2) + 1;
+                                        Validation_Result = 53 + (TS_No * 2) + 1;
                                         break;
                                     }
                                 }
                                 else
                                 {
-                                    Validation_Result = 53 + (PID_No * 2) + 1;
+                                    Validation_Result = 53 + (TS_No * 2) + 1;
                                     break;
                                 }
                             }
@@ -555,23 +555,23 @@ namespace ParameterAssistant
 
                             Array.Clear(readfile_save, 0, readfile_save.Length);		// Confirm array element count.
 
-                            Array.Copy(Read_File_All[54 + (PID_No * 2)].Split(','), readfile_save, Read_File_All[54 + (PID_No * 2)].Split(',').Length);
+                            Array.Copy(Read_File_All[54 + (TS_No * 2)].Split(','), readfile_save, Read_File_All[54 + (TS_No * 2)].Split(',').Length);
                             // OFF Time Value.
                             for (x_cnt = 0; x_cnt <= 149; x_cnt++)						// Check TXT EV No value.
                             {
-                                if (int.TryParse(readfile_save[x_cnt + 1], out WriteCSV_LINE))
+                                if (int.TryParse(readfile_save[x_cnt + 1], out ReadCSV_Value))
                                 {
-                                    if ((0 <= WriteCSV_LINE && WriteCSV_LINE <= 09959) || (WriteCSV_LINE == 65535))
-                                        Tmp_PTN_Params.TextBox_Value_Ver0A_Off_Time[x_cnt, PID_No] = WriteCSV_LINE;
+                                    if ((0 <= ReadCSV_Value && ReadCSV_Value <= 09959) || (ReadCSV_Value == 65535))
+                                        Tmp_PTN_Params.TextBox_Value_Ver0A_Off_Time[x_cnt, TS_No] = ReadCSV_Value;
                                     else
                                     {
-                                        Validation_Result = 54 + (PID_No * 2) + 1;
+                                        Validation_Result = 54 + (TS_No * 2) + 1;
                                         break;
                                     }
                                 }
                                 else
                                 {
-                                    Validation_Result = 54 + (PID_No * 2) + 1;
+                                    Validation_Result = 54 + (TS_No * 2) + 1;
                                     break;
                                 }
                             }
@@ -623,7 +623,7 @@ namespace ParameterAssistant
                         this.cs15_Sub_PTN[y_cnt].my_CH_Number = Selected_TreeNode.Node.Parent.Index;
 
                         // Value get=>Selecter_Edit_tem.PTN_Number.
-                        _cs15_Sub_PTN.Initialize_Sub_PTN_Common((int)y_cnt);
+                        _cs15_Sub_PTN.Initialize_Sub_PTN_Common(y_cnt);
                         // Refreshes the shared pattern view and chart from the array entry just
                         // written, so the screen shows the pasted values.
                         _cs15_Sub_PTN.Initialize_Sub_PTN_Chart();
@@ -661,7 +661,7 @@ namespace ParameterAssistant
 
         private void PTN_Initialization_Click(object sender, EventArgs e)
         {
-            int x_cnt, wk_Combo_BOX_RESULT_1;
+            int x_cnt, wk_TS_No;
 
             // Preset =>PTN Initialize(Value not using TreeView label or TextBox).
             this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_Number_Of_Step = 0;	// THE NUMBER OF PROGRAM STEPS
@@ -731,38 +731,38 @@ namespace ParameterAssistant
 
 
             // EV Setting Tab=> (01-08) ON Setting Step.
-            for (wk_Combo_BOX_RESULT_1 = 0; wk_Combo_BOX_RESULT_1 < 8; wk_Combo_BOX_RESULT_1++)
-                this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_On_Step[wk_Combo_BOX_RESULT_1] = 0;
+            for (wk_TS_No = 0; wk_TS_No < 8; wk_TS_No++)
+                this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_On_Step[wk_TS_No] = 0;
 
             // EV Setting Tab=> (01-08) ON Setting Time.
-            for (wk_Combo_BOX_RESULT_1 = 0; wk_Combo_BOX_RESULT_1 < 8; wk_Combo_BOX_RESULT_1++)
-                this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_On_Time[wk_Combo_BOX_RESULT_1] = 0;
+            for (wk_TS_No = 0; wk_TS_No < 8; wk_TS_No++)
+                this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_On_Time[wk_TS_No] = 0;
 
             // EV Setting Tab=> (01-08) OFF Setting Step.
-            for (wk_Combo_BOX_RESULT_1 = 0; wk_Combo_BOX_RESULT_1 < 8; wk_Combo_BOX_RESULT_1++)
-                this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_Off_Step[wk_Combo_BOX_RESULT_1] = 0;
+            for (wk_TS_No = 0; wk_TS_No < 8; wk_TS_No++)
+                this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_Off_Step[wk_TS_No] = 0;
 
             // EV Setting Tab=> (01-08) OFF Setting Time.
-            for (wk_Combo_BOX_RESULT_1 = 0; wk_Combo_BOX_RESULT_1 < 8; wk_Combo_BOX_RESULT_1++)
-                this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_Off_Time[wk_Combo_BOX_RESULT_1] = 0;
+            for (wk_TS_No = 0; wk_TS_No < 8; wk_TS_No++)
+                this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_Off_Time[wk_TS_No] = 0;
 
             // EV Setting Tab=> MULTI ON Setting Time.
-            for (wk_Combo_BOX_RESULT_1 = 0; wk_Combo_BOX_RESULT_1 < 8; wk_Combo_BOX_RESULT_1++)
+            for (wk_TS_No = 0; wk_TS_No < 8; wk_TS_No++)
             {
                 // Multi ON/OFF times reset to 65535, the extra value the paste check accepts
                 // besides 0 to 9959.
                 for (x_cnt = 0; x_cnt < 150; x_cnt++)		// All Line.
                 {
-                    this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_Ver0A_On_Time[x_cnt, wk_Combo_BOX_RESULT_1] = 65535;
+                    this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_Ver0A_On_Time[x_cnt, wk_TS_No] = 65535;
                 }
             }
 
             // EV Setting Tab=> MULTI OFF Setting Time.
-            for (wk_Combo_BOX_RESULT_1 = 0; wk_Combo_BOX_RESULT_1 < 8; wk_Combo_BOX_RESULT_1++)
+            for (wk_TS_No = 0; wk_TS_No < 8; wk_TS_No++)
             {
                 for (x_cnt = 0; x_cnt < 150; x_cnt++)		// All Line.
                 {
-                    this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_Ver0A_Off_Time[x_cnt, wk_Combo_BOX_RESULT_1] = 65535;
+                    this.cs15_Sub_PTN[int.Parse(Get_SubString(Selected_TreeNode.Node.Name, 5, 2)) - 1].TextBox_Value_Ver0A_Off_Time[x_cnt, wk_TS_No] = 65535;
                 }
             }
 

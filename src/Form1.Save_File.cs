@@ -19,7 +19,6 @@ namespace ParameterAssistant
             // i, j and m are loop counters shared by all the loops below. Each loop sets its
             // counter again before use, so no value carries over from one loop to the next.
             int i, j, m;
-            string my_buffer;
 
             // The file is opened with append set to false, so an existing file at this path is
             // replaced, not extended. It is written as Shift-JIS so Japanese text in comments and
@@ -37,8 +36,7 @@ namespace ParameterAssistant
             // "[kaigyou]" to keep the whole comment on one line. Without this the comment would
             // take extra lines and push every later value out of place. Only the CRLF pair is
             // replaced; a lone CR or LF would still break the line.
-            my_buffer = cs01_TextBox_Comment_Text.Replace("\r\n", "[kaigyou]");  //改行を[kaigyou]に置き換え
-            my_data_file.WriteLine(my_buffer + ", cs01_Product_Name.Comment_TextBox");
+            my_data_file.WriteLine(cs01_TextBox_Comment_Text.Replace("\r\n", "[kaigyou]") + ", cs01_Product_Name.Comment_TextBox");  //改行を[kaigyou]に置き換え
 
             // Nine product code entries are written as one block, in index order 0 to 8.
             for (i = 0; i < 9; i++) my_data_file.WriteLine(cs01_ComboBox_Text_ProductCode[i] + ", cs01_ComboBox_Text_ProductCode[" + i + "]");

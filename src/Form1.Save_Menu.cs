@@ -66,11 +66,10 @@ namespace ParameterAssistant
             DateTime dt = DateTime.Now;
             // Example: saving at 2024-03-05 09:07:02 with product "AB 12" gives
             // "20240305-090702_AB12.23p"; spaces are removed from the product name.
-            string temp_file_name = dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00") + "-" + dt.Hour.ToString("00") + dt.Minute.ToString("00") + dt.Second.ToString("00") + "_" + TreeNode_Product_Name.Text.Replace(" ","") + ".23p";
 
             //はじめのファイル名を指定する
             //はじめに「ファイル名」で表示される文字列を指定する
-            sfd.FileName = temp_file_name;
+            sfd.FileName = dt.Year.ToString("0000") + dt.Month.ToString("00") + dt.Day.ToString("00") + "-" + dt.Hour.ToString("00") + dt.Minute.ToString("00") + dt.Second.ToString("00") + "_" + TreeNode_Product_Name.Text.Replace(" ","") + ".23p";
             //はじめに表示されるフォルダを指定する
             //指定しない（空の文字列）の時は、現在のディレクトリが表示される
             sfd.InitialDirectory = MyDocument_Dratelio_Path;

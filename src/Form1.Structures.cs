@@ -257,78 +257,78 @@ namespace ParameterAssistant
             // '   Mode      0:標準 1:比出力用
 
 
-            string d = "";
+            string Result_Text = "";
             
-            int e=Mode;
-            switch (e)
+            int Decimal_Count;
+            switch (Mode)
             {
                 case 0:
                     // Example: decimal point 2 turns 1234 into "12.34". A decimal point outside 0
                     // to 4 leaves the result empty.
-                    e=Real_DecimalPoint_CH[ch_num];
-                    switch (e)
+                    Decimal_Count=Real_DecimalPoint_CH[ch_num];
+                    switch (Decimal_Count)
                     {
                         case 0:
-                            d = d_disit.ToString("0");
+                            Result_Text = d_disit.ToString("0");
                             break;
                         case 1:
-                            d = (d_disit / 10.0).ToString("0.0");
+                            Result_Text = (d_disit / 10.0).ToString("0.0");
                             break;
                         case 2:
-                            d = (d_disit / 100.0).ToString("0.00");
+                            Result_Text = (d_disit / 100.0).ToString("0.00");
                             break;
                         case 3:
-                            d = (d_disit / 1000.0).ToString("0.000");
+                            Result_Text = (d_disit / 1000.0).ToString("0.000");
                             break;
                         case 4:
-                            d = (d_disit / 10000.0).ToString("0.0000");
+                            Result_Text = (d_disit / 10000.0).ToString("0.0000");
                             break;
                     }
                     break;
                 case 1:
                     // Ratio outputs carry extra decimals on top of the channel's own. Example:
                     // decimal point 1 plus ratio index 2 gives case 3, so 12345 shows as "12.345".
-                    e=Real_DecimalPoint_CH[ch_num] + cs04_Control[ch_num].ComboBox_SelectIndex_Ratio;
-                    switch (e)
+                    Decimal_Count=Real_DecimalPoint_CH[ch_num] + cs04_Control[ch_num].ComboBox_SelectIndex_Ratio;
+                    switch (Decimal_Count)
                     {
                         case 0:
-                            d = d_disit.ToString("0");
+                            Result_Text = d_disit.ToString("0");
                             break;
                         case 1:
-                            d = (d_disit / 10.0).ToString("0.0");
+                            Result_Text = (d_disit / 10.0).ToString("0.0");
                             break;
                         case 2:
-                            d = (d_disit / 100.0).ToString("0.00");
+                            Result_Text = (d_disit / 100.0).ToString("0.00");
                             break;
                         case 3:
-                            d = (d_disit / 1000.0).ToString("0.000");
+                            Result_Text = (d_disit / 1000.0).ToString("0.000");
                             break;
                         case 4:
-                            d = (d_disit / 10000.0).ToString("0.0000");
+                            Result_Text = (d_disit / 10000.0).ToString("0.0000");
                             break;
                         case 5:
-                            d = (d_disit / 100000.0).ToString("0.00000");
+                            Result_Text = (d_disit / 100000.0).ToString("0.00000");
                             break;
                     }
                     break;
                 // Modes 2 to 6 ignore ch_num, so the channel arrays are not read for them.
                 case 2:
-                    d = d_disit.ToString("0");
+                    Result_Text = d_disit.ToString("0");
                     break;
                 case 3:
-                            d = (d_disit / 10.0).ToString("0.0");
+                            Result_Text = (d_disit / 10.0).ToString("0.0");
                     break;
                 case 4:
-                    d = (d_disit / 100.0).ToString("0.00");
+                    Result_Text = (d_disit / 100.0).ToString("0.00");
                     break;
                 case 5:
-                    d = (d_disit / 1000.0).ToString("0.000");
+                    Result_Text = (d_disit / 1000.0).ToString("0.000");
                     break;
                 case 6:
-                    d = (d_disit / 10000.0).ToString("0.0000");
+                    Result_Text = (d_disit / 10000.0).ToString("0.0000");
                     break;
             }
-            return d;
+            return Result_Text;
         }
 
         // ' ------------------------------
@@ -341,27 +341,27 @@ namespace ParameterAssistant
             // '①この関数に入力する、EV/DO作動点（dOP）の数値の単位はDigit
             // '
 
-            double d = 0;
-            bool y,@as,by,cd;
+            double Limited_Point = 0;
+            bool DEV_In_Range_flg,PV_In_Range_flg,SV_In_Range_flg,Posi_In_Range_flg;
             switch (this.cs07_Sub_EVENT_DO[sub_num].ComboBox_Text_OperationMode)
             {
                 // Deviation modes are bounded by a fixed ±25000 digits regardless of channel.
                 // Example: 30000 becomes 25000.
                 case "DEV Hi": case "DEV Low": case "DEV Out": case "DEV In": // DEV（対設定値/偏差)
-                    if (tmp_Operation_Point >= -25000.0) { y = tmp_Operation_Point <= 25000.0; } else { y = false; }
-                    if (y==true)
+                    if (tmp_Operation_Point >= -25000.0) { DEV_In_Range_flg = tmp_Operation_Point <= 25000.0; } else { DEV_In_Range_flg = false; }
+                    if (DEV_In_Range_flg==true)
                     {
-                        d = tmp_Operation_Point;
+                        Limited_Point = tmp_Operation_Point;
                     }
                     else
                     {
                         if (tmp_Operation_Point > 25000.0)
                         {
-                            d =25000.0;
+                            Limited_Point =25000.0;
                         }
                         else if (tmp_Operation_Point < -25000.0)
                         {
-                            d = -25000.0;
+                            Limited_Point = -25000.0;
                         }
                     }
                     break;
@@ -369,21 +369,21 @@ namespace ParameterAssistant
                     // PV modes clamp to the PV limits of the channel the event is assigned to, not
                     // to the event's own index, so that channel's range must be set first.
                     if (tmp_Operation_Point >= this.cs03_Sub_UNIT_RANGE[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].PV_Limit_Min)
-                    { @as= tmp_Operation_Point <= this.cs03_Sub_UNIT_RANGE[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].PV_Limit_Max; }
-                    else { @as = false; }
-                    if (@as==true)
+                    { PV_In_Range_flg= tmp_Operation_Point <= this.cs03_Sub_UNIT_RANGE[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].PV_Limit_Max; }
+                    else { PV_In_Range_flg = false; }
+                    if (PV_In_Range_flg==true)
                     {
-                        d = tmp_Operation_Point;
+                        Limited_Point = tmp_Operation_Point;
                     }
                     else
                     {
                         if (tmp_Operation_Point > this.cs03_Sub_UNIT_RANGE[this.cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].PV_Limit_Max)
                         {
-                            d = this.cs03_Sub_UNIT_RANGE[this.cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].PV_Limit_Max;
+                            Limited_Point = this.cs03_Sub_UNIT_RANGE[this.cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].PV_Limit_Max;
                         } 
                         else if (tmp_Operation_Point < this.cs03_Sub_UNIT_RANGE[this.cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].PV_Limit_Min)
                         {
-                            d = this.cs03_Sub_UNIT_RANGE[this.cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].PV_Limit_Min;
+                            Limited_Point = this.cs03_Sub_UNIT_RANGE[this.cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].PV_Limit_Min;
                         }
                     }
                     break;
@@ -391,48 +391,48 @@ namespace ParameterAssistant
                     // SV modes clamp to the channel's SV limits. If Min exceeds Max, any point
                     // above Max returns Max.
                     if (tmp_Operation_Point >= cs04_SV_Limit[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].TextBox_Value_Min)
-                    { by = tmp_Operation_Point <= cs04_SV_Limit[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].TextBox_Value_Max; }
-                    else { by = false; }
-                    if (by==true)
+                    { SV_In_Range_flg = tmp_Operation_Point <= cs04_SV_Limit[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].TextBox_Value_Max; }
+                    else { SV_In_Range_flg = false; }
+                    if (SV_In_Range_flg==true)
                     {
-                        d = tmp_Operation_Point;
+                        Limited_Point = tmp_Operation_Point;
                     }
                     else
                     {
                         if (tmp_Operation_Point > cs04_SV_Limit[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].TextBox_Value_Max)
                         {
-                            d = cs04_SV_Limit[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].TextBox_Value_Max;
+                            Limited_Point = cs04_SV_Limit[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].TextBox_Value_Max;
                         }
                         else 
                         {
                             if (tmp_Operation_Point < cs04_SV_Limit[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].TextBox_Value_Min)
                             {
-                                d = cs04_SV_Limit[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].TextBox_Value_Min;
+                                Limited_Point = cs04_SV_Limit[cs07_Sub_EVENT_DO[sub_num].ComboBox_SelectIndex_Channel].TextBox_Value_Min;
                             }
                         }
                     }
                     break;
                 case "Posi.H": case "Posi.L": // POSI;FB開度
                     // Position feedback is a percentage, clamped to 0 to 100.
-                    if (tmp_Operation_Point >= 0)  {cd= tmp_Operation_Point <= 100; } else { cd = false; }
-                    if (cd==true)
+                    if (tmp_Operation_Point >= 0)  {Posi_In_Range_flg= tmp_Operation_Point <= 100; } else { Posi_In_Range_flg = false; }
+                    if (Posi_In_Range_flg==true)
                     {
-                        d = tmp_Operation_Point;
+                        Limited_Point = tmp_Operation_Point;
                     }
                     else
                     {
                         if (tmp_Operation_Point > 100)
                         {
-                            d = 100;
+                            Limited_Point = 100;
                         }
                         else if (tmp_Operation_Point < 0)
                         {
-                            d = 0;
+                            Limited_Point = 0;
                         }
                     }
                     break;
             }
-            return d;
+            return Limited_Point;
         }
 
         // ' ------------------------------------------------------------
@@ -441,27 +441,27 @@ namespace ParameterAssistant
 
         public void cs15_Refresh_dSV()
         {
-            int d,e;
-            e = 0;
-            for (; e <= cs14_MAX_Number_of_Pattern_Value - 1; e++)
+            int Step_No,Pattern_No;
+            Pattern_No = 0;
+            for (; Pattern_No <= cs14_MAX_Number_of_Pattern_Value - 1; Pattern_No++)
             {
-                d = 1;
-                for (; d <= cs15_MAX_Number_of_Step_Value - 1; d++)
+                Step_No = 1;
+                for (; Step_No <= cs15_MAX_Number_of_Step_Value - 1; Step_No++)
                 {
                     // The pattern struct holds arrays, so writing into the copy's array updates
                     // the stored pattern.
-                    var _with1 = this.cs15_Sub_PTN[e];
-                    double m = _with1.TextBox_Value_SV[d - 1];
-                    double x = _with1.TextBox_Value_SV[d];
+                    var tmp_PTN = this.cs15_Sub_PTN[Pattern_No];
+                    double Prev_SV = tmp_PTN.TextBox_Value_SV[Step_No - 1];
+                    double Step_SV = tmp_PTN.TextBox_Value_SV[Step_No];
                     // Time is stored as hours*100 + minutes. Example: 130 is 1 h 30 min, so 90
                     // minutes.
-                    double y = Math.Truncate(_with1.TextBox_Value_Time[d] / 100.0);
-                    double @as = _with1.TextBox_Value_Time[d] % 100.0;
-                    double by = y * 60 + @as;
+                    double Hours = Math.Truncate(tmp_PTN.TextBox_Value_Time[Step_No] / 100.0);
+                    double Minutes = tmp_PTN.TextBox_Value_Time[Step_No] % 100.0;
+                    double Step_Minutes = Hours * 60 + Minutes;
                     // Zero-length steps keep their previous dSV, which avoids dividing by zero.
-                    if (by > 0)
+                    if (Step_Minutes > 0)
                     {
-                        _with1.TextBox_Value_dSV[d] = (x - m) / by;
+                        tmp_PTN.TextBox_Value_dSV[Step_No] = (Step_SV - Prev_SV) / Step_Minutes;
                     }
                 }
             }
@@ -474,17 +474,17 @@ namespace ParameterAssistant
 
         public int Remaining_Number_of_Step_Value(int copied_num, int select_num)
         {
-            int d,e;
-            int m = 0;
-            e = 0;
-            d = 0;
-            for (; d <= cs14_MAX_Number_of_Pattern_Value-1; d++)
+            int Pattern_No,Used_Step_Count;
+            int Remaining_Step = 0;
+            Used_Step_Count = 0;
+            Pattern_No = 0;
+            for (; Pattern_No <= cs14_MAX_Number_of_Pattern_Value-1; Pattern_No++)
             {
-                if (this.cs15_Sub_PTN[d].my_CH_Number == this.cs15_Sub_PTN[copied_num].my_CH_Number)
+                if (this.cs15_Sub_PTN[Pattern_No].my_CH_Number == this.cs15_Sub_PTN[copied_num].my_CH_Number)
                 {
-                    if (d != select_num)
+                    if (Pattern_No != select_num)
                     {
-                        e += this.cs15_Sub_PTN[d].TextBox_Value_Number_Of_Step;
+                        Used_Step_Count += this.cs15_Sub_PTN[Pattern_No].TextBox_Value_Number_Of_Step;
                     }
                 }
             }
@@ -500,15 +500,15 @@ namespace ParameterAssistant
                     break;
                 case 1:
                 case 3:
-                    m = ((this.cs14_Sub_CH[this.cs15_Sub_PTN[copied_num].my_CH_Number].ComboBox_SelectIndex_Number_Of_Pattern * 20) - e);
+                    Remaining_Step = ((this.cs14_Sub_CH[this.cs15_Sub_PTN[copied_num].my_CH_Number].ComboBox_SelectIndex_Number_Of_Pattern * 20) - Used_Step_Count);
                     break;
                 case 6:
                 case 7:
-                    m = ((this.cs14_Sub_CH[this.cs15_Sub_PTN[copied_num].my_CH_Number].ComboBox_SelectIndex_Number_Of_Pattern * 15) - e);
+                    Remaining_Step = ((this.cs14_Sub_CH[this.cs15_Sub_PTN[copied_num].my_CH_Number].ComboBox_SelectIndex_Number_Of_Pattern * 15) - Used_Step_Count);
                     break;
             }
             
-            return m;
+            return Remaining_Step;
         }
 
         // '--------------------------------------------------
@@ -527,9 +527,9 @@ namespace ParameterAssistant
                         // Form2 reads this mode, so it must be set before the dialog is built.
                         Form2_Mode = 1;// Exit:=1
 
-                        Form2 d = new Form2(this);
-                        d.ShowDialog(this);
-                        d.Dispose();
+                        Form2 _Form2 = new Form2(this);
+                        _Form2.ShowDialog(this);
+                        _Form2.Dispose();
 
                         // Form2 sets this flag to keep the form open.
                         if (this.FormClosing_Cancel_flg)
@@ -547,21 +547,21 @@ namespace ParameterAssistant
 
         public string Get_SubString(string txt, int begin_cnt, int end_cnt)
         {
-            int d;
-            string e = "";
+            int i;
+            string Result_Text = "";
             if (((txt.Length) >= (begin_cnt + end_cnt)))
             {
-                e = txt.Substring(begin_cnt,end_cnt);
+                Result_Text = txt.Substring(begin_cnt,end_cnt);
             }
             else
             {
-                e = "";
-                for (d = 0; d <= (end_cnt - 1); d++)
+                Result_Text = "";
+                for (i = 0; i <= (end_cnt - 1); i++)
                 {
-                    e = e + "!";
+                    Result_Text = Result_Text + "!";
                 }
             }
-            return e;
+            return Result_Text;
         }
 
         // ==========　初期化＆解除　================================

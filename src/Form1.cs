@@ -416,9 +416,9 @@ namespace ParameterAssistant
                 // Shifts every line down one slot, working from the end so no line is overwritten
                 // before it is copied; with 3 lines read, the array grows to 4 and slots 3,2,1
                 // take lines 2,1,0, leaving slot 0 free for the blank first line.
-                for (int WriteText_Length = WriteText.Length - 1; WriteText_Length > 0; WriteText_Length--)
+                for (int Line_Index = WriteText.Length - 1; Line_Index > 0; Line_Index--)
                 {
-                    WriteText[WriteText_Length] = WriteText[WriteText_Length - 1];
+                    WriteText[Line_Index] = WriteText[Line_Index - 1];
                 }
                 WriteText[0] = "";
 
@@ -519,12 +519,12 @@ namespace ParameterAssistant
             {
                 // A named mutex is shared across processes, so a second instance cannot take it at
                 // once. Wait time 0 means an immediate answer with no blocking.
-                System.Threading.Mutex mutex = single_Instance_Mutex = new System.Threading.Mutex(false, mutex_Name);
+                single_Instance_Mutex = new System.Threading.Mutex(false, mutex_Name);
 
                 try
                 {
                     // アプリケーションの多重起動をチェック
-                    if (!mutex.WaitOne(0, false))
+                    if (!single_Instance_Mutex.WaitOne(0, false))
                     {
                         Multi_Start_Occurred_flg = true;
 
