@@ -551,12 +551,12 @@ namespace ParameterAssistant
                 case 5:
                     // 何もしない
                     break;
-                case 1:
-                case 3:
+                case (int)Const_Values.SR23_FP23_RKC:
+                case (int)Const_Values.SR23_FP23_SR23_Rs485_Mul:
                     cs15_MAX_Number_of_Step_Value = 400;
                     break;
-                case 6:
-                case 7:
+                case (int)Const_Values.FP23C_FP23_FP23C_Rs485_Mul:
+                case (int)Const_Values.FP23C_SR23_FP23C_Rs485_Mul:
                     cs15_MAX_Number_of_Step_Value = 150;
                     break;
             }
@@ -589,12 +589,12 @@ namespace ParameterAssistant
                         case 5:
                             // 何もしない
                             break;
-                        case 1:
-                        case 3:
+                        case (int)Const_Values.SR23_FP23_RKC:
+                        case (int)Const_Values.SR23_FP23_SR23_Rs485_Mul:
                             cs15_Sub_PTN[Pattern_No].TextBox_Value_Number_Of_Step = 20;
                             break;
-                        case 6:
-                        case 7:
+                        case (int)Const_Values.FP23C_FP23_FP23C_Rs485_Mul:
+                        case (int)Const_Values.FP23C_SR23_FP23C_Rs485_Mul:
                             cs15_Sub_PTN[Pattern_No].TextBox_Value_Number_Of_Step = 15;
                             break;
                     }

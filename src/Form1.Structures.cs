@@ -498,12 +498,12 @@ namespace ParameterAssistant
                 case 4:
                 case 5:
                     break;
-                case 1:
-                case 3:
+                case (int)Const_Values.SR23_FP23_RKC:
+                case (int)Const_Values.SR23_FP23_SR23_Rs485_Mul:
                     Remaining_Step = ((this.cs14_Sub_CH[this.cs15_Sub_PTN[copied_num].my_CH_Number].ComboBox_SelectIndex_Number_Of_Pattern * 20) - Used_Step_Count);
                     break;
-                case 6:
-                case 7:
+                case (int)Const_Values.FP23C_FP23_FP23C_Rs485_Mul:
+                case (int)Const_Values.FP23C_SR23_FP23C_Rs485_Mul:
                     Remaining_Step = ((this.cs14_Sub_CH[this.cs15_Sub_PTN[copied_num].my_CH_Number].ComboBox_SelectIndex_Number_Of_Pattern * 15) - Used_Step_Count);
                     break;
             }

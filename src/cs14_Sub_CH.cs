@@ -488,14 +488,14 @@ namespace ParameterAssistant
             // into _ComboBox and picks the case below.
             i_num = int.Parse(_form1.Get_SubString(combo.Name, 0, 1));
 
-            int S_Number = 0;
-            int S_Selected_P = 0;
+            int W_Ptn_Old_Value1 = 0;
+            int W_Ptn_Old_Value2 = 0;
 
             //イベント前の直前値を保持（パターン数の減少値用）・・・前回の値が「fromat」でも値が取れる（この時点では値が取れないだけでまだ変化前である）
-            int W_Ptn_Previous_Value1 = 0;
-            int W_Ptn_Previous_Value2 = 0;
-            int W_Ptn_Init = 0;
-            int W_Ptn_init = 0;
+            int W_Ptn_New_Value1 = 0;
+            int W_Ptn_New_Value2 = 0;
+            int W_Ptn_Step_Limit2 = 0;
+            int W_Ptn_Step_Limit1 = 0;
             int W_Ptn_Sum1 = 0, W_Ptn_Sum2 = 0;
 
             //FormLoad後に実行（W_Panel毎に行われるイベントは制御）
@@ -505,8 +505,8 @@ namespace ParameterAssistant
                 {
                     case 0: //パターン数
                         //イベント前の直前値を保持
-                        S_Number = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern;
-                        S_Selected_P = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern;
+                        W_Ptn_Old_Value1 = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern;
+                        W_Ptn_Old_Value2 = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern;
 
                         switch (sub_num)
                         {
@@ -519,8 +519,8 @@ namespace ParameterAssistant
                                 _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern = _form1.cs14_MAX_Number_of_Pattern_Value - combo.SelectedIndex;
 
                                 //更新後の値を保持
-                                W_Ptn_Previous_Value1 = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern;
-                                W_Ptn_Previous_Value2 = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern;
+                                W_Ptn_New_Value1 = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern;
+                                W_Ptn_New_Value2 = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern;
                                 break;
                             case 1:     //CH2
 
@@ -531,8 +531,8 @@ namespace ParameterAssistant
                                 _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern = combo.SelectedIndex;
 
                                 //更新後の値を保持
-                                W_Ptn_Previous_Value1 = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern;
-                                W_Ptn_Previous_Value2 = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern;
+                                W_Ptn_New_Value1 = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern;
+                                W_Ptn_New_Value2 = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern;
                                 break;
                         }
 
@@ -546,70 +546,70 @@ namespace ParameterAssistant
                         }
 
                         //CH1のパターン数が増えた場合
-                        if (S_Number < W_Ptn_Previous_Value1)
+                        if (W_Ptn_Old_Value1 < W_Ptn_New_Value1)
                         {
                             ///デクリメント
-                            for (int j = (W_Ptn_Previous_Value2 - 1); j >= 0; j--)
+                            for (int j = (W_Ptn_New_Value2 - 1); j >= 0; j--)
                             {
                                 //上位にシフトしていく
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Step =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Number_Of_Step;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Start_Step =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Start_Step;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Pattern_Executions =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Number_Of_Pattern_Executions;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].ComboBox_SelectIndex_PV_Start =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].ComboBox_SelectIndex_PV_Start;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Step_Loop_Start_step =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Step_Loop_Start_step;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Step_Loop_End_step =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Step_Loop_End_step;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Step_Loop_Number_Of_Executions =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Step_Loop_Number_Of_Executions;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Guarantee_Soak_Zone =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Guarantee_Soak_Zone;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Guarantee_Soak_Time =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Guarantee_Soak_Time;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].Time_Chart_xZoom_Start =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].Time_Chart_xZoom_Start;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].Time_Chart_xZoom_End =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].Time_Chart_xZoom_End;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j]._Panel_Mode =
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)]._Panel_Mode;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Number_Of_Step =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Number_Of_Step;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Start_Step =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Start_Step;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Number_Of_Pattern_Executions =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Number_Of_Pattern_Executions;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].ComboBox_SelectIndex_PV_Start =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].ComboBox_SelectIndex_PV_Start;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Step_Loop_Start_step =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Step_Loop_Start_step;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Step_Loop_End_step =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Step_Loop_End_step;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Step_Loop_Number_Of_Executions =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Step_Loop_Number_Of_Executions;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Guarantee_Soak_Zone =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Guarantee_Soak_Zone;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Guarantee_Soak_Time =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Guarantee_Soak_Time;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].Time_Chart_xZoom_Start =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].Time_Chart_xZoom_Start;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].Time_Chart_xZoom_End =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].Time_Chart_xZoom_End;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j]._Panel_Mode =
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)]._Panel_Mode;
 
                                 //配列誌のみで使用しているもの
-                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_EV_DO, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_EV_DO, 16);
-                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_SV, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_SV, 401);
-                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Time, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Time, 401);
-                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].ComboBox_SelectedIndex_PID, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].ComboBox_SelectedIndex_PID, 401);
-                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_On_Step, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_On_Step, 8);
-                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_On_Time, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_On_Time, 8);
-                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Off_Step, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Off_Step, 8);
-                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j - (S_Selected_P - W_Ptn_Previous_Value2)].TextBox_Value_Off_Time, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Off_Time, 8);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_EV_DO, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_EV_DO, 16);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_SV, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_SV, 401);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Time, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Time, 401);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].ComboBox_SelectedIndex_PID, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].ComboBox_SelectedIndex_PID, 401);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_On_Step, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_On_Step, 8);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_On_Time, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_On_Time, 8);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Off_Step, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Off_Step, 8);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j - (W_Ptn_Old_Value2 - W_Ptn_New_Value2)].TextBox_Value_Off_Time, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Off_Time, 8);
                             }
 
                             // This resets the slots that CH1 just gained, from the old CH1 count
                             // up to the new one. In the 4/6 to 6/4 example those are slots 4 and
                             // 5. They are marked as CH1 (my_CH_Number = 0) and given default
                             // values.
-                            for (int j = 0; j < (W_Ptn_Previous_Value1 - S_Number); j++)
+                            for (int j = 0; j < (W_Ptn_New_Value1 - W_Ptn_Old_Value1); j++)
                             {
                                 //下位への領域クリア
-                                _form1.cs15_Sub_PTN[S_Number + j].my_CH_Number = 0;
-                                _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Number_Of_Step = 0;
-                                _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Start_Step = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].my_CH_Number = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Number_Of_Step = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Start_Step = 0;
                                 // The defaults are not all zero. Execution counts and the loop
                                 // start and end steps are reset to 1.
-                                _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Number_Of_Pattern_Executions = 1;
-                                _form1.cs15_Sub_PTN[S_Number + j].ComboBox_SelectIndex_PV_Start = 0;
-                                _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Step_Loop_Start_step = 1;
-                                _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Step_Loop_End_step = 1;
-                                _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Step_Loop_Number_Of_Executions = 1;
-                                _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Guarantee_Soak_Zone = 0;
-                                _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Guarantee_Soak_Time = 0;
-                                _form1.cs15_Sub_PTN[S_Number + j].Time_Chart_xZoom_Start = 0;
-                                _form1.cs15_Sub_PTN[S_Number + j].Time_Chart_xZoom_End = 0;
-                                _form1.cs15_Sub_PTN[S_Number + j]._Panel_Mode = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Number_Of_Pattern_Executions = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].ComboBox_SelectIndex_PV_Start = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Step_Loop_Start_step = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Step_Loop_End_step = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Step_Loop_Number_Of_Executions = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Guarantee_Soak_Zone = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Guarantee_Soak_Time = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].Time_Chart_xZoom_Start = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].Time_Chart_xZoom_End = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j]._Panel_Mode = 0;
 
                                 // Each of the 16 event outputs gets a default that depends on its
                                 // operation mode. DEV modes get +25000 or -25000. PV and SV modes
@@ -624,38 +624,38 @@ namespace ParameterAssistant
                                         case "DEV Hi":
                                         case "DEV Out":
                                         case "DEV In":
-                                            _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_EV_DO[k] = 25000;
+                                            _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_EV_DO[k] = 25000;
                                             break;
                                         //接点出力(DEV)は値を「integerの 負 の値」をdoubleに変換した値にする
                                         case "DEV Low":
-                                            _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_EV_DO[k] = -25000;
+                                            _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_EV_DO[k] = -25000;
                                             break;
                                         //レンジで変換
                                         case "PV Hi":
                                         case "SV Hi":
-                                            _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_EV_DO[k] = _form1.cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Max;
+                                            _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_EV_DO[k] = _form1.cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Max;
                                             break;
                                         //レンジで変換
                                         case "PV Low":
                                         case "SV Low":
-                                            _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_EV_DO[k] = _form1.cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Min;
+                                            _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_EV_DO[k] = _form1.cs03_Sub_UNIT_RANGE[0].TextBox_Value_Scale_Min;
                                             break;
                                         case "Posi.H":
-                                            _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_EV_DO[k] = 100;
+                                            _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_EV_DO[k] = 100;
                                             break;
                                         case "Posi.L":
-                                            _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_EV_DO[k] = 0;
+                                            _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_EV_DO[k] = 0;
                                             break;
                                     }
                                 }
 
-                                Array.Clear(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_SV, 0, 401);
-                                Array.Clear(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Time, 0, 401);
-                                Array.Clear(_form1.cs15_Sub_PTN[S_Number + j].ComboBox_SelectedIndex_PID, 0, 401);
-                                Array.Clear(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_On_Step, 0, 8);
-                                Array.Clear(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_On_Time, 0, 8);
-                                Array.Clear(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Off_Step, 0, 8);
-                                Array.Clear(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Off_Time, 0, 8);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_SV, 0, 401);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Time, 0, 401);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].ComboBox_SelectedIndex_PID, 0, 401);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_On_Step, 0, 8);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_On_Time, 0, 8);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Off_Step, 0, 8);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Off_Time, 0, 8);
 
                             }
                         }
@@ -667,53 +667,53 @@ namespace ParameterAssistant
                             // ascending loop copies safely. Example with a maximum of 10, going
                             // from 6/4 to 4/6: slots 6..9 are copied to 4..7. If the count is
                             // unchanged, each slot is copied onto itself.
-                            for (int j = 0; j < S_Selected_P; j++)
+                            for (int j = 0; j < W_Ptn_Old_Value2; j++)
                             {
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].my_CH_Number = 1;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Step = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Number_Of_Step;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Start_Step = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Start_Step;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Pattern_Executions = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Number_Of_Pattern_Executions;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].ComboBox_SelectIndex_PV_Start = _form1.cs15_Sub_PTN[S_Number + j].ComboBox_SelectIndex_PV_Start;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Step_Loop_Start_step = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Step_Loop_Start_step;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Step_Loop_End_step = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Step_Loop_End_step;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Step_Loop_Number_Of_Executions = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Step_Loop_Number_Of_Executions;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Guarantee_Soak_Zone = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Guarantee_Soak_Zone;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Guarantee_Soak_Time = _form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Guarantee_Soak_Time;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].Time_Chart_xZoom_Start = _form1.cs15_Sub_PTN[S_Number + j].Time_Chart_xZoom_Start;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].Time_Chart_xZoom_End = _form1.cs15_Sub_PTN[S_Number + j].Time_Chart_xZoom_End;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j]._Panel_Mode = _form1.cs15_Sub_PTN[S_Number + j]._Panel_Mode;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].my_CH_Number = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Number_Of_Step = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Number_Of_Step;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Start_Step = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Start_Step;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Number_Of_Pattern_Executions = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Number_Of_Pattern_Executions;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].ComboBox_SelectIndex_PV_Start = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].ComboBox_SelectIndex_PV_Start;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Step_Loop_Start_step = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Step_Loop_Start_step;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Step_Loop_End_step = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Step_Loop_End_step;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Step_Loop_Number_Of_Executions = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Step_Loop_Number_Of_Executions;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Guarantee_Soak_Zone = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Guarantee_Soak_Zone;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Guarantee_Soak_Time = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Guarantee_Soak_Time;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].Time_Chart_xZoom_Start = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].Time_Chart_xZoom_Start;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].Time_Chart_xZoom_End = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].Time_Chart_xZoom_End;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j]._Panel_Mode = _form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j]._Panel_Mode;
 
                                 //配列誌のみで使用しているもの
-                                Array.Copy(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_EV_DO, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_EV_DO, 16);
-                                Array.Copy(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_SV, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_SV, 401);
-                                Array.Copy(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Time, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Time, 401);
-                                Array.Copy(_form1.cs15_Sub_PTN[S_Number + j].ComboBox_SelectedIndex_PID, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].ComboBox_SelectedIndex_PID, 401);
-                                Array.Copy(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_On_Step, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_On_Step, 8);
-                                Array.Copy(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_On_Time, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_On_Time, 8);
-                                Array.Copy(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Off_Step, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Off_Step, 8);
-                                Array.Copy(_form1.cs15_Sub_PTN[S_Number + j].TextBox_Value_Off_Time, _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Off_Time, 8);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_EV_DO, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_EV_DO, 16);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_SV, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_SV, 401);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Time, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Time, 401);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].ComboBox_SelectedIndex_PID, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].ComboBox_SelectedIndex_PID, 401);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_On_Step, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_On_Step, 8);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_On_Time, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_On_Time, 8);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Off_Step, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Off_Step, 8);
+                                Array.Copy(_form1.cs15_Sub_PTN[W_Ptn_Old_Value1 + j].TextBox_Value_Off_Time, _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Off_Time, 8);
                             }
 
                             // This resets the slots CH2 gained at the end of its block, from old
                             // CH2 count to new CH2 count. In the 6/4 to 4/6 example those are
                             // slots 8 and 9. They are marked as CH2 (my_CH_Number = 1). When the
                             // count is unchanged this loop does not run.
-                            for (int j = 0; j < (W_Ptn_Previous_Value2 - S_Selected_P); j++)
+                            for (int j = 0; j < (W_Ptn_New_Value2 - W_Ptn_Old_Value2); j++)
                             {
                                 //下位への領域クリア
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].my_CH_Number = 1;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Number_Of_Step = 0;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Start_Step = 0;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Number_Of_Pattern_Executions = 1;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].ComboBox_SelectIndex_PV_Start = 0;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Step_Loop_Start_step = 1;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Step_Loop_End_step = 1;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Step_Loop_Number_Of_Executions = 1;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Guarantee_Soak_Zone = 0;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Guarantee_Soak_Time = 0;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].Time_Chart_xZoom_Start = 0;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].Time_Chart_xZoom_End = 0;
-                                _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j]._Panel_Mode = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].my_CH_Number = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Number_Of_Step = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Start_Step = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Number_Of_Pattern_Executions = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].ComboBox_SelectIndex_PV_Start = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Step_Loop_Start_step = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Step_Loop_End_step = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Step_Loop_Number_Of_Executions = 1;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Guarantee_Soak_Zone = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Guarantee_Soak_Time = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].Time_Chart_xZoom_Start = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].Time_Chart_xZoom_End = 0;
+                                _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j]._Panel_Mode = 0;
 
                                 for (int k = 0; k < 16; k++)
                                 {
@@ -723,40 +723,40 @@ namespace ParameterAssistant
                                         case "DEV Hi":
                                         case "DEV Out":
                                         case "DEV In":
-                                            _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_EV_DO[k] = 25000;
+                                            _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_EV_DO[k] = 25000;
                                             break;
                                         //接点出力(DEV)は値を「integerの 負 の値」をdoubleに変換した値にする
                                         case "DEV Low":
-                                            _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_EV_DO[k] = -25000;
+                                            _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_EV_DO[k] = -25000;
                                             break;
                                         //レンジで変換
                                         case "PV Hi":
                                         case "SV Hi":
                                             // Here the scale limits come from range entry 1,
                                             // because these slots now belong to CH2.
-                                            _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_EV_DO[k] = _form1.cs03_Sub_UNIT_RANGE[1].TextBox_Value_Scale_Max;
+                                            _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_EV_DO[k] = _form1.cs03_Sub_UNIT_RANGE[1].TextBox_Value_Scale_Max;
                                             break;
                                         //レンジで変換
                                         case "PV Low":
                                         case "SV Low":
-                                            _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_EV_DO[k] = _form1.cs03_Sub_UNIT_RANGE[1].TextBox_Value_Scale_Min;
+                                            _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_EV_DO[k] = _form1.cs03_Sub_UNIT_RANGE[1].TextBox_Value_Scale_Min;
                                             break;
                                         case "Posi.H":
-                                            _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_EV_DO[k] = 100;
+                                            _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_EV_DO[k] = 100;
                                             break;
                                         case "Posi.L":
-                                            _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_EV_DO[k] = 0;
+                                            _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_EV_DO[k] = 0;
                                             break;
                                     }
                                 }
 
-                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_SV, 0, 401);
-                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Time, 0, 401);
-                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].ComboBox_SelectedIndex_PID, 0, 401);
-                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_On_Step, 0, 8);
-                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_On_Time, 0, 8);
-                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Off_Step, 0, 8);
-                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + S_Selected_P + j].TextBox_Value_Off_Time, 0, 8);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_SV, 0, 401);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Time, 0, 401);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].ComboBox_SelectedIndex_PID, 0, 401);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_On_Step, 0, 8);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_On_Time, 0, 8);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Off_Step, 0, 8);
+                                Array.Clear(_form1.cs15_Sub_PTN[W_Ptn_New_Value1 + W_Ptn_Old_Value2 + j].TextBox_Value_Off_Time, 0, 8);
 
 
                             }
@@ -773,16 +773,16 @@ namespace ParameterAssistant
                             case 4: //Series21 1CH
                                 break;
 
-                            case 3: //Series23 2CH
-                            case 1: //Series24 2CH
-                                W_Ptn_init = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern * 20;
-                                W_Ptn_Init = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern * 20;
+                            case (int)Const_Values.SR23_FP23_SR23_Rs485_Mul: //Series23 2CH
+                            case (int)Const_Values.SR23_FP23_RKC: //Series24 2CH
+                                W_Ptn_Step_Limit1 = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern * 20;
+                                W_Ptn_Step_Limit2 = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern * 20;
                                 break;
 
-                            case 6:
-                            case 7:
-                                W_Ptn_init = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern * 15;
-                                W_Ptn_Init = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern * 15;
+                            case (int)Const_Values.FP23C_FP23_FP23C_Rs485_Mul:
+                            case (int)Const_Values.FP23C_SR23_FP23C_Rs485_Mul:
+                                W_Ptn_Step_Limit1 = _form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern * 15;
+                                W_Ptn_Step_Limit2 = _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern * 15;
                                 break;
                         }
 
@@ -794,10 +794,10 @@ namespace ParameterAssistant
                             W_Ptn_Sum1 += _form1.cs15_Sub_PTN[j].TextBox_Value_Number_Of_Step;
                         }
 
-                        // Sums CH2's step counts, which start at slot W_Ptn_Previous_Value1.
+                        // Sums CH2's step counts, which start at slot W_Ptn_New_Value1.
                         for (int j = 0; j < _form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern; j++)
                         {
-                            W_Ptn_Sum2 += _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Step;
+                            W_Ptn_Sum2 += _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Number_Of_Step;
                         }
 
                         // Steps are trimmed to the budget only when input mode 3 is selected. In
@@ -805,38 +805,38 @@ namespace ParameterAssistant
                         if (_form1.cs01_RadioButton_SelectIndex_Input == 3)
                         {
                             //設定の下げ超えてるか否かのチェック
-                            if (W_Ptn_Sum1 > W_Ptn_init)         //集計値のトータルが総ステップに超えている場合
+                            if (W_Ptn_Sum1 > W_Ptn_Step_Limit1)         //集計値のトータルが総ステップに超えている場合
                             {
                                 //デクリメント
                                 for (int j = (_form1.cs14_Sub_CH[0].ComboBox_SelectIndex_Number_Of_Pattern - 1); j >= 0; j--)    //集計
                                 {
-                                    if (W_Ptn_Sum1 - _form1.cs15_Sub_PTN[j].TextBox_Value_Number_Of_Step > W_Ptn_init)    //パターンステップの計が超えるまで
+                                    if (W_Ptn_Sum1 - _form1.cs15_Sub_PTN[j].TextBox_Value_Number_Of_Step > W_Ptn_Step_Limit1)    //パターンステップの計が超えるまで
                                     {
                                         W_Ptn_Sum1 -= _form1.cs15_Sub_PTN[j].TextBox_Value_Number_Of_Step;     //計を計算（計から当該パターンステップを降る）
                                         _form1.cs15_Sub_PTN[j].TextBox_Value_Number_Of_Step = 0;        //下位にシフトしていく
                                     }
                                     else
                                     {
-                                        _form1.cs15_Sub_PTN[j].TextBox_Value_Number_Of_Step -= W_Ptn_Sum1 - W_Ptn_init;     //当該ステップ　－　（計 - 総ステップ数） = ステップ数として入れる
+                                        _form1.cs15_Sub_PTN[j].TextBox_Value_Number_Of_Step -= W_Ptn_Sum1 - W_Ptn_Step_Limit1;     //当該ステップ　－　（計 - 総ステップ数） = ステップ数として入れる
                                         break;
                                     }
                                 }
                             }
 
                             //設定の下げ超えてるか否かのチェック
-                            if (W_Ptn_Sum2 > W_Ptn_Init)         //総ステップに超えている場合
+                            if (W_Ptn_Sum2 > W_Ptn_Step_Limit2)         //総ステップに超えている場合
                             {
                                 //デクリメント
                                 for (int j = (_form1.cs14_Sub_CH[1].ComboBox_SelectIndex_Number_Of_Pattern - 1); j >= 0; j--)    //集計
                                 {
-                                    if (W_Ptn_Sum2 - _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Step > W_Ptn_Init)    //超えるまで
+                                    if (W_Ptn_Sum2 - _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Number_Of_Step > W_Ptn_Step_Limit2)    //超えるまで
                                     {
-                                        W_Ptn_Sum2 -= _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Step;     //計　-　当該ステップ = 集計
-                                        _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Step = 0;
+                                        W_Ptn_Sum2 -= _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Number_Of_Step;     //計　-　当該ステップ = 集計
+                                        _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Number_Of_Step = 0;
                                     }
                                     else
                                     {
-                                        _form1.cs15_Sub_PTN[W_Ptn_Previous_Value1 + j].TextBox_Value_Number_Of_Step -= W_Ptn_Sum2 - W_Ptn_Init;     //ステップ数を計から
+                                        _form1.cs15_Sub_PTN[W_Ptn_New_Value1 + j].TextBox_Value_Number_Of_Step -= W_Ptn_Sum2 - W_Ptn_Step_Limit2;     //ステップ数を計から
                                         break;
                                     }
                                 }
