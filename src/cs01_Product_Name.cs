@@ -805,7 +805,7 @@ namespace ParameterAssistant
                                     // to None.
                                     for (i = 0; i < 10; i++)
                                     {
-                                        if (i == 0)
+                                        if (i == (int)DI_Number.adr0)
                                         {
                                             _form1.cs08_ComboBox_Text_DI_Mode[i] = "RUN/RST";
                                         }
@@ -857,7 +857,7 @@ namespace ParameterAssistant
                                     break;
 
                                 case 1: case 3: case 6: case 7:
-                                    if (i == 0)
+                                    if (i == (int)DI_Number.adr0)
                                     {
                                         _form1.cs08_ComboBox_Text_DI_Mode[i] = "RUN/RST";
                                     }
@@ -906,8 +906,7 @@ namespace ParameterAssistant
         {
             int num = int.Parse(_form1.Get_SubString(((ComboBox)sender).Name, 0, 2));
 
-            Keys key = e.KeyCode;
-            if (key != Keys.Return) return;
+            if (e.KeyCode != Keys.Return) return;
 
             _form1.Base_Panel.Focus();
             Specification_ComboBox[num].Focus();
@@ -1152,7 +1151,7 @@ namespace ParameterAssistant
                     case 1: case 3: case 6: case 7:
                         for (i = 0; i < 10; i++)
                         {
-                            if (i == 0)
+                            if (i == (int)DI_Number.adr0)
                             {
                                 _form1.cs08_ComboBox_Text_DI_Mode[i] = "RUN/RST";
                             }
@@ -1254,8 +1253,7 @@ namespace ParameterAssistant
         /// </summary>
         private void Refresh_ComboBox(int i_num)
         {
-            int i = i_num;
-            switch (i)
+            switch (i_num)
             {
                 case 0:	//not used      
                     break;
@@ -1567,8 +1565,7 @@ namespace ParameterAssistant
         /// </summary>
         private void Refresh_Product_Code(int i_num)
         {
-            int i = i_num;
-            switch (i)
+            switch (i_num)
             {
                 case 0: //not used
                     break;

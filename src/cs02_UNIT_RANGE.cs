@@ -495,7 +495,7 @@ namespace ParameterAssistant
         /// </summary>
         private void cs02_TextBox_LostFocus(object sender, System.EventArgs e)
         {
-            double DTB;
+            double d_val;
             double result = 0;
             int i_num = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 1));
             switch (_form1.cs01_RadioButton_SelectIndex_Input)
@@ -509,13 +509,13 @@ namespace ParameterAssistant
                         switch (i_num)
                         {
                             case 0:
-                                if (double.TryParse(_TextBox[i_num].Text, out DTB))
+                                if (double.TryParse(_TextBox[i_num].Text, out d_val))
                                 {
                                     // The limits below apply to the converted internal value, not
                                     // to the typed text. The conversion type and digit count here
                                     // must match those used to display the same field, or a value
                                     // would not read back as it was entered.
-                                    result = _form1.Convert_Input_to_disit_Value(0, DTB, 0);
+                                    result = _form1.Convert_Input_to_disit_Value(0, d_val, 0);
                                     if (result >= -10000 && result <= 10000)
                                     {
                                         _form1.cs03_Sub_UNIT_RANGE[0].TextBox_Value_PV_Bias = result;
@@ -523,9 +523,9 @@ namespace ParameterAssistant
                                 }
                                 break;
                             case 1:
-                                if (double.TryParse(_TextBox[i_num].Text, out DTB))
+                                if (double.TryParse(_TextBox[i_num].Text, out d_val))
                                 {
-                                    result = _form1.Convert_Input_to_disit_Value(99, DTB, 2);
+                                    result = _form1.Convert_Input_to_disit_Value(99, d_val, 2);
                                     // 0 is allowed and means filter off (shown as "OFF").
                                     if (result >= 0 && result <= 100)
                                     {
@@ -534,9 +534,9 @@ namespace ParameterAssistant
                                 }
                                 break;
                             case 2:
-                                if (double.TryParse(_TextBox[i_num].Text, out DTB))
+                                if (double.TryParse(_TextBox[i_num].Text, out d_val))
                                 {
-                                    result = _form1.Convert_Input_to_disit_Value(99, DTB, 5);
+                                    result = _form1.Convert_Input_to_disit_Value(99, d_val, 5);
                                     // Slope is accepted only when it converts to 500 through 1500
                                     // inclusive. Anything outside that range reverts to the
                                     // previous value.
@@ -547,9 +547,9 @@ namespace ParameterAssistant
                                 }
                                 break;
                             case 3:
-                                if (double.TryParse(_TextBox[i_num].Text, out DTB))
+                                if (double.TryParse(_TextBox[i_num].Text, out d_val))
                                 {
-                                    result = _form1.Convert_Input_to_disit_Value(0, DTB, 0);
+                                    result = _form1.Convert_Input_to_disit_Value(0, d_val, 0);
                                     if (result >= -10000 && result <= 10000)
                                     {
                                         _form1.cs02_Unit_Range[0].TextBox_Value_Input2_PV_Bias = result;
@@ -557,9 +557,9 @@ namespace ParameterAssistant
                                 }
                                 break;
                             case 4:
-                                if (double.TryParse(_TextBox[i_num].Text, out DTB))
+                                if (double.TryParse(_TextBox[i_num].Text, out d_val))
                                 {
-                                    result = _form1.Convert_Input_to_disit_Value(99, DTB, 2);
+                                    result = _form1.Convert_Input_to_disit_Value(99, d_val, 2);
                                     if (result >= 0 && result <= 100)
                                     {
                                         _form1.cs02_Unit_Range[0].TextBox_Value_Input2_PV_Filter = result;
@@ -567,9 +567,9 @@ namespace ParameterAssistant
                                 }
                                 break;
                             case 5:
-                                if (double.TryParse(_TextBox[i_num].Text, out DTB))
+                                if (double.TryParse(_TextBox[i_num].Text, out d_val))
                                 {
-                                    result = _form1.Convert_Input_to_disit_Value(99, DTB, 5);
+                                    result = _form1.Convert_Input_to_disit_Value(99, d_val, 5);
                                     if (result >= 500 && result <= 1500)
                                     {
                                         _form1.cs02_Unit_Range[0].TextBox_Value_Input2_PV_Slope = result;
@@ -593,9 +593,9 @@ namespace ParameterAssistant
                         switch (i_num)
                         {
                             case 0:
-                                if (double.TryParse(_TextBox[i_num].Text, out DTB))
+                                if (double.TryParse(_TextBox[i_num].Text, out d_val))
                                 {
-                                    result = _form1.Convert_Input_to_disit_Value(1, DTB, 0);
+                                    result = _form1.Convert_Input_to_disit_Value(1, d_val, 0);
                                     // The scale must lie within input [1]'s Scale_Min..Scale_Max.
                                     // L must also stay strictly below the current H, so entering a
                                     // value equal to H is rejected.
@@ -609,9 +609,9 @@ namespace ParameterAssistant
                                 }
                                 break;
                             case 1:
-                                if (double.TryParse(_TextBox[i_num].Text, out DTB))
+                                if (double.TryParse(_TextBox[i_num].Text, out d_val))
                                 {
-                                    result = _form1.Convert_Input_to_disit_Value(1, DTB, 0);
+                                    result = _form1.Convert_Input_to_disit_Value(1, d_val, 0);
                                     if (result >= _form1.cs03_Sub_UNIT_RANGE[1].TextBox_Value_Scale_Min && result <= _form1.cs03_Sub_UNIT_RANGE[1].TextBox_Value_Scale_Max)
                                     {
                                         // H must stay strictly above the current L. Because each
@@ -626,11 +626,11 @@ namespace ParameterAssistant
                                 }
                                 break;
                             case 2:
-                                if (double.TryParse(_TextBox[i_num].Text, out DTB))
+                                if (double.TryParse(_TextBox[i_num].Text, out d_val))
                                 {
                                     // The filter entry is converted the same way as it is
                                     // displayed through Convert_disit_to_Text(99, ..., 2).
-                                    result = _form1.Convert_Input_to_disit_Value(99, DTB, 2);
+                                    result = _form1.Convert_Input_to_disit_Value(99, d_val, 2);
                                     if (result >= 0 && result <= 100)
                                     {
                                         _form1.cs02_TextBox_Value_Cascade_Option[2] = result;

@@ -1255,8 +1255,7 @@ namespace ParameterAssistant
 		void cs03_Range_ComboBox_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
 		{
 			int sArray_num = int.Parse(_form1.Get_SubString(((ComboBoxEx) sender).Name, 0,1));		// ｺﾝﾎﾞﾎﾞｯｸｽの名前をｻﾌﾞ番号を取得
-			Keys KeyCode = e.KeyCode;
-			switch( KeyCode )
+			switch( e.KeyCode )
 			{
 				case System.Windows.Forms.Keys.Return:	// Enter
 
@@ -1370,14 +1369,13 @@ namespace ParameterAssistant
 
 		void cs03_ComboBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
 		{
-			int sub_num = int.Parse(_form1.Get_SubString(((System.Windows.Forms.ComboBox) sender).Name, 0,1));		// ｺﾝﾎﾞﾎﾞｯｸｽの名前をｻﾌﾞ番号を取得
-			Keys KeyCode = e.KeyCode;
-			switch( KeyCode )
+			int sArray_num = int.Parse(_form1.Get_SubString(((System.Windows.Forms.ComboBox) sender).Name, 0,1));		// ｺﾝﾎﾞﾎﾞｯｸｽの名前をｻﾌﾞ番号を取得
+			switch( e.KeyCode )
 			{
 				case System.Windows.Forms.Keys.Return:	// Enter
 
 					_form1.Base_Panel.Focus();	// 基板にﾌｫｰｶｽを当てる
-					_ComboBox[sub_num].Focus();	// 入力ﾎﾞﾀﾝのｺﾝﾎﾞﾎﾞｯｸｽにﾌｫｰｶｽを再度当てる
+					_ComboBox[sArray_num].Focus();	// 入力ﾎﾞﾀﾝのｺﾝﾎﾞﾎﾞｯｸｽにﾌｫｰｶｽを再度当てる
 					break;
 			}
 		}
@@ -1578,13 +1576,13 @@ namespace ParameterAssistant
 		
 		void cs03_TextBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
 		{
-			int sub_num = int.Parse(_form1.Get_SubString(((System.Windows.Forms.TextBox) sender).Name, 0,2));		// ﾃｷｽﾄﾎﾞｯｸｽの名前をｻﾌﾞ番号を取得
+			int tb_num = int.Parse(_form1.Get_SubString(((System.Windows.Forms.TextBox) sender).Name, 0,2));		// ﾃｷｽﾄﾎﾞｯｸｽの名前をｻﾌﾞ番号を取得
 			if (e.Shift == false)
 			{
 				switch(e.KeyCode)
 				{
 					case Keys.F2: //F2
-						_TextBox[sub_num].SelectionStart = _TextBox[sub_num].TextLength; //カーソルを文末へ
+						_TextBox[tb_num].SelectionStart = _TextBox[tb_num].TextLength; //カーソルを文末へ
 						break;
 					case Keys.Escape:	// ESC 
 
@@ -1593,21 +1591,21 @@ namespace ParameterAssistant
 										
 						// ﾌｫｰｶｽを基板へ移動→ﾌｫｰｶｽを設定値ﾎﾞｯｸｽに当て、設定してないよう見せ
 						this._form1.Base_Panel.Focus();	// 基板にﾌｫｰｶｽを当てる
-						_TextBox[sub_num].Focus();	// 設定値ﾎﾞｯｸｽにﾌｫｰｶｽを再度当てる
+						_TextBox[tb_num].Focus();	// 設定値ﾎﾞｯｸｽにﾌｫｰｶｽを再度当てる
 						break;
 					case Keys.Return:	// Enter
 						this._form1.Base_Panel.Focus();	// 基板にﾌｫｰｶｽを当てる
-						_TextBox[sub_num].Focus();	// 設定値ﾎﾞｯｸｽにﾌｫｰｶｽを再度当てる
+						_TextBox[tb_num].Focus();	// 設定値ﾎﾞｯｸｽにﾌｫｰｶｽを再度当てる
 						break;
 					case Keys.Down: // ↓キー
 						
-						switch(sub_num)
+						switch(tb_num)
 						{
 							case 0:
-								_TextBox[sub_num+1].Focus();
+								_TextBox[tb_num+1].Focus();
 								break;
 							case 1:
-								_TextBox[sub_num+1].Focus();
+								_TextBox[tb_num+1].Focus();
 								break;
 							case 6:
 							case 7:
@@ -1619,7 +1617,7 @@ namespace ParameterAssistant
 							case 13:
 							case 14:
 							case 15:
-								_TextBox[sub_num+1].Focus();
+								_TextBox[tb_num+1].Focus();
 								break;								
 							case 16:
 								_TextBox[6].Focus();
@@ -1634,7 +1632,7 @@ namespace ParameterAssistant
 							case 24:
 							case 25:
 							case 26:
-								_TextBox[sub_num+1].Focus();
+								_TextBox[tb_num+1].Focus();
 								break;								
 							case 27:
 								_TextBox[17].Focus();
@@ -1644,13 +1642,13 @@ namespace ParameterAssistant
 					
 					case Keys.Up: // ↑キー
 						
-						switch(sub_num)
+						switch(tb_num)
 						{
 							case 1:
-								_TextBox[sub_num-1].Focus();
+								_TextBox[tb_num-1].Focus();
 								break;
 							case 2:
-								_TextBox[sub_num-1].Focus();
+								_TextBox[tb_num-1].Focus();
 								break;
 							case 6:
 								_TextBox[16].Focus();
@@ -1665,7 +1663,7 @@ namespace ParameterAssistant
 							case 14:
 							case 15:
 							case 16:
-								_TextBox[sub_num-1].Focus();
+								_TextBox[tb_num-1].Focus();
 								break;								
 							case 17:
 								_TextBox[27].Focus();
@@ -1680,19 +1678,19 @@ namespace ParameterAssistant
 							case 25:
 							case 26:
 							case 27:
-								_TextBox[sub_num-1].Focus();
+								_TextBox[tb_num-1].Focus();
 								break;								
 						}
 						break;
 					case Keys.Right: //→キー
 
-						switch(sub_num)
+						switch(tb_num)
 						{
 							case 3:
-								if(_TextBox[sub_num].SelectionStart == _TextBox[sub_num].TextLength
-									|| _TextBox[sub_num].SelectionLength == _TextBox[sub_num].TextLength)
+								if(_TextBox[tb_num].SelectionStart == _TextBox[tb_num].TextLength
+									|| _TextBox[tb_num].SelectionLength == _TextBox[tb_num].TextLength)
 								{
-									_TextBox[sub_num+1].Focus();
+									_TextBox[tb_num+1].Focus();
 								}
 								break;
 							case 6:
@@ -1706,10 +1704,10 @@ namespace ParameterAssistant
 							case 14:
 							case 15:
 							case 16:
-								if(_TextBox[sub_num].SelectionStart == _TextBox[sub_num].TextLength
-									|| _TextBox[sub_num].SelectionLength == _TextBox[sub_num].TextLength)
+								if(_TextBox[tb_num].SelectionStart == _TextBox[tb_num].TextLength
+									|| _TextBox[tb_num].SelectionLength == _TextBox[tb_num].TextLength)
 								{
-									_TextBox[sub_num+11].Focus();
+									_TextBox[tb_num+11].Focus();
 								}
 								break;								
 							case 17:
@@ -1723,10 +1721,10 @@ namespace ParameterAssistant
 							case 25:
 							case 26:
 							case 27:
-								if(_TextBox[sub_num].SelectionStart == _TextBox[sub_num].TextLength
-									|| _TextBox[sub_num].SelectionLength == _TextBox[sub_num].TextLength)
+								if(_TextBox[tb_num].SelectionStart == _TextBox[tb_num].TextLength
+									|| _TextBox[tb_num].SelectionLength == _TextBox[tb_num].TextLength)
 								{
-									_TextBox[sub_num-11].Focus();
+									_TextBox[tb_num-11].Focus();
 								}
 								break;
 						}
@@ -1734,12 +1732,12 @@ namespace ParameterAssistant
 						
 					case Keys.Left: //←キー
 						
-						switch(sub_num)
+						switch(tb_num)
 						{
 							case 4:
-								if(_TextBox[sub_num].SelectionStart == 0)
+								if(_TextBox[tb_num].SelectionStart == 0)
 								{
-									_TextBox[sub_num-1].Focus();
+									_TextBox[tb_num-1].Focus();
 								}
 								break;
 							case 6:
@@ -1753,9 +1751,9 @@ namespace ParameterAssistant
 							case 14:
 							case 15:
 							case 16:
-								if(_TextBox[sub_num].SelectionStart == 0)
+								if(_TextBox[tb_num].SelectionStart == 0)
 								{
-									_TextBox[sub_num+11].Focus();
+									_TextBox[tb_num+11].Focus();
 								}
 								break;								
 							case 17:
@@ -1769,9 +1767,9 @@ namespace ParameterAssistant
 							case 25:
 							case 26:
 							case 27:
-								if(_TextBox[sub_num].SelectionStart == 0)
+								if(_TextBox[tb_num].SelectionStart == 0)
 								{
-									_TextBox[sub_num-11].Focus();
+									_TextBox[tb_num-11].Focus();
 								}
 								break;								
 						}

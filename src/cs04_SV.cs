@@ -1120,7 +1120,7 @@ namespace ParameterAssistant
             {
                 // Text that does not parse as a number, such as "OFF" or an empty box, stores
                 // nothing. The refresh at the end then restores the previous display.
-                if (double.TryParse(((TextBoxEx)SV_TextBox[i_num]).Text, out d_val) == true)
+                if (double.TryParse(SV_TextBox[i_num].Text, out d_val) == true)
                 {
                     switch (i_num)
                     {

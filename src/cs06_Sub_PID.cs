@@ -344,8 +344,8 @@ namespace ParameterAssistant {
 			}
 		}
 		private void cs06_Sub_PID_TextBox_LostFocus(object sender, EventArgs e) {
-			double i_num;
-			double Buffer_Min = 0;
+			double d_val;
+			double disit_value = 0;
 			// The two-digit Name ("00".."16") set in CreatePanel_SubPID is the only link from a
 			// sender back to its index in Sub_PID_TextBox and to the matching value slot; renaming
 			// the boxes or adding an eighteenth needs both sides changed together.
@@ -357,16 +357,16 @@ namespace ParameterAssistant {
 				// Text that does not parse, such as the "OFF" shown for zero, leaves the stored
 				// value as it was; the redraw at the end of the method then puts the old text
 				// back.
-				if (double.TryParse(Sub_PID_TextBox[tag_Num].Text, out i_num)) {
+				if (double.TryParse(Sub_PID_TextBox[tag_Num].Text, out d_val)) {
 					switch (tag_Num) {
 						case 0:
 							// Every case first converts the typed number to its stored digit form
 							// and range-checks that converted value, not the typed one; a value
 							// out of range is dropped without a message and the redraw shows the
 							// previous value.
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 3);
-							if (Buffer_Min >= 0 && Buffer_Min <= 9999) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_P[0] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
+							if (disit_value >= 0 && disit_value <= 9999) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_P[0] = disit_value;
 							}
 							// The proportional band for OUT1 decides whether boxes 1 to 5 are
 							// enabled, and box 3 (operating gap) is enabled exactly when the
@@ -379,70 +379,70 @@ namespace ParameterAssistant {
 							Show_Sub_PID(5);
 							break;
 						case 1:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 2);
-							if (Buffer_Min >= 0 && Buffer_Min <= 6000) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_I[0] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 2);
+							if (disit_value >= 0 && disit_value <= 6000) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_I[0] = disit_value;
 							}
 							break;
 						case 2:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 2);
-							if (Buffer_Min >= 0 && Buffer_Min <= 3600) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_D[0] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 2);
+							if (disit_value >= 0 && disit_value <= 3600) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_D[0] = disit_value;
 							}
 							break;
 						case 3:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(0, i_num, 0);
-							if (Buffer_Min >= 1 && Buffer_Min <= 9999) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_OperatingGap[0] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(0, d_val, 0);
+							if (disit_value >= 1 && disit_value <= 9999) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_OperatingGap[0] = disit_value;
 							}
 							break;
 						case 4:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 3);
-							if (Buffer_Min >= -500 && Buffer_Min <= 500) {
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
+							if (disit_value >= -500 && disit_value <= 500) {
 								// Manual reset keeps two stored sets, picked by the same
 								// input/output condition Show_Sub_PID uses to display it; the two
 								// places have to stay in step or an edit lands in one set while
 								// the other is shown.
 								if (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == 1) {
-									_form1.cs06_Sub_PID[sub_num].TextBox_Value_ManualReset_with_2out_1loop[0] = Buffer_Min;
+									_form1.cs06_Sub_PID[sub_num].TextBox_Value_ManualReset_with_2out_1loop[0] = disit_value;
 								}
 								else {
-									_form1.cs06_Sub_PID[sub_num].TextBox_Value_ManualReset_without_2out_1loop[0] = Buffer_Min;
+									_form1.cs06_Sub_PID[sub_num].TextBox_Value_ManualReset_without_2out_1loop[0] = disit_value;
 								}
 							}
 							break;
 						case 5:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 4);
-							if (Buffer_Min >= 0 && Buffer_Min <= 100) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_TargetFunction[0] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 4);
+							if (disit_value >= 0 && disit_value <= 100) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_TargetFunction[0] = disit_value;
 							}
 							break;
 						case 6:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 3);
-							if (Buffer_Min >= 0 && Buffer_Min <= 999) {
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
+							if (disit_value >= 0 && disit_value <= 999) {
 								// The lower limit is taken only if it stays strictly below the
 								// stored upper limit, and the upper limit only if it stays
 								// strictly above the stored lower limit, so the pair can never
 								// become equal or cross; widening the range in the wrong order is
 								// refused silently.
-								if (Buffer_Min < _form1.cs06_Sub_PID[sub_num].TextBox_Value_Max_OutLimiter[0]) {
-									_form1.cs06_Sub_PID[sub_num].TextBox_Value_Min_OutLimiter[0] = Buffer_Min;
+								if (disit_value < _form1.cs06_Sub_PID[sub_num].TextBox_Value_Max_OutLimiter[0]) {
+									_form1.cs06_Sub_PID[sub_num].TextBox_Value_Min_OutLimiter[0] = disit_value;
 								}
 							}
 							break;
 						case 7:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 3);
-							if (Buffer_Min >= 0 && Buffer_Min <= 1000) {
-								if (Buffer_Min > _form1.cs06_Sub_PID[sub_num].TextBox_Value_Min_OutLimiter[0]) {
-									_form1.cs06_Sub_PID[sub_num].TextBox_Value_Max_OutLimiter[0] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
+							if (disit_value >= 0 && disit_value <= 1000) {
+								if (disit_value > _form1.cs06_Sub_PID[sub_num].TextBox_Value_Min_OutLimiter[0]) {
+									_form1.cs06_Sub_PID[sub_num].TextBox_Value_Max_OutLimiter[0] = disit_value;
 								}
 							}
 							break;
 
 						case 8:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 3);
-							if (Buffer_Min >= 0 && Buffer_Min <= 9999) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_P[1] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
+							if (disit_value >= 0 && disit_value <= 9999) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_P[1] = disit_value;
 							}
 							// Same as for OUT1: a change to the OUT2 proportional band redraws
 							// boxes 9 to 14, whose enabled state depends on it.
@@ -454,15 +454,15 @@ namespace ParameterAssistant {
 							Show_Sub_PID(14);
 							break;
 						case 9:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 2);
-							if (Buffer_Min >= 0 && Buffer_Min <= 6000) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_I[1] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 2);
+							if (disit_value >= 0 && disit_value <= 6000) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_I[1] = disit_value;
 							}
 							break;
 						case 10:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 2);
-							if (Buffer_Min >= 0 && Buffer_Min <= 3600) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_D[1] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 2);
+							if (disit_value >= 0 && disit_value <= 3600) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_D[1] = disit_value;
 							}
 							break;
 						case 11:
@@ -470,23 +470,23 @@ namespace ParameterAssistant {
 							// Show_Sub_PID case 11 displays it with: 0 for two outputs on one
 							// loop, 1 otherwise.
 							if (_form1.cs01_RadioButton_SelectIndex_Output == 1) {
-								Buffer_Min = _form1.Convert_Input_to_disit_Value(0, i_num, 0);
+								disit_value = _form1.Convert_Input_to_disit_Value(0, d_val, 0);
 							}
 							else {
-								Buffer_Min = _form1.Convert_Input_to_disit_Value(1, i_num, 0);
+								disit_value = _form1.Convert_Input_to_disit_Value(1, d_val, 0);
 							}
-							if (Buffer_Min >= 1 && Buffer_Min <= 9999) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_OperatingGap[1] = Buffer_Min;
+							if (disit_value >= 1 && disit_value <= 9999) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_OperatingGap[1] = disit_value;
 							}
 							break;
 						case 12:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 3);
-							if (Buffer_Min >= -500 && Buffer_Min <= 500) {
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
+							if (disit_value >= -500 && disit_value <= 500) {
 								if (_form1.cs01_RadioButton_SelectIndex_Input < 2 && _form1.cs01_RadioButton_SelectIndex_Output == 1) {
-									_form1.cs06_Sub_PID[sub_num].TextBox_Value_ManualReset_with_2out_1loop[1] = Buffer_Min;
+									_form1.cs06_Sub_PID[sub_num].TextBox_Value_ManualReset_with_2out_1loop[1] = disit_value;
 								}
 								else {
-									_form1.cs06_Sub_PID[sub_num].TextBox_Value_ManualReset_without_2out_1loop[1] = Buffer_Min;
+									_form1.cs06_Sub_PID[sub_num].TextBox_Value_ManualReset_without_2out_1loop[1] = disit_value;
 								}
 							}
 							break;
@@ -495,34 +495,34 @@ namespace ParameterAssistant {
 							// argument follows the input selection; the matching display in
 							// Show_Sub_PID case 13 tests the same condition.
 							if (_form1.cs01_RadioButton_SelectIndex_Input == 1) {
-								Buffer_Min = _form1.Convert_Input_to_disit_Value(1, i_num, 0);
+								disit_value = _form1.Convert_Input_to_disit_Value(1, d_val, 0);
 							}
 							else {
-								Buffer_Min = _form1.Convert_Input_to_disit_Value(0, i_num, 0);
+								disit_value = _form1.Convert_Input_to_disit_Value(0, d_val, 0);
 							}
-							if (Buffer_Min >= -19999 && Buffer_Min <= 20000) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_DeadBand = Buffer_Min;
+							if (disit_value >= -19999 && disit_value <= 20000) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_DeadBand = disit_value;
 							}
 							break;
 						case 14:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 4);
-							if (Buffer_Min >= 0 && Buffer_Min <= 100) {
-								_form1.cs06_Sub_PID[sub_num].TextBox_Value_TargetFunction[1] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 4);
+							if (disit_value >= 0 && disit_value <= 100) {
+								_form1.cs06_Sub_PID[sub_num].TextBox_Value_TargetFunction[1] = disit_value;
 							}
 							break;
 						case 15:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 3);
-							if (Buffer_Min >= 0 && Buffer_Min <= 999) {
-								if (Buffer_Min < _form1.cs06_Sub_PID[sub_num].TextBox_Value_Max_OutLimiter[1]) {
-									_form1.cs06_Sub_PID[sub_num].TextBox_Value_Min_OutLimiter[1] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
+							if (disit_value >= 0 && disit_value <= 999) {
+								if (disit_value < _form1.cs06_Sub_PID[sub_num].TextBox_Value_Max_OutLimiter[1]) {
+									_form1.cs06_Sub_PID[sub_num].TextBox_Value_Min_OutLimiter[1] = disit_value;
 								}
 							}
 							break;
 						case 16:
-							Buffer_Min = _form1.Convert_Input_to_disit_Value(99, i_num, 3);
-							if (Buffer_Min >= 0 && Buffer_Min <= 1000) {
-								if (Buffer_Min > _form1.cs06_Sub_PID[sub_num].TextBox_Value_Min_OutLimiter[1]) {
-									_form1.cs06_Sub_PID[sub_num].TextBox_Value_Max_OutLimiter[1] = Buffer_Min;
+							disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
+							if (disit_value >= 0 && disit_value <= 1000) {
+								if (disit_value > _form1.cs06_Sub_PID[sub_num].TextBox_Value_Min_OutLimiter[1]) {
+									_form1.cs06_Sub_PID[sub_num].TextBox_Value_Max_OutLimiter[1] = disit_value;
 								}
 							}
 							break;

@@ -69,7 +69,7 @@ namespace ParameterAssistant
                     case 0:
                         Sub_CTRL_OUTPUT_Label[i].Location = new System.Drawing.Point(15, 10);
                         Sub_CTRL_OUTPUT_Label[i].Size = new System.Drawing.Size(385, 25);
-                        Sub_CTRL_OUTPUT_Label[i].Font = new System.Drawing.Font(_form1.Title_Font, (float)_form1.Title_Font_Size, FontStyle.Bold);
+                        Sub_CTRL_OUTPUT_Label[i].Font = new System.Drawing.Font(_form1.Title_Font, _form1.Title_Font_Size, FontStyle.Bold);
                         Sub_CTRL_OUTPUT_Label[i].BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
                         Sub_CTRL_OUTPUT_Label[i].TextAlign = System.Drawing.ContentAlignment.TopCenter;
                         Sub_CTRL_OUTPUT_Label[i].BackColor = Color.White;
@@ -187,7 +187,7 @@ namespace ParameterAssistant
                         Sub_CTRL_OUTPUT_ComboBox[i].Name = i.ToString("0");
                         Sub_CTRL_OUTPUT_ComboBox[i].Location = new System.Drawing.Point(235, 25);
                         Sub_CTRL_OUTPUT_ComboBox[i].Size = new Size(91, 19);
-                        Sub_CTRL_OUTPUT_ComboBox[i].Font = new System.Drawing.Font(_form1.Param_Font, (float)_form1.Param_Font_Size, FontStyle.Regular);
+                        Sub_CTRL_OUTPUT_ComboBox[i].Font = new System.Drawing.Font(_form1.Param_Font, _form1.Param_Font_Size, FontStyle.Regular);
                         Sub_CTRL_OUTPUT_ComboBox[i].BorderColor = Color.Gray;
                         Sub_CTRL_OUTPUT_ComboBox[i].FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                         Sub_CTRL_OUTPUT_ComboBox[i].BorderStyle = System.Windows.Forms.ButtonBorderStyle.Solid;
@@ -203,7 +203,7 @@ namespace ParameterAssistant
                     Sub_CTRL_OUTPUT_ComboBox[i].Name = i.ToString("0");
                     Sub_CTRL_OUTPUT_ComboBox[i].Location = new System.Drawing.Point(235, 25 + i * 21);
                     Sub_CTRL_OUTPUT_ComboBox[i].Size = new Size(91, 20);
-                    Sub_CTRL_OUTPUT_ComboBox[i].Font = new System.Drawing.Font(_form1.Param_Font, (float)_form1.Param_Font_Size, FontStyle.Regular);
+                    Sub_CTRL_OUTPUT_ComboBox[i].Font = new System.Drawing.Font(_form1.Param_Font, _form1.Param_Font_Size, FontStyle.Regular);
                     Sub_CTRL_OUTPUT_ComboBox[i].BorderColor = Color.Gray;
                     Sub_CTRL_OUTPUT_ComboBox[i].FlatStyle = System.Windows.Forms.FlatStyle.Flat;
                     Sub_CTRL_OUTPUT_ComboBox[i].BorderStyle = System.Windows.Forms.ButtonBorderStyle.Solid;
@@ -291,7 +291,7 @@ namespace ParameterAssistant
                 Sub_CTRL_OUTPUT_TextBox[i].Name = i.ToString("0");
                 Sub_CTRL_OUTPUT_TextBox[i].AutoSize = false;
                 Sub_CTRL_OUTPUT_TextBox[i].Size = new System.Drawing.Size(91, 20);
-                Sub_CTRL_OUTPUT_TextBox[i].Font = new System.Drawing.Font(_form1.Param_Font, (float)_form1.Param_Font_Size, FontStyle.Regular);
+                Sub_CTRL_OUTPUT_TextBox[i].Font = new System.Drawing.Font(_form1.Param_Font, _form1.Param_Font_Size, FontStyle.Regular);
                 Sub_CTRL_OUTPUT_TextBox[i].TextAlign = HorizontalAlignment.Center;
                 Sub_CTRL_OUTPUT_TextBox[i].BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 
@@ -407,9 +407,9 @@ namespace ParameterAssistant
         {
             // The TextBox Name carries its index the same way as the combo boxes, one digit from 0
             // to 3, matching its slot in Sub_CTRL_OUTPUT_TextBox.
-            int selectindex = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name,0, 1));
-            double dummy_value;
-            double temp_dummy_value = 0;
+            int index = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name,0, 1));
+            double d_val;
+            double disit_value = 0;
 
             // Escape forces a focus round trip that raises LostFocus; the flag makes that pass
             // discard the typed text and only redraw the stored value.
@@ -417,35 +417,35 @@ namespace ParameterAssistant
             {
                 // Text that does not parse as a number is not stored, and Show_TextBox below
                 // restores the stored value, so invalid input simply reverts.
-                if (double.TryParse(Sub_CTRL_OUTPUT_TextBox[selectindex].Text, out dummy_value))
+                if (double.TryParse(Sub_CTRL_OUTPUT_TextBox[index].Text, out d_val))
                 {
-                    switch (selectindex)
+                    switch (index)
                     {
                         case 0:
                             // The entered value is converted with 3 as the last argument before
                             // the range check, so the 0 to 1000 bounds apply to the converted
                             // value, not to the typed text.
-                            temp_dummy_value = _form1.Convert_Input_to_disit_Value(99, dummy_value, 3);
+                            disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
                             // Converted values outside 0 to 1000 are dropped without a message,
                             // and the redraw below puts the old value back.
-                            if (temp_dummy_value >= 0 && temp_dummy_value <= 1000)
+                            if (disit_value >= 0 && disit_value <= 1000)
                             {
-                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Standby_Preset = temp_dummy_value;
+                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Standby_Preset = disit_value;
                             }
                             break;
                         case 1:
-                            temp_dummy_value = _form1.Convert_Input_to_disit_Value(99, dummy_value, 3);
-                            if (temp_dummy_value >= 0 && temp_dummy_value <= 1000)
+                            disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
+                            if (disit_value >= 0 && disit_value <= 1000)
                             {
-                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Error_Output =temp_dummy_value;
+                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Error_Output =disit_value;
                             }
                             break;
                         case 2:
                             // The proportional cycle uses 2 as the last argument and its own
                             // range, 1 to 120 after conversion; 0 is rejected here, unlike the
                             // other fields.
-                            temp_dummy_value = _form1.Convert_Input_to_disit_Value(99, dummy_value, 2);
-                            if (temp_dummy_value >= 1 && temp_dummy_value <= 120)
+                            disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 2);
+                            if (disit_value >= 1 && disit_value <= 120)
                             {
                                 // The cycle time is stored under the Y or P field chosen by the
                                 // product code: code position 1 decides for OUT1, position 2 for
@@ -457,10 +457,10 @@ namespace ParameterAssistant
                                         switch (_form1.cs01_ComboBox_Text_ProductCode[1])
                                         {
                                             case "Y":
-                                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Proportional_Cycle_Time_Y = temp_dummy_value;
+                                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Proportional_Cycle_Time_Y = disit_value;
                                                 break;
                                             case "P":
-                                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Proportional_Cycle_Time_P = temp_dummy_value;
+                                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Proportional_Cycle_Time_P = disit_value;
                                                 break;
                                         }
                                         break;
@@ -468,10 +468,10 @@ namespace ParameterAssistant
                                         switch (_form1.cs01_ComboBox_Text_ProductCode[2])
                                         {
                                             case "Y-":
-                                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Proportional_Cycle_Time_Y = temp_dummy_value;
+                                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Proportional_Cycle_Time_Y = disit_value;
                                                 break;
                                             case "P-":
-                                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Proportional_Cycle_Time_P = temp_dummy_value;
+                                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Proportional_Cycle_Time_P = disit_value;
                                                 break;
                                         }
                                         break;
@@ -479,12 +479,12 @@ namespace ParameterAssistant
                             }
                             break;
                         case 3:
-                            temp_dummy_value = _form1.Convert_Input_to_disit_Value(99, dummy_value, 3);
+                            disit_value = _form1.Convert_Input_to_disit_Value(99, d_val, 3);
                             // A value of 0 is accepted here and Show_TextBox shows it as "OFF"
                             // instead of a number.
-                            if (temp_dummy_value >= 0 && temp_dummy_value <= 1000)
+                            if (disit_value >= 0 && disit_value <= 1000)
                             {
-                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Rate_Of_Change_Limiter = temp_dummy_value;
+                                _form1.cs10_CTRL_OUTPUT[sub_num].TextBox_Value_Rate_Of_Change_Limiter = disit_value;
                             }
                             break;
                     }
@@ -499,7 +499,7 @@ namespace ParameterAssistant
 
             // The redraw runs on every path, whether the value was accepted, rejected, unparsable
             // or cancelled by Escape, so the box always shows the stored value afterwards.
-            Show_TextBox(selectindex);
+            Show_TextBox(index);
         }
 
         //テキストボックスのPreviewKeyDownのイベント
@@ -508,7 +508,7 @@ namespace ParameterAssistant
 
             // The index comes from the sender's Name, so one handler serves every text box that
             // has it.
-            int selectindex = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 1));
+            int index = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 1));
 
             // Keys pressed with Shift are ignored here, so Shift plus an arrow keeps its normal
             // text selection behaviour.
@@ -519,29 +519,29 @@ namespace ParameterAssistant
                     case Keys.F2:
                         // F2 moves the caret to the end of the text, where editing of the existing
                         // value starts.
-                        Sub_CTRL_OUTPUT_TextBox[selectindex].SelectionStart = Sub_CTRL_OUTPUT_TextBox[selectindex].TextLength;
+                        Sub_CTRL_OUTPUT_TextBox[index].SelectionStart = Sub_CTRL_OUTPUT_TextBox[index].TextLength;
                         break;
                     case Keys.Escape:
                         Key_Escape_Pushed_flg = true;
                         // Focusing the base panel and then the box again raises LostFocus, which
                         // commits or cancels the edit, while the user stays in the same box.
                         _form1.Base_Panel.Focus();
-                        Sub_CTRL_OUTPUT_TextBox[selectindex].Focus();
+                        Sub_CTRL_OUTPUT_TextBox[index].Focus();
                         break;
                     case Keys.Return:
                         _form1.Base_Panel.Focus();
-                        Sub_CTRL_OUTPUT_TextBox[selectindex].Focus();
+                        Sub_CTRL_OUTPUT_TextBox[index].Focus();
                         break;
                     case Keys.Down:
                         // Down goes to the next box and wraps from the last box to the first. On
                         // servo models only box 3 is in the group box, so moving to the others
                         // does not reach a visible box.
-                        switch (selectindex)
+                        switch (index)
                         {
                             case 0:
                             case 1:
                             case 2:
-                                Sub_CTRL_OUTPUT_TextBox[selectindex + 1].Focus();
+                                Sub_CTRL_OUTPUT_TextBox[index + 1].Focus();
                                 break;
                             case 3:
                                 Sub_CTRL_OUTPUT_TextBox[0].Focus();
@@ -550,7 +550,7 @@ namespace ParameterAssistant
                         break;
                     case Keys.Up:
                         // Up goes to the previous box and wraps from the first box to the last.
-                        switch (selectindex)
+                        switch (index)
                         {
                             case 0:
                                 Sub_CTRL_OUTPUT_TextBox[3].Focus();
@@ -558,7 +558,7 @@ namespace ParameterAssistant
                             case 1:
                             case 2:
                             case 3:
-                                Sub_CTRL_OUTPUT_TextBox[selectindex - 1].Focus();
+                                Sub_CTRL_OUTPUT_TextBox[index - 1].Focus();
                                 break;
                         }
                         break;

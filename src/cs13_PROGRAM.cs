@@ -632,7 +632,7 @@ namespace ParameterAssistant
         /// </summary>
         private void cs13_PROGRAM_Time_Chart_Comment_Text_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            int i, product_type;
+            int i;
             i = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 2));
 
             if (e.Shift == false)
@@ -660,11 +660,10 @@ namespace ParameterAssistant
 
                     // Down
                     case (Keys.Down):
-                        product_type = _form1.cs51_ProductType_Value;
                         // The product type limits how far Down can go. Types 1 and 3 allow moving
                         // from indexes 0 to 18, and types 6 and 7 from indexes 0 to 8. Any other
                         // type gets no vertical movement here.
-                        switch (product_type)
+                        switch (_form1.cs51_ProductType_Value)
                         {
                             // SRTアナログ系
                             case (1):
@@ -733,8 +732,7 @@ namespace ParameterAssistant
 
                     // Up
                     case (Keys.Up):
-                        product_type = _form1.cs51_ProductType_Value;
-                        switch (product_type)
+                        switch (_form1.cs51_ProductType_Value)
                         {
                             // SRTアナログ系
                             case (1):

@@ -392,14 +392,12 @@ namespace ParameterAssistant
 
             //Main_Panel Sub_PTN Time_Chart_Panel の 生成
             // Time_Chart_Label 生成
-            int x;
             Time_Chart_Label = new LabelEx[4];
             for (int i = 0; i < 4; i++)
             {
                 Time_Chart_Label[i] = new LabelEx();
 
-                x = i;
-                switch (x)
+                switch (i)
                 {
                     case 0://左の y軸文字ラベル設定
                         Time_Chart_Label[i].Location = new Point(10, 180);

@@ -415,13 +415,13 @@ namespace ParameterAssistant
  								// entries.
  								for(int i=0;i<_form1.cs15_Sub_PTN[sub_num].TextBox_Value_Number_Of_Step+1;i++)
 								{
-									 _SeriesLine[0].Points.Add(new DataPoint((double)i, _form1.cs15_Sub_PTN[sub_num].TextBox_Value_SV[i]));
-									 _SeriesLine[1].Points.Add(new DataPoint((double)i, _form1.cs15_Sub_PTN[sub_num].TextBox_Value_SV[i]));
+									 _SeriesLine[0].Points.Add(new DataPoint(i, _form1.cs15_Sub_PTN[sub_num].TextBox_Value_SV[i]));
+									 _SeriesLine[1].Points.Add(new DataPoint(i, _form1.cs15_Sub_PTN[sub_num].TextBox_Value_SV[i]));
 								}
 								
 								//表示範囲が20以上になったら、グラフが伸びるようにする。
 								if(_form1.cs15_Sub_PTN[sub_num].TextBox_Value_Number_Of_Step > 20)
-									_ChartArea[0].AxisX.Maximum = (double)_form1.cs15_Sub_PTN[sub_num].TextBox_Value_Number_Of_Step;
+									_ChartArea[0].AxisX.Maximum = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Number_Of_Step;
 								else
 									_ChartArea[0].AxisX.Maximum = 20;
 

@@ -122,7 +122,7 @@ namespace ParameterAssistant
                 }
                 else
                 {
-                    Chart_HScrollBar.Maximum = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Number_Of_Step - (int)((Chart_HScrollBar.Width - 130) / 60);
+                    Chart_HScrollBar.Maximum = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Number_Of_Step - (Chart_HScrollBar.Width - 130) / 60;
                 }
             }
 

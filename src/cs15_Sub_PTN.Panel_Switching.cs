@@ -286,7 +286,7 @@ namespace ParameterAssistant
         public void Sub_PTN_Panel_Switching_Work(int i_num)
         {
             int x_Count;
-            string y_Ticity = "";
+            string y_Label_Format = "";
 
             switch (i_num)
             {
@@ -499,7 +499,7 @@ namespace ParameterAssistant
                     // signal rows in the grid.
                     _ChartArea[1].AxisY.Interval = (_ChartArea[1].AxisY.Maximum - _ChartArea[1].AxisY.Minimum) / 8;
 
-                    // y_Ticity is a run of '1' characters used as the Y label format. Its length
+                    // y_Label_Format is a run of '1' characters used as the Y label format. Its length
                     // and the picture box's X offset (39, 53 or 67) follow the label width, so the
                     // grid columns line up with the plot area. Negative minimums and decimal
                     // ranges under 5 get their own widths.
@@ -509,15 +509,15 @@ namespace ParameterAssistant
                         && _ChartArea[1].AxisY.Minimum >= 0
                         && _form1.cs03_Sub_UNIT_RANGE[_form1.cs15_Sub_PTN[sub_num].my_CH_Number].ComboBox_SelectIndex_DecimalPoint >= 2)
                     {
-                        y_Ticity = "111";
+                        y_Label_Format = "111";
                         Time_Signal_PictureBox.Location = new Point(53, 9);
                     }
                     else
                     {
                         if (_ChartArea[1].AxisY.Minimum < 0)
                         {
-                            y_Ticity = "";
-                            for (x_Count = 0; x_Count < AxisY_Label_Length - 1; x_Count++) y_Ticity += "1";
+                            y_Label_Format = "";
+                            for (x_Count = 0; x_Count < AxisY_Label_Length - 1; x_Count++) y_Label_Format += "1";
 
                             switch (AxisY_Label_Length)
                             {
@@ -527,8 +527,8 @@ namespace ParameterAssistant
                                     break;
 
                                 case 4:
-                                    y_Ticity = "";
-                                    for (x_Count = 0; x_Count < AxisY_Label_Length; x_Count++) y_Ticity += "1";
+                                    y_Label_Format = "";
+                                    for (x_Count = 0; x_Count < AxisY_Label_Length; x_Count++) y_Label_Format += "1";
                                     Time_Signal_PictureBox.Location = new Point(67, 9);
                                     break;
 
@@ -544,8 +544,8 @@ namespace ParameterAssistant
                         }
                         else
                         {
-                            y_Ticity = "";
-                            for (x_Count = 0; x_Count < AxisY_Label_Length; x_Count++) y_Ticity += "1";
+                            y_Label_Format = "";
+                            for (x_Count = 0; x_Count < AxisY_Label_Length; x_Count++) y_Label_Format += "1";
 
                             switch (AxisY_Label_Length)
                             {
@@ -560,8 +560,8 @@ namespace ParameterAssistant
 
                                 case 4:
                                 case 5:
-                                    y_Ticity = "";
-                                    for (x_Count = 0; x_Count < AxisY_Label_Length - 1; x_Count++) y_Ticity += "1";
+                                    y_Label_Format = "";
+                                    for (x_Count = 0; x_Count < AxisY_Label_Length - 1; x_Count++) y_Label_Format += "1";
                                     Time_Signal_PictureBox.Location = new Point(67, 9);
                                     break;
 
@@ -572,7 +572,7 @@ namespace ParameterAssistant
                         }
                     }
 
-                    _ChartArea[1].AxisY.LabelStyle.Format = y_Ticity;
+                    _ChartArea[1].AxisY.LabelStyle.Format = y_Label_Format;
                     Panel_Switching_Button[1].Visible = true;
                     Change_STEP_TIME_ComboBox.Visible = false;
                     break;

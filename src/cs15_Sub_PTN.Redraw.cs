@@ -17,7 +17,7 @@ namespace ParameterAssistant
         {
             // The strip line marks which part of the full pattern is shown in the 21 visible
             // columns.
-            this._Strip_Line[0].IntervalOffset = (double)this.Chart_HScrollBar.Value;
+            this._Strip_Line[0].IntervalOffset = this.Chart_HScrollBar.Value;
             this._SeriesLine[0].Points.Clear();
             this._SeriesLine[1].Points.Clear();
             int index = 0;
@@ -25,7 +25,7 @@ namespace ParameterAssistant
             // why the loop runs through Number_Of_Step inclusive.
             while (index < this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Number_Of_Step + 1)
             {
-                this._SeriesLine[0].Points.Add(new DataPoint((double)index, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[index], 0))));
+                this._SeriesLine[0].Points.Add(new DataPoint(index, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[index], 0))));
                 index++;
             }
             index = 0;
@@ -58,7 +58,7 @@ namespace ParameterAssistant
                     }
                     else
                     {
-                        this._SeriesLine[1].Points.Add(new DataPoint((double)index, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[this.Chart_HScrollBar.Value + index], 0))));
+                        this._SeriesLine[1].Points.Add(new DataPoint(index, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[this.Chart_HScrollBar.Value + index], 0))));
                     }
                     this.SV_TextBox[index].Text = this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[this.Chart_HScrollBar.Value + index], 0);
                     // SV values outside the channel's SV limit range are shown with a red
@@ -187,8 +187,8 @@ namespace ParameterAssistant
             while (area < 2)
             {
                 this.Time_ChartArea[area].AxisX.Minimum = 0.0;
-                this.Time_ChartArea[area].AxisX.Maximum = (double)this.Time_Chart_Total_Time_Value;
-                this.Time_ChartArea[area].AxisX.Interval = (double)this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_X_Interval_Value[area];
+                this.Time_ChartArea[area].AxisX.Maximum = this.Time_Chart_Total_Time_Value;
+                this.Time_ChartArea[area].AxisX.Interval = this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_X_Interval_Value[area];
                 area++;
             }
             area = 0;
@@ -208,8 +208,8 @@ namespace ParameterAssistant
                 this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start = 0;
                 this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_End = this.Time_Chart_Total_Time_Value;
             }
-            this.Time_Strip_Line[0].StripWidth = (double)(this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_End - this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start);
-            this.Time_Strip_Line[0].IntervalOffset = (double)this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start;
+            this.Time_Strip_Line[0].StripWidth = this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_End - this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start;
+            this.Time_Strip_Line[0].IntervalOffset = this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start;
             // Strip 1 shades the band between the SV limits. The limits go through the same text
             // conversion as the SV points, so the units match.
             this.Time_Strip_Line[1].StripWidth = double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs04_SV_Limit[this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number].TextBox_Value_Max - this._form1.cs04_SV_Limit[this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number].TextBox_Value_Min, 0));
@@ -221,8 +221,8 @@ namespace ParameterAssistant
             {
                 if (i == 0)
                 {
-                    this.Time_SeriesLine[0].Points.Add(new DataPoint((double)xPosition, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i], 0))));
-                    this.Time_SeriesLine[1].Points.Add(new DataPoint((double)xPosition, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i], 0))));
+                    this.Time_SeriesLine[0].Points.Add(new DataPoint(xPosition, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i], 0))));
+                    this.Time_SeriesLine[1].Points.Add(new DataPoint(xPosition, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i], 0))));
                     xPosition++;
                 }
                 else
@@ -239,11 +239,11 @@ namespace ParameterAssistant
                     // a unit back at the mean of the two SVs.
                     if (stepTime == 1)
                     {
-                        DataPoint dataPoint = new DataPoint((double)xPosition, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i], 0)));
+                        DataPoint dataPoint = new DataPoint(xPosition, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i], 0)));
                         this.Time_SeriesLine[0].Points.Add(dataPoint);
                         this.Time_SeriesLine[1].Points.Add(dataPoint);
-                        dataPoint = new DataPoint((double)xPosition - 0.5, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, ((double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i] + (double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i - 1]) / 2.0, 0)));
-                        dataPoint.Font = new Font(this._form1.Param_Font, (float)this._form1.Param_Font_Size, FontStyle.Regular);
+                        dataPoint = new DataPoint(xPosition - 0.5, double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, (this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i] + this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i - 1]) / 2.0, 0)));
+                        dataPoint.Font = new Font(this._form1.Param_Font, this._form1.Param_Font_Size, FontStyle.Regular);
                         dataPoint.Label = "STEP" + i.ToString();
                         this.Time_SeriesLine[2].Points.Add(dataPoint);
                         xPosition++;
@@ -254,10 +254,10 @@ namespace ParameterAssistant
                         double currentSV = double.Parse(this._form1.Convert_disit_to_Text(this._form1.cs15_Sub_PTN[this.sub_num].my_CH_Number, this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_SV[i], 0));
                         // A longer step ends at xPosition + stepTime - 1 at the step's SV. Its
                         // label goes near the middle of the ramp.
-                        DataPoint dataPoint = new DataPoint((double)(xPosition + stepTime - 1), previousSV + (currentSV - previousSV) / (double)stepTime * (double)stepTime);
+                        DataPoint dataPoint = new DataPoint(xPosition + stepTime - 1, previousSV + (currentSV - previousSV) / stepTime * stepTime);
                         this.Time_SeriesLine[0].Points.Add(dataPoint);
                         this.Time_SeriesLine[1].Points.Add(dataPoint);
-                        dataPoint = new DataPoint((double)(xPosition + stepTime - 1 - stepTime / 2), previousSV + (currentSV - previousSV) / (double)stepTime * (double)stepTime / 2.0);
+                        dataPoint = new DataPoint(xPosition + stepTime - 1 - stepTime / 2, previousSV + (currentSV - previousSV) / stepTime * stepTime / 2.0);
                         dataPoint.Label = "STEP" + i.ToString();
                         this.Time_SeriesLine[2].Points.Add(dataPoint);
                         xPosition += stepTime;
@@ -276,10 +276,10 @@ namespace ParameterAssistant
         /// </summary>
         private void Refresh_Time_Strip_Line()
         {
-            this.Time_Strip_Line[0].StripWidth = (double)(this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_End - this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start);
-            this.Time_Strip_Line[0].IntervalOffset = (double)this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start;
-            this.Time_ChartArea[1].AxisX.Minimum = (double)this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start;
-            this.Time_ChartArea[1].AxisX.Maximum = (double)this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_End;
+            this.Time_Strip_Line[0].StripWidth = this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_End - this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start;
+            this.Time_Strip_Line[0].IntervalOffset = this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start;
+            this.Time_ChartArea[1].AxisX.Minimum = this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_Start;
+            this.Time_ChartArea[1].AxisX.Maximum = this._form1.cs15_Sub_PTN[this.sub_num].Time_Chart_xZoom_End;
         }
 
         /// <summary>
@@ -400,8 +400,8 @@ namespace ParameterAssistant
             int onStep = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_On_Step[ts_num];
             // On time is stored as MMSS digits, for example 0130, which gives 1 minute and 30
             // seconds, or 90 seconds in all.
-            double minutes = Math.Truncate((double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_On_Time[ts_num] / 100.0);
-            double seconds = (double)(this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_On_Time[ts_num] % 100);
+            double minutes = Math.Truncate(this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_On_Time[ts_num] / 100.0);
+            double seconds = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_On_Time[ts_num] % 100;
             double onTotal = minutes * 60.0 + seconds;
             if (onStep > 0 && onTotal > 0.0)
             {
@@ -413,8 +413,8 @@ namespace ParameterAssistant
                 // of a step.
                 while (!found)
                 {
-                    minutes = Math.Truncate((double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Time[onStep + offset] / 100.0);
-                    seconds = (double)(this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Time[onStep + offset] % 100);
+                    minutes = Math.Truncate(this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Time[onStep + offset] / 100.0);
+                    seconds = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Time[onStep + offset] % 100;
                     double stepTime = minutes * 60.0 + seconds;
                     if (stepTime > 1.0)
                     {
@@ -427,7 +427,7 @@ namespace ParameterAssistant
                             {
                                 // Example: an on time of 45 s that starts in a 60 s step ends
                                 // after count 45, which gives a length of 0 + 45/60 = 0.75 step.
-                                onLength = (double)offset + (double)count / stepTime;
+                                onLength = offset + count / stepTime;
                                 found = true;
                                 break;
                             }
@@ -444,7 +444,7 @@ namespace ParameterAssistant
                         offset++;
                         if (elapsed >= onTotal)
                         {
-                            onLength = (double)offset;
+                            onLength = offset;
                             found = true;
                         }
                     }
@@ -456,8 +456,8 @@ namespace ParameterAssistant
             }
             double offLength = 0.0;
             int offStep = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Step[ts_num];
-            minutes = Math.Truncate((double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Time[ts_num] / 100.0);
-            seconds = (double)(this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Time[ts_num] % 100);
+            minutes = Math.Truncate(this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Time[ts_num] / 100.0);
+            seconds = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Time[ts_num] % 100;
             double offTotal = minutes * 60.0 + seconds;
             if (offStep > 0 && offTotal > 0.0)
             {
@@ -466,8 +466,8 @@ namespace ParameterAssistant
                 bool found = false;
                 while (!found)
                 {
-                    minutes = Math.Truncate((double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Time[offStep + offset] / 100.0);
-                    seconds = (double)(this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Time[offStep + offset] % 100);
+                    minutes = Math.Truncate(this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Time[offStep + offset] / 100.0);
+                    seconds = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Time[offStep + offset] % 100;
                     double stepTime = minutes * 60.0 + seconds;
                     if (stepTime > 1.0)
                     {
@@ -478,7 +478,7 @@ namespace ParameterAssistant
                             count++;
                             if (elapsed >= offTotal)
                             {
-                                offLength = (double)offset + (double)count / stepTime;
+                                offLength = offset + count / stepTime;
                                 found = true;
                                 break;
                             }
@@ -495,7 +495,7 @@ namespace ParameterAssistant
                         offset++;
                         if (elapsed >= offTotal)
                         {
-                            offLength = (double)offset;
+                            offLength = offset;
                             found = true;
                         }
                     }
@@ -548,17 +548,17 @@ namespace ParameterAssistant
             {
                 // Step k is drawn from x = k-1 and moved left by the scroll position, so the bar
                 // lines up with the visible 21 columns.
-                onStart = (double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_On_Step[ts_num] - 1.0 - (double)this.Chart_HScrollBar.Value;
+                onStart = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_On_Step[ts_num] - 1.0 - this.Chart_HScrollBar.Value;
                 this._SeriesLine[ts_num * 2 + 3].Points.Add(new DataPoint(onStart, onY));
-                onEnd = (double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_On_Step[ts_num] - 1.0 + onLength - (double)this.Chart_HScrollBar.Value;
+                onEnd = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_On_Step[ts_num] - 1.0 + onLength - this.Chart_HScrollBar.Value;
                 this._SeriesLine[ts_num * 2 + 3].Points.Add(new DataPoint(onEnd, onY));
             }
             this._SeriesLine[ts_num * 2 + 4].Points.Clear();
             if (this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Step[ts_num] > 0)
             {
-                offStart = (double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Step[ts_num] - 1.0 - (double)this.Chart_HScrollBar.Value;
+                offStart = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Step[ts_num] - 1.0 - this.Chart_HScrollBar.Value;
                 this._SeriesLine[ts_num * 2 + 4].Points.Add(new DataPoint(offStart, offY));
-                offEnd = (double)this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Step[ts_num] - 1.0 + offLength - (double)this.Chart_HScrollBar.Value;
+                offEnd = this._form1.cs15_Sub_PTN[this.sub_num].TextBox_Value_Off_Step[ts_num] - 1.0 + offLength - this.Chart_HScrollBar.Value;
                 this._SeriesLine[ts_num * 2 + 4].Points.Add(new DataPoint(offEnd, offY));
             }
             this._SeriesLine[ts_num + 19].Points.Clear();

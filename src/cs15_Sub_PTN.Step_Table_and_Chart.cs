@@ -176,8 +176,8 @@ namespace ParameterAssistant
                     {
                         // Minutes of 60 or more carry one hour. For example, "01:75" gives 175,
                         // which becomes 2 h 15 min and is stored as 215.
-                        time_h = (int)time_int / 100;
-                        time_m = (int)time_int % 100;
+                        time_h = time_int / 100;
+                        time_m = time_int % 100;
                         if (time_m > 59) //　1時間以上
                         {
                             time_h++; //hourを追加
@@ -357,7 +357,6 @@ namespace ParameterAssistant
             // and calc_dSV recomputes the shown rate from that time.
             int Name_index = int.Parse(this._form1.Get_SubString(((TextBoxEx)sender).Name, 0, 3));
             double dSV_double_Value = 0;
-            double disit_value = 0.0;
             double tmp_SV_Now_value;
             double tmp_SV_Prev_value;
             int tmp_Time_value;
@@ -368,7 +367,6 @@ namespace ParameterAssistant
                 {
                     if (double.TryParse(dSV_TextBox[Name_index].Text, out dSV_double_Value))
                     {
-                        disit_value = dSV_double_Value;
                         // Step 0 has no previous SV, so a rate there changes nothing.
                         if (Name_index + Chart_HScrollBar.Value > 0)
                         {
@@ -379,7 +377,7 @@ namespace ParameterAssistant
                             // The time in minutes is the SV change divided by the rate, rounded.
                             // For example, going from 50 to 100 at a rate of 2 gives 25 min,
                             // stored as 25 (00:25).
-                            tmp_Time_value = ((int)Math.Round((tmp_SV_Now_value - tmp_SV_Prev_value) / disit_value));
+                            tmp_Time_value = ((int)Math.Round((tmp_SV_Now_value - tmp_SV_Prev_value) / dSV_double_Value));
                             // A zero or negative result leaves the step time as it was.
                             if (tmp_Time_value > 0)
                             {

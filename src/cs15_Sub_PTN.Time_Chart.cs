@@ -294,7 +294,7 @@ namespace ParameterAssistant
                 if (tmp_Int >= 1 && tmp_Int <= int.MaxValue)
                 {
                     _form1.cs15_Sub_PTN[sub_num].Time_Chart_X_Interval_Value[Time_Chart_TextBox_No] = tmp_Int;
-                    Time_ChartArea[Time_Chart_TextBox_No].AxisX.Interval = (double)_form1.cs15_Sub_PTN[sub_num].Time_Chart_X_Interval_Value[Time_Chart_TextBox_No];
+                    Time_ChartArea[Time_Chart_TextBox_No].AxisX.Interval = _form1.cs15_Sub_PTN[sub_num].Time_Chart_X_Interval_Value[Time_Chart_TextBox_No];
                 }
             }
 
@@ -344,7 +344,7 @@ namespace ParameterAssistant
                     // wide, so that it starts at the clicked time.
                     if (e.X > 0 && e.X < Time_Chart[0].Size.Width)
                     {
-                        i = (int)Math.Truncate(Time_ChartArea[0].AxisX.PixelPositionToValue((double)e.X));
+                        i = (int)Math.Truncate(Time_ChartArea[0].AxisX.PixelPositionToValue(e.X));
                         // A window that would run past either end is pinned to that end. For
                         // example, with a total of 600 and width 100, a click at 550 gives
                         // 500..600.
@@ -387,9 +387,9 @@ namespace ParameterAssistant
                     {
                         // A right click sets only the window end, at the clicked time plus one,
                         // capped at the total time.
-                        if ((int)Math.Truncate(Time_ChartArea[0].AxisX.PixelPositionToValue((double)e.X)) + 1 < Time_Chart_Total_Time_Value)
+                        if ((int)Math.Truncate(Time_ChartArea[0].AxisX.PixelPositionToValue(e.X)) + 1 < Time_Chart_Total_Time_Value)
                         {
-                            i = (int)Math.Truncate(Time_ChartArea[0].AxisX.PixelPositionToValue((double)e.X)) + 1;
+                            i = (int)Math.Truncate(Time_ChartArea[0].AxisX.PixelPositionToValue(e.X)) + 1;
                         }
                         else
                         {
@@ -453,12 +453,12 @@ namespace ParameterAssistant
 
         private void cs15_Sub_PTN_On_Step_TextBox_LostFocus(object sender, EventArgs e)
         {
-            int Type_No;
+            int ts_num;
             // The row index 0..7 comes from the control's Name through Get_SubString. Every on/off
             // step and time handler relies on the same naming.
-            Type_No = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 3));
+            ts_num = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 3));
 
-            int Step_Ms = 0;
+            int Minute = 0;
             int Second = 0;
 
             // After Escape the edit is discarded and the flag is cleared, so the next LostFocus
@@ -466,47 +466,47 @@ namespace ParameterAssistant
             if (!Key_Escape_Pushed_flg)
             {
                 //オンSTEP値には必ず数値を入力する前提なのでエラー処理は行わない
-                if (On_Step_TextBox[Type_No].Text == "OFF")
+                if (On_Step_TextBox[ts_num].Text == "OFF")
                 {
-                    _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Step[Type_No] = 0;
+                    _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Step[ts_num] = 0;
                 }
                 else
                 {
-                    if (int.TryParse(On_Step_TextBox[Type_No].Text, out int tmp_On_Step))
+                    if (int.TryParse(On_Step_TextBox[ts_num].Text, out int tmp_On_Step))
                     {
                         // A step outside 0..Number_Of_Step, or text that is not a number, keeps
                         // the previously stored step.
                         if (tmp_On_Step >= 0 && tmp_On_Step <= _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Number_Of_Step)
                         {
-                            _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Step[Type_No] = tmp_On_Step;
+                            _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Step[ts_num] = tmp_On_Step;
                         }
                     }
                 }
 
 
                 //On_Timeの最大値チェック(秒単位)
-                Step_Ms = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[Type_No] / 100;                //[100の位]分 → 秒に変換する
+                Minute = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[ts_num] / 100;                //[100の位]分 → 秒に変換する
                 // The stored time is packed as minutes*100+seconds. For example, 0215 means 2 min
                 // 15 s, which is 135 seconds. It is checked again because the step just changed.
-                Second = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[Type_No] % 100 + Step_Ms * 60;  //[10の位][1の位] + 上記 正規の時刻没チェック用
-                int tmp_Ret = Result_of_Limit_Check_On_Time_Value(Type_No, Second, _form1.cs15_Sub_PTN[sub_num]);
+                Second = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[ts_num] % 100 + Minute * 60;  //[10の位][1の位] + 上記 正規の時刻没チェック用
+                int tmp_Ret = Result_of_Limit_Check_On_Time_Value(ts_num, Second, _form1.cs15_Sub_PTN[sub_num]);
 
                 //ret＝秒単位
-                Step_Ms = 0;
+                Minute = 0;
                 Second = tmp_Ret;
                 // The limit-checked seconds are unpacked back into MMSS. For example, 195 s gives
                 // 3 min 15 s, stored as 315 and shown as "0315".
                 while (Second > 59)
                 {
-                    Step_Ms++;
+                    Minute++;
                     Second = Second - 60;
                 }
-                _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[Type_No] = Step_Ms * 100 + Second;
+                _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[ts_num] = Minute * 100 + Second;
 
                 //On_Timeを再描画する
-                On_Time_TextBox[Type_No].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[Type_No].ToString("0000");
+                On_Time_TextBox[ts_num].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[ts_num].ToString("0000");
 
-                Redraw_Time_Signal(Type_No);
+                Redraw_Time_Signal(ts_num);
             }
             else
             {
@@ -516,34 +516,34 @@ namespace ParameterAssistant
 
 
 
-            if (_form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Step[Type_No] == 0)
+            if (_form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Step[ts_num] == 0)
             {
-                On_Step_TextBox[Type_No].Text = "OFF";
+                On_Step_TextBox[ts_num].Text = "OFF";
             }
             else
             {
-                On_Step_TextBox[Type_No].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Step[Type_No].ToString("0");
+                On_Step_TextBox[ts_num].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Step[ts_num].ToString("0");
             }
         }
 
 
         private void cs15_Sub_PTN_On_Time_TextBox_LostFocus(object sender, EventArgs e)
         {
-            int Type_No;
+            int ts_num;
             // The time box is a MaskedTextBox. The colon is removed before parsing, so "02:75" is
             // read as 275.
-            Type_No = int.Parse(_form1.Get_SubString(((MaskedTextBox)sender).Name, 0, 3));
+            ts_num = int.Parse(_form1.Get_SubString(((MaskedTextBox)sender).Name, 0, 3));
 
-            int Step_Ms = 0;         // [100の位]
+            int Minute = 0;         // [100の位]
             int Second = 0;          // [10の位][1の位]
 
 
             if (!Key_Escape_Pushed_flg)
             {
                 //On_Time値には必ず数値を入力する前提なのでエラー処理は行わない
-                if (int.TryParse(On_Time_TextBox[Type_No].Text.Replace(":", ""), out int tmp_On_Time))
+                if (int.TryParse(On_Time_TextBox[ts_num].Text.Replace(":", ""), out int tmp_On_Time))
                 {
-                    Step_Ms = tmp_On_Time / 100;      //分
+                    Minute = tmp_On_Time / 100;      //分
                     Second = tmp_On_Time % 100;     //秒
 
                     // A single carry is enough because %100 is at most 99. For example, 275
@@ -551,31 +551,31 @@ namespace ParameterAssistant
                     // goes through the limit check as 0.
                     if (Second > 59)
                     {
-                        Step_Ms++;
+                        Minute++;
                         Second = Second - 60;
                     }
                 }
 
                 // Minutes are capped at 99 because only two digits are available above the
                 // seconds. Larger entries leave the stored time unchanged.
-                if (Step_Ms < 100)
+                if (Minute < 100)
                 {
 
 
 
                     //On_Timeの最大値チェック(秒単位)
-                    Second = Step_Ms * 60 + Second;         //[100の位]分 → 秒に変換する
-                    int tmp_Ret = Result_of_Limit_Check_On_Time_Value(Type_No, Second, _form1.cs15_Sub_PTN[sub_num]);
+                    Second = Minute * 60 + Second;         //[100の位]分 → 秒に変換する
+                    int tmp_Ret = Result_of_Limit_Check_On_Time_Value(ts_num, Second, _form1.cs15_Sub_PTN[sub_num]);
 
                     //ret＝秒単位
-                    Step_Ms = 0;
+                    Minute = 0;
                     Second = tmp_Ret;
                     while (Second > 59)
                     {
-                        Step_Ms++;
+                        Minute++;
                         Second = Second - 60;
                     }
-                    _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[Type_No] = Step_Ms * 100 + Second;
+                    _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[ts_num] = Minute * 100 + Second;
                 }
             }
             else
@@ -587,59 +587,59 @@ namespace ParameterAssistant
 
 
             //時刻データの再描画処理
-            Redraw_Time_Signal(Type_No);
+            Redraw_Time_Signal(ts_num);
 
 
             //On_Timeを再描画する
-            On_Time_TextBox[Type_No].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[Type_No].ToString("0000");
+            On_Time_TextBox[ts_num].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_On_Time[ts_num].ToString("0000");
         }
 
 
         private void cs15_Sub_PTN_Off_Step_TextBox_LostFocus(object sender, EventArgs e)
         {
-            int Type_No;
-            Type_No = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 3));
+            int ts_num;
+            ts_num = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 3));
 
-            int Step_Ms = 0;
+            int Minute = 0;
             int Second = 0;
 
             if (!Key_Escape_Pushed_flg)
             {
                 //オフSTEP値には必ず数値を入力する前提なのでエラー処理は行わない
-                if (Off_Step_TextBox[Type_No].Text == "OFF")
+                if (Off_Step_TextBox[ts_num].Text == "OFF")
                 {
-                    _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Step[Type_No] = 0;
+                    _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Step[ts_num] = 0;
                 }
                 else
                 {
-                    if (int.TryParse(Off_Step_TextBox[Type_No].Text, out int tmp_Off_Step))
+                    if (int.TryParse(Off_Step_TextBox[ts_num].Text, out int tmp_Off_Step))
                     {
                         if (tmp_Off_Step >= 0 && tmp_Off_Step <= _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Number_Of_Step)
                         {
-                            _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Step[Type_No] = tmp_Off_Step;
+                            _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Step[ts_num] = tmp_Off_Step;
                         }
                     }
                 }
 
                 //Off_Timeの最大値チェック(秒単位)
-                Step_Ms = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[Type_No] / 100;                //[100の位]分 → 秒に変換する
-                Second = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[Type_No] % 100 + Step_Ms * 60;  //[10の位][1の位] + 上記 正規の時刻没チェック用
+                Minute = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[ts_num] / 100;                //[100の位]分 → 秒に変換する
+                Second = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[ts_num] % 100 + Minute * 60;  //[10の位][1の位] + 上記 正規の時刻没チェック用
                 // The off time is checked again after the off step changes, using the same MMSS
                 // packing as the on time.
-                int tmp_Ret = Result_of_Limit_Check_Off_Time_Value(Type_No, Second, _form1.cs15_Sub_PTN[sub_num]);
+                int tmp_Ret = Result_of_Limit_Check_Off_Time_Value(ts_num, Second, _form1.cs15_Sub_PTN[sub_num]);
 
                 //ret＝秒単位
-                Step_Ms = 0;
+                Minute = 0;
                 Second = tmp_Ret;
                 while (Second > 59)
                 {
-                    Step_Ms++;
+                    Minute++;
                     Second = Second - 60;
                 }
-                _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[Type_No] = Step_Ms * 100 + Second;
+                _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[ts_num] = Minute * 100 + Second;
 
                 //Off_Timeを再描画する
-                Off_Time_TextBox[Type_No].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[Type_No].ToString("0000");
+                Off_Time_TextBox[ts_num].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[ts_num].ToString("0000");
             }
             else
             {
@@ -648,64 +648,64 @@ namespace ParameterAssistant
 
 
             //時刻データの再描画処理
-            Redraw_Time_Signal(Type_No);
+            Redraw_Time_Signal(ts_num);
 
 
-            if (_form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Step[Type_No] == 0)
+            if (_form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Step[ts_num] == 0)
             {
-                Off_Step_TextBox[Type_No].Text = "OFF";
+                Off_Step_TextBox[ts_num].Text = "OFF";
             }
             else
             {
-                Off_Step_TextBox[Type_No].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Step[Type_No].ToString("0");
+                Off_Step_TextBox[ts_num].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Step[ts_num].ToString("0");
             }
         }
 
 
         private void cs15_Sub_PTN_Off_Time_TextBox_LostFocus(object sender, EventArgs e)
         {
-            int Type_No;
-            Type_No = int.Parse(_form1.Get_SubString(((MaskedTextBox)sender).Name, 0, 3));
+            int ts_num;
+            ts_num = int.Parse(_form1.Get_SubString(((MaskedTextBox)sender).Name, 0, 3));
 
-            int Step_Ms = 0;         // [100の位]
+            int Minute = 0;         // [100の位]
             int Second = 0;          // [10の位][1の位]
 
 
             if (!Key_Escape_Pushed_flg)
             {
                 //Off_Time値には必ず数値を入力する前提なのでエラー処理は行わない
-                if (int.TryParse(Off_Time_TextBox[Type_No].Text.Replace(":", ""), out int tmp_Off_Time))
+                if (int.TryParse(Off_Time_TextBox[ts_num].Text.Replace(":", ""), out int tmp_Off_Time))
                 {
-                    Step_Ms = tmp_Off_Time / 100;      //分
+                    Minute = tmp_Off_Time / 100;      //分
                     Second = tmp_Off_Time % 100;     //秒
 
                     if (Second > 59)
                     {
-                        Step_Ms++;
+                        Minute++;
                         Second = Second - 60;
                     }
                 }
 
                 // As with the on time, a result of 100 minutes or more after the carry is ignored.
-                if (Step_Ms < 100)
+                if (Minute < 100)
                 {
 
 
 
                     //Off_Timeの最大値チェック(秒単位)
-                    Second = Step_Ms * 60 + Second;     //[100の位]分 → 秒に変換する
-                    int tmp_Ret = Result_of_Limit_Check_Off_Time_Value(Type_No, Second, _form1.cs15_Sub_PTN[sub_num]);
+                    Second = Minute * 60 + Second;     //[100の位]分 → 秒に変換する
+                    int tmp_Ret = Result_of_Limit_Check_Off_Time_Value(ts_num, Second, _form1.cs15_Sub_PTN[sub_num]);
 
 
                     //ret＝秒単位
-                    Step_Ms = 0;
+                    Minute = 0;
                     Second = tmp_Ret;
                     while (Second > 59)
                     {
-                        Step_Ms++;
+                        Minute++;
                         Second = Second - 60;
                     }
-                    _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[Type_No] = Step_Ms * 100 + Second;
+                    _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[ts_num] = Minute * 100 + Second;
                 }
             }
             else
@@ -716,43 +716,43 @@ namespace ParameterAssistant
 
 
             //時刻データの再描画処理
-            Redraw_Time_Signal(Type_No);
-            Off_Time_TextBox[Type_No].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[Type_No].ToString("0000");
+            Redraw_Time_Signal(ts_num);
+            Off_Time_TextBox[ts_num].Text = _form1.cs15_Sub_PTN[sub_num].TextBox_Value_Off_Time[ts_num].ToString("0000");
         }
 
 
         private void cs15_Sub_PTN_On_Step_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            int Type_No;
-            Type_No = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 3));
+            int ts_num;
+            ts_num = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 3));
 
             if (!e.Shift)
             {
                 switch (e.KeyCode)
                 {
                     case Keys.F2:
-                        On_Step_TextBox[Type_No].SelectionStart = On_Step_TextBox[Type_No].TextLength;
+                        On_Step_TextBox[ts_num].SelectionStart = On_Step_TextBox[ts_num].TextLength;
                         break;
                     // Escape and Enter both bounce focus through Base_Panel so that LostFocus
                     // runs. Escape sets the flag first so the edit is dropped.
                     case Keys.Escape: // ESCキー押下
                         Key_Escape_Pushed_flg = true;
                         _form1.Base_Panel.Focus();
-                        On_Step_TextBox[Type_No].Focus();
+                        On_Step_TextBox[ts_num].Focus();
                         break;
                     case Keys.Enter: // ENTERキー押下
                         _form1.Base_Panel.Focus();
-                        On_Step_TextBox[Type_No].Focus();
+                        On_Step_TextBox[ts_num].Focus();
                         break;
                     // Down goes from the on row to the off row of the same signal. Up goes to the
                     // previous signal's off row, wrapping from signal 0 to 7.
                     case Keys.Down:
-                        Off_Step_TextBox[Type_No].Focus();
+                        Off_Step_TextBox[ts_num].Focus();
                         break;
                     case Keys.Up:
-                        if (Type_No > 0)
+                        if (ts_num > 0)
                         {
-                            Off_Step_TextBox[Type_No - 1].Focus();
+                            Off_Step_TextBox[ts_num - 1].Focus();
                         }
                         else
                         {
@@ -762,19 +762,19 @@ namespace ParameterAssistant
                     case Keys.Right:
                         // Right leaves the box only when the caret is at the end or all the text
                         // is selected, so plain cursor movement inside the text still works.
-                        if (On_Step_TextBox[Type_No].SelectionStart == On_Step_TextBox[Type_No].TextLength || On_Step_TextBox[Type_No].SelectionLength == On_Step_TextBox[Type_No].TextLength)
+                        if (On_Step_TextBox[ts_num].SelectionStart == On_Step_TextBox[ts_num].TextLength || On_Step_TextBox[ts_num].SelectionLength == On_Step_TextBox[ts_num].TextLength)
                         {
-                            On_Time_TextBox[Type_No].Focus();
-                            On_Time_TextBox[Type_No].SelectAll();
+                            On_Time_TextBox[ts_num].Focus();
+                            On_Time_TextBox[ts_num].SelectAll();
                         }
                         break;
                     case Keys.Left:
                         // Left leaves only when the caret is at position 0. Left and Right both
                         // switch between the step and time boxes of the same row.
-                        if (On_Step_TextBox[Type_No].SelectionStart == 0)
+                        if (On_Step_TextBox[ts_num].SelectionStart == 0)
                         {
-                            On_Time_TextBox[Type_No].Focus();
-                            On_Time_TextBox[Type_No].SelectAll();
+                            On_Time_TextBox[ts_num].Focus();
+                            On_Time_TextBox[ts_num].SelectAll();
                         }
                         break;
                 }
@@ -784,35 +784,35 @@ namespace ParameterAssistant
 
         private void cs15_Sub_PTN_On_Time_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            int Type_No;
-            Type_No = int.Parse(_form1.Get_SubString(((MaskedTextBox)sender).Name, 0, 3));
+            int ts_num;
+            ts_num = int.Parse(_form1.Get_SubString(((MaskedTextBox)sender).Name, 0, 3));
 
             if (!e.Shift)
             {
                 switch (e.KeyCode)
                 {
                     case Keys.F2:
-                        On_Time_TextBox[Type_No].SelectionStart = On_Time_TextBox[Type_No].TextLength;
+                        On_Time_TextBox[ts_num].SelectionStart = On_Time_TextBox[ts_num].TextLength;
                         break;
                     case Keys.Escape: // ESCキー押下
                         Key_Escape_Pushed_flg = true;
                         _form1.Base_Panel.Focus();
-                        On_Time_TextBox[Type_No].Focus();
+                        On_Time_TextBox[ts_num].Focus();
                         break;
                     case Keys.Enter: // ENTERキー押下
                         _form1.Base_Panel.Focus();
-                        On_Time_TextBox[Type_No].Focus();
-                        On_Time_TextBox[Type_No].SelectAll();
+                        On_Time_TextBox[ts_num].Focus();
+                        On_Time_TextBox[ts_num].SelectAll();
                         break;
                     case Keys.Down:
-                        Off_Time_TextBox[Type_No].Focus();
-                        Off_Time_TextBox[Type_No].SelectAll();
+                        Off_Time_TextBox[ts_num].Focus();
+                        Off_Time_TextBox[ts_num].SelectAll();
                         break;
                     case Keys.Up:
-                        if (Type_No > 0)
+                        if (ts_num > 0)
                         {
-                            Off_Time_TextBox[Type_No - 1].Focus();
-                            Off_Time_TextBox[Type_No - 1].SelectAll();
+                            Off_Time_TextBox[ts_num - 1].Focus();
+                            Off_Time_TextBox[ts_num - 1].SelectAll();
                         }
                         else
                         {
@@ -821,17 +821,17 @@ namespace ParameterAssistant
                         }
                         break;
                     case Keys.Right:
-                        if (On_Time_TextBox[Type_No].SelectionStart == On_Time_TextBox[Type_No].TextLength || On_Time_TextBox[Type_No].SelectionLength == On_Time_TextBox[Type_No].TextLength)
+                        if (On_Time_TextBox[ts_num].SelectionStart == On_Time_TextBox[ts_num].TextLength || On_Time_TextBox[ts_num].SelectionLength == On_Time_TextBox[ts_num].TextLength)
                         {
-                            On_Step_TextBox[Type_No].Focus();
-                            On_Step_TextBox[Type_No].SelectAll();
+                            On_Step_TextBox[ts_num].Focus();
+                            On_Step_TextBox[ts_num].SelectAll();
                         }
                         break;
                     case Keys.Left:
-                        if (On_Time_TextBox[Type_No].SelectionStart == 0)
+                        if (On_Time_TextBox[ts_num].SelectionStart == 0)
                         {
-                            On_Step_TextBox[Type_No].Focus();
-                            On_Step_TextBox[Type_No].SelectAll();
+                            On_Step_TextBox[ts_num].Focus();
+                            On_Step_TextBox[ts_num].SelectAll();
                         }
                         break;
                 }
@@ -841,31 +841,31 @@ namespace ParameterAssistant
 
         private void cs15_Sub_PTN_Off_Step_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            int Type_No;
-            Type_No = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 3));
+            int ts_num;
+            ts_num = int.Parse(_form1.Get_SubString(((TextBoxEx)sender).Name, 0, 3));
 
             if (!e.Shift)
             {
                 switch (e.KeyCode)
                 {
                     case Keys.F2:
-                        Off_Step_TextBox[Type_No].SelectionStart = Off_Step_TextBox[Type_No].TextLength;
+                        Off_Step_TextBox[ts_num].SelectionStart = Off_Step_TextBox[ts_num].TextLength;
                         break;
                     case Keys.Escape: // ESCキー押下
                         Key_Escape_Pushed_flg = true;
                         _form1.Base_Panel.Focus();
-                        Off_Step_TextBox[Type_No].Focus();
+                        Off_Step_TextBox[ts_num].Focus();
                         break;
                     case Keys.Enter: // ENTERキー押下
                         _form1.Base_Panel.Focus();
-                        Off_Step_TextBox[Type_No].Focus();
+                        Off_Step_TextBox[ts_num].Focus();
                         break;
                     case Keys.Down:
                         // From the off row, Down moves to the next signal's on row and wraps from
                         // 7 back to 0, mirroring Up on the on row.
-                        if (Type_No < 7)
+                        if (ts_num < 7)
                         {
-                            On_Step_TextBox[Type_No + 1].Focus();
+                            On_Step_TextBox[ts_num + 1].Focus();
                         }
                         else
                         {
@@ -873,20 +873,20 @@ namespace ParameterAssistant
                         }
                         break;
                     case Keys.Up:
-                        On_Step_TextBox[Type_No].Focus();
+                        On_Step_TextBox[ts_num].Focus();
                         break;
                     case Keys.Right:
-                        if (Off_Step_TextBox[Type_No].SelectionStart == Off_Step_TextBox[Type_No].TextLength || Off_Step_TextBox[Type_No].SelectionLength == Off_Step_TextBox[Type_No].TextLength)
+                        if (Off_Step_TextBox[ts_num].SelectionStart == Off_Step_TextBox[ts_num].TextLength || Off_Step_TextBox[ts_num].SelectionLength == Off_Step_TextBox[ts_num].TextLength)
                         {
-                            Off_Time_TextBox[Type_No].Focus();
-                            Off_Time_TextBox[Type_No].SelectAll();
+                            Off_Time_TextBox[ts_num].Focus();
+                            Off_Time_TextBox[ts_num].SelectAll();
                         }
                         break;
                     case Keys.Left:
-                        if (Off_Step_TextBox[Type_No].SelectionStart == 0)
+                        if (Off_Step_TextBox[ts_num].SelectionStart == 0)
                         {
-                            Off_Time_TextBox[Type_No].Focus();
-                            Off_Time_TextBox[Type_No].SelectAll();
+                            Off_Time_TextBox[ts_num].Focus();
+                            Off_Time_TextBox[ts_num].SelectAll();
                         }
                         break;
                 }
@@ -896,31 +896,31 @@ namespace ParameterAssistant
 
         private void cs15_Sub_PTN_Off_Time_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            int Type_No;
-            Type_No = int.Parse(_form1.Get_SubString(((MaskedTextBox)sender).Name, 0, 3));
+            int ts_num;
+            ts_num = int.Parse(_form1.Get_SubString(((MaskedTextBox)sender).Name, 0, 3));
 
             if (!e.Shift)
             {
                 switch (e.KeyCode)
                 {
                     case Keys.F2:
-                        Off_Time_TextBox[Type_No].SelectionStart = Off_Time_TextBox[Type_No].TextLength;
+                        Off_Time_TextBox[ts_num].SelectionStart = Off_Time_TextBox[ts_num].TextLength;
                         break;
                     case Keys.Escape: // ESCキー押下
                         Key_Escape_Pushed_flg = true;
                         _form1.Base_Panel.Focus();
-                        Off_Time_TextBox[Type_No].Focus();
+                        Off_Time_TextBox[ts_num].Focus();
                         break;
                     case Keys.Enter: // ENTERキー押下
                         _form1.Base_Panel.Focus();
-                        Off_Time_TextBox[Type_No].Focus();
-                        Off_Time_TextBox[Type_No].SelectAll();
+                        Off_Time_TextBox[ts_num].Focus();
+                        Off_Time_TextBox[ts_num].SelectAll();
                         break;
                     case Keys.Down:
-                        if (Type_No < 7)
+                        if (ts_num < 7)
                         {
-                            On_Time_TextBox[Type_No + 1].Focus();
-                            On_Time_TextBox[Type_No + 1].SelectAll();
+                            On_Time_TextBox[ts_num + 1].Focus();
+                            On_Time_TextBox[ts_num + 1].SelectAll();
                         }
                         else
                         {
@@ -929,21 +929,21 @@ namespace ParameterAssistant
                         }
                         break;
                     case Keys.Up:
-                        On_Time_TextBox[Type_No].Focus();
-                        On_Time_TextBox[Type_No].SelectAll();
+                        On_Time_TextBox[ts_num].Focus();
+                        On_Time_TextBox[ts_num].SelectAll();
                         break;
                     case Keys.Right:
-                        if (Off_Time_TextBox[Type_No].SelectionStart == Off_Time_TextBox[Type_No].TextLength || Off_Time_TextBox[Type_No].SelectionLength == Off_Time_TextBox[Type_No].TextLength)
+                        if (Off_Time_TextBox[ts_num].SelectionStart == Off_Time_TextBox[ts_num].TextLength || Off_Time_TextBox[ts_num].SelectionLength == Off_Time_TextBox[ts_num].TextLength)
                         {
-                            Off_Step_TextBox[Type_No].Focus();
-                            Off_Step_TextBox[Type_No].SelectAll();
+                            Off_Step_TextBox[ts_num].Focus();
+                            Off_Step_TextBox[ts_num].SelectAll();
                         }
                         break;
                     case Keys.Left:
-                        if (Off_Time_TextBox[Type_No].SelectionStart == 0)
+                        if (Off_Time_TextBox[ts_num].SelectionStart == 0)
                         {
-                            Off_Step_TextBox[Type_No].Focus();
-                            Off_Step_TextBox[Type_No].SelectAll();
+                            Off_Step_TextBox[ts_num].Focus();
+                            Off_Step_TextBox[ts_num].SelectAll();
                         }
                         break;
                 }

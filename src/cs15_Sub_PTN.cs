@@ -234,7 +234,7 @@ namespace ParameterAssistant
             Brush b = new SolidBrush(e.ForeColor);
             // Half the spare height goes above the text. For example, a bounds height of 17 with
             // text measured at 13 gives h = 2.
-            float h = ((float)e.Bounds.Height - e.Graphics.MeasureString(s, comboBox.Font).Height) / 2;
+            float h = (e.Bounds.Height - e.Graphics.MeasureString(s, comboBox.Font).Height) / 2;
 
             e.Graphics.DrawString(s, comboBox.Font, b, e.Bounds.X, e.Bounds.Y + h);
             // The brush is created on every draw, so it is disposed here to avoid holding a GDI
@@ -263,8 +263,7 @@ namespace ParameterAssistant
         private void cs15_Change_STEP_TIME_ComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            int selected_num = Change_STEP_TIME_ComboBox.SelectedIndex;
-            switch (selected_num)
+            switch (Change_STEP_TIME_ComboBox.SelectedIndex)
             {
                 case 0:
                     // STEP

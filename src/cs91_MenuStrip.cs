@@ -234,7 +234,7 @@ namespace ParameterAssistant
 					if(cd.ShowDialog() == DialogResult.OK){
 						// Only red, green and blue are taken from the dialog. The strip's existing
 						// alpha is kept.
-						this.MenuStrip1.BackColor = Color.FromArgb(  (int)this.MenuStrip1.BackColor.A, (int)cd.Color.R, (int)cd.Color.G, (int)cd.Color.B);
+						this.MenuStrip1.BackColor = Color.FromArgb(this.MenuStrip1.BackColor.A, cd.Color.R, cd.Color.G, cd.Color.B);
 					}
 					break;
 			}
