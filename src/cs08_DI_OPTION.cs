@@ -1387,20 +1387,14 @@ namespace ParameterAssistant
 							if (_form1.cs08_ComboBox_Text_DI_Mode[2] == "P2" || _form1.cs08_ComboBox_Text_DI_Mode[2] == "P3")
 							{
 								DI_OPTION_ComboBox[2].Enabled = true;
-								if (_form1.cs51_ProductType_Value == 0 || _form1.cs51_ProductType_Value == 2 || _form1.cs51_ProductType_Value == 4 || _form1.cs51_ProductType_Value == 5)
-									Refresh_SR23_DI_MODE_ComboBox(2, 0);
-								else
-									Refresh_FP23_DI_MODE_ComboBox(2, 0);
+								Refresh_Free_DI_MODE_ComboBox(2);
 								DI_OPTION_ComboBox[2].SelectedIndex = DI_OPTION_ComboBox[2].FindString("None");
 								_form1.cs08_ComboBox_Text_DI_Mode[2] = "None";
 							}
 							if (_form1.cs08_ComboBox_Text_DI_Mode[3] == "P3")
 							{
 								DI_OPTION_ComboBox[3].Enabled = true;
-								if (_form1.cs51_ProductType_Value == 0 || _form1.cs51_ProductType_Value == 2 || _form1.cs51_ProductType_Value == 4 || _form1.cs51_ProductType_Value == 5)
-									Refresh_SR23_DI_MODE_ComboBox(3, 0);
-								else
-									Refresh_FP23_DI_MODE_ComboBox(3, 0);
+								Refresh_Free_DI_MODE_ComboBox(3);
 								DI_OPTION_ComboBox[3].SelectedIndex = DI_OPTION_ComboBox[3].FindString("None");
 								_form1.cs08_ComboBox_Text_DI_Mode[3] = "None";
 							}
@@ -1410,10 +1404,7 @@ namespace ParameterAssistant
 							if (_form1.cs08_ComboBox_Text_DI_Mode[3] == "P3")
 							{
 								DI_OPTION_ComboBox[3].Enabled = true;
-								if (_form1.cs51_ProductType_Value == 0 || _form1.cs51_ProductType_Value == 2 || _form1.cs51_ProductType_Value == 4 || _form1.cs51_ProductType_Value == 5)
-									Refresh_SR23_DI_MODE_ComboBox(3, 0);
-								else
-									Refresh_FP23_DI_MODE_ComboBox(3, 0);
+								Refresh_Free_DI_MODE_ComboBox(3);
 								DI_OPTION_ComboBox[3].SelectedIndex = DI_OPTION_ComboBox[3].FindString("None");
 								_form1.cs08_ComboBox_Text_DI_Mode[3] = "None";
 							}
@@ -2358,6 +2349,16 @@ namespace ParameterAssistant
 		//Modeが1の時は、EXT_SVだけ。
 		//Modeが2の時は、Preset1～3。
 		//Modeが3の時は、全部の項目。
+		// A DI released from a preset gets the list of a free input (Mode 0): the SR23 list for
+		// product types 0, 2, 4 and 5, the FP23 list for the others.
+		private void Refresh_Free_DI_MODE_ComboBox(int DI_Number)
+		{
+			if (_form1.cs51_ProductType_Value == 0 || _form1.cs51_ProductType_Value == 2 || _form1.cs51_ProductType_Value == 4 || _form1.cs51_ProductType_Value == 5)
+				Refresh_SR23_DI_MODE_ComboBox(DI_Number, 0);
+			else
+				Refresh_FP23_DI_MODE_ComboBox(DI_Number, 0);
+		}
+
 		private void Refresh_SR23_DI_MODE_ComboBox(int DI_Number, int Mode)
 		{
 			int CH_Number = 0;

@@ -86,13 +86,7 @@ namespace ParameterAssistant.Tests
             {
                 // Heat/cool on one input needs output 2, which this controller (005F bit 15 off) lacks.
                 form.cs01_RadioButton_SelectIndex_Output = 1;
-                string message = null;
-                TestSupport.Answer(f3 =>
-                {
-                    TestSupport.Answer(box => { message = TestSupport.MessageText(box); TestSupport.Click(box, "OK"); });
-                    TestSupport.Click(f3, Res.id_form3_Comm_Write);
-                });
-                form.Comm_Write_Menu_Click(null, EventArgs.Empty);
+                string message = Run_Job(form, form.Comm_Write_Menu_Click, Res.id_form3_Comm_Write);
 
                 Assert.Equal(Res.id_form3_Input_Code_Error_Message + Environment.NewLine, message);
                 Assert.DoesNotContain(controller.Writes, w => w.StartsWith("W 1 0300"));
@@ -234,16 +228,18 @@ namespace ParameterAssistant.Tests
 
         /// <summary>
         /// Opens Form3 through the menu handler, presses the job's button and answers the message
-        /// the job ends with; returns when Form3 has closed.
+        /// the job ends with; returns that message's text when Form3 has closed.
         /// </summary>
-        private static void Run_Job(Form1 form, EventHandler menu_Handler, string button_Text)
+        private static string Run_Job(Form1 form, EventHandler menu_Handler, string button_Text)
         {
+            string message = null;
             TestSupport.Answer(f3 =>
             {
-                TestSupport.Answer(box => TestSupport.Click(box, "OK"));
+                TestSupport.Answer(box => { message = TestSupport.MessageText(box); TestSupport.Click(box, "OK"); });
                 TestSupport.Click(f3, button_Text);
             });
             menu_Handler(null, EventArgs.Empty);
+            return message;
         }
 
         private static ComboBox Combo(Form f3, string text)
