@@ -14,7 +14,7 @@ namespace ParameterAssistant
             // first.
             if (Save_File_Name_Path != "")
             {
-                Save_File();
+                Save_File_Work();
             }
             else
             {
@@ -32,12 +32,19 @@ namespace ParameterAssistant
         /// </summary>
         public int Save_File_Work()
         {
-            int temp;
+            int temp = 0;
 
             if (Save_File_Name_Path != "")
             {
-                Save_File();
-                temp = 1;
+                try
+                {
+                    Save_File();
+                    temp = 1;
+                }
+                catch
+                {
+                    System.Windows.Forms.MessageBox.Show(ParameterAssistant.Properties.Resources.id_form1_Save_File_Error_Message, ParameterAssistant.Properties.Resources.id__Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             else
             {
@@ -54,6 +61,7 @@ namespace ParameterAssistant
         public int SaveAs_File_Work()
         {
             int temp = 0;
+            string last_Save_File_Name_Path = Save_File_Name_Path;
 
             // The folder is created before the dialog opens, so InitialDirectory points to a
             // folder that exists.
@@ -95,8 +103,8 @@ namespace ParameterAssistant
             {
                 try
                 {
-                    // The path is stored before writing, so if Save_File throws, the failed path
-                    // stays remembered and later plain saves reuse it.
+                    // Save_File writes to the stored path; if it throws, the last saved path is
+                    // put back below, so later plain saves use the name the title shows.
                     Save_File_Name_Path = sfd.FileName;
                     Save_File();
 
@@ -109,6 +117,7 @@ namespace ParameterAssistant
                 {
                     // Any exception from Save_File ends up here; the method then returns 0 just as
                     // on cancel.
+                    Save_File_Name_Path = last_Save_File_Name_Path;
                     System.Windows.Forms.MessageBox.Show(ParameterAssistant.Properties.Resources.id_form1_Save_File_Error_Message, ParameterAssistant.Properties.Resources.id__Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     dummy_txt = "ファイルの書込みに失敗しました";
                 }

@@ -35,6 +35,18 @@ namespace ParameterAssistant.Tests
             form.cs05_ComboBox_SelectIndex_DF_Mode[1] = 1;
             Assert.Equal(Resources.id_form1_Save_Completed_Message, TestSupport.MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty)));
             Assert.Equal(50126, File.ReadAllLines(path, Encoding.GetEncoding("shift_jis")).Length);
+
+            // A Save as that cannot write shows the error and keeps the last name for Save; a
+            // kept name that can no longer be written fails the same way, and not as saved.
+            string missing = Path.Combine(Directory.GetCurrentDirectory(), "missing", "set.23p");
+            TestSupport.AnswerFileDialog(missing, m => message = TestSupport.MessageText(m));
+            form.SaveAs_Menu_Click(null, EventArgs.Empty);
+            Assert.Equal(Resources.id_form1_Save_File_Error_Message, message);
+            Assert.Equal(Resources.id_form1_Save_Completed_Message, TestSupport.MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty)));
+            form.Save_File_Name_Path = missing;
+            int saved = 1;
+            Assert.Equal(Resources.id_form1_Save_File_Error_Message, TestSupport.MessageDuring(() => saved = form.Save_File_Work()));
+            Assert.Equal(0, saved);
             TestSupport.Close(form);
 
             form = TestSupport.StartMainWindow(sr: false);
