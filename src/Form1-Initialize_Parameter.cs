@@ -477,11 +477,10 @@ namespace ParameterAssistant
                     // reads Input_Range[5] for its scale defaults.
                     Initialize_Input_Range();
                     Initialize_cs01();
-                    // cs02 runs before cs03. It therefore copies the PV limits that were in
-                    // cs03_Sub_UNIT_RANGE[0] before this call, not the defaults that cs03 is about
-                    // to write.
-                    Initialize_cs02();
+                    // cs03 runs before cs02, so cs02 copies the PV limits that cs03 has just
+                    // reset into its cascade options.
                     Initialize_cs03();
+                    Initialize_cs02();
                     Initialize_cs04(0);
                     Initialize_cs05(0);
                     Initialize_cs06();
@@ -498,8 +497,8 @@ namespace ParameterAssistant
                 case 101:
                     // Mode 101 skips the range table and cs01, so it relies on a table already
                     // built by an earlier mode 100 call.
-                    Initialize_cs02();
                     Initialize_cs03();
+                    Initialize_cs02();
                     Initialize_cs04(0);
                     Initialize_cs05(0);
                     Initialize_cs06();

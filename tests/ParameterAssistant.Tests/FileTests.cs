@@ -70,6 +70,7 @@ namespace ParameterAssistant.Tests
             double sv = form.cs04_TextBox_Value_SV[0];
             form.cs04_TextBox_Value_SV[0] = sv + 77;
             form.cs01_TextBox_Comment_Text = "changed";
+            form.cs03_Sub_UNIT_RANGE[0].PV_Limit_Max = 500;
             TestSupport.Answer(d => TestSupport.Click(d, Resources.id_form2_not_Save_and_New));
             form.New_Menu_Click(null, EventArgs.Empty);
 
@@ -78,6 +79,8 @@ namespace ParameterAssistant.Tests
             Assert.Equal(0, form.cs51_ProductType_Value);
             Assert.Equal(sv, form.cs04_TextBox_Value_SV[0]);
             Assert.Equal("", form.cs01_TextBox_Comment_Text);
+            // The cascade options take the reset PV limits, not those of the set before.
+            Assert.Equal(form.cs03_Sub_UNIT_RANGE[0].PV_Limit_Max, form.cs02_TextBox_Value_Cascade_Option[1]);
             Assert.Equal("", form.Save_File_Name_Path);
             // The prompt is centred on the main window, which the new one then follows.
             Assert.True(form.Left >= 0 && form.Top >= 0, form.Location.ToString());
