@@ -397,8 +397,17 @@ namespace ParameterAssistant
                         break;
                     case PrintRange.SomePages:
                         // For a partial range, printing starts at the chosen FromPage; the
-                        // PrintPage handler draws pages from there onward.
-                        _Page_Number = _Print_Dialog.PrinterSettings.FromPage;
+                        // PrintPage handler draws pages from there onward. A step page goes on
+                        // from the pattern and row where the page before it stopped, so the pages
+                        // before FromPage are first drawn on a scratch page that is not printed.
+                        using (Bitmap scratch_Page = new Bitmap(1, 1))
+                        using (Graphics scratch_Graphics = Graphics.FromImage(scratch_Page))
+                        {
+                            for (_Page_Number = 1; _Page_Number < _Print_Dialog.PrinterSettings.FromPage; )
+                            {
+                                _Print_PrintPage(this, new PrintPageEventArgs(scratch_Graphics, Rectangle.Empty, Rectangle.Empty, _Print_Dialog.PrinterSettings.DefaultPageSettings));
+                            }
+                        }
                         break;
                     case PrintRange.Selection:
                         break;

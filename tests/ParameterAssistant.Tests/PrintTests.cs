@@ -68,6 +68,37 @@ namespace ParameterAssistant.Tests
         }
 
         [Fact]
+        public void Parameter_print_of_a_later_page_range_draws_the_pattern_steps_of_those_pages()
+        {
+            // Twenty patterns of 30 steps fill the step listing from page 11 to page 13.
+            Form1 form = TestSupport.StartMainWindow(sr: false, model: 0);
+            for (int i = 0; i < form.cs14_MAX_Number_of_Pattern_Value; i++)
+            {
+                form.cs15_Sub_PTN[i].TextBox_Value_Number_Of_Step = 30;
+                for (int j = 1; j <= 30; j++)
+                {
+                    form.cs15_Sub_PTN[i].TextBox_Value_SV[j] = i * 100 + j;
+                }
+            }
+            Bitmap[] all = null, some = null;
+            TestSupport.Answer(f4 =>
+            {
+                f4.Refresh();
+                Application.DoEvents();
+                all = PrintedRange(f4, null);
+                some = PrintedRange(f4, "12");
+                f4.Close();
+            });
+            form.Param_Print_Menu_Click(null, EventArgs.Empty);
+
+            // Page 12 alone shows the same steps as page 12 of all pages (the footer's time left out).
+            Assert.Equal(13, all.Length);
+            Assert.Single(some);
+            Assert.True(Pixels(all[11], all[11].Height * 7 / 10).SequenceEqual(Pixels(some[0], all[11].Height * 7 / 10)));
+            TestSupport.Close(form);
+        }
+
+        [Fact]
         public void Screen_print_lays_the_capture_out_with_the_settings_saved_in_Form6()
         {
             Form1 form = TestSupport.StartMainWindow();
@@ -200,6 +231,30 @@ namespace ParameterAssistant.Tests
                 Thread.Sleep(50);
             }
             throw new TimeoutException("no PDF in " + folder);
+        }
+
+        /// <summary>
+        /// The pages Form4's Print button prints, all of them or only this page as chosen in the
+        /// print dialog, drawn as images instead of sent to the printer.
+        /// </summary>
+        private static Bitmap[] PrintedRange(Form f4, string page)
+        {
+            PreviewPrintController controller = new PreviewPrintController();
+            TestSupport.Field<PrintDocument>(f4, "_Print_Document").PrintController = controller;
+            TestSupport.Answer(dialog =>
+            {
+                if (page != null)
+                {
+                    TestSupport.All(dialog).OfType<RadioButton>().First(r => r.Text == "Pa&ges").Checked = true;
+                    foreach (TextBox box in TestSupport.All(dialog).OfType<TextBox>().Where(b => b.GetType() == typeof(TextBox)))
+                    {
+                        box.Text = page;
+                    }
+                }
+                TestSupport.Click(dialog, "OK");
+            });
+            TestSupport.Click(f4, Resources.id_form4_Print);
+            return controller.GetPreviewPageInfo().Select(p => (Bitmap)p.Image).ToArray();
         }
 
         /// <summary>The pages Form4's preview document draws, as its Load handler sets it up.</summary>
