@@ -2502,9 +2502,8 @@ namespace ParameterAssistant
 						if (DI_Number == 4)
 						{
 							// DI5 may offer PTN while DI8 holds one only when their channels do
-							// not overlap. The && and || are evaluated without extra brackets, so
-							// CH[7] == "CH1+2" alone also allows it.
-							if (_form1.Get_SubString(_form1.cs08_ComboBox_Text_DI_Mode[7], 0, 3) != "PTN" || (_form1.Get_SubString(_form1.cs08_ComboBox_Text_DI_Mode[7], 0, 3) == "PTN" && _form1.cs08_ComboBox_Text_CH[4] == "CH1" && _form1.cs08_ComboBox_Text_CH[7] != "CH1" && _form1.cs08_ComboBox_Text_CH[7] != "CH1+2" || _form1.cs08_ComboBox_Text_CH[4] == "CH2" && _form1.cs08_ComboBox_Text_CH[7] != "CH2" && _form1.cs08_ComboBox_Text_CH[7] != "CH1+2" || _form1.cs08_ComboBox_Text_CH[7] == "CH1+2"))
+							// not overlap.
+							if (_form1.Get_SubString(_form1.cs08_ComboBox_Text_DI_Mode[7], 0, 3) != "PTN" || (_form1.Get_SubString(_form1.cs08_ComboBox_Text_DI_Mode[7], 0, 3) == "PTN" && _form1.cs08_ComboBox_Text_CH[4] == "CH1" && _form1.cs08_ComboBox_Text_CH[7] != "CH1" && _form1.cs08_ComboBox_Text_CH[7] != "CH1+2" || _form1.cs08_ComboBox_Text_CH[4] == "CH2" && _form1.cs08_ComboBox_Text_CH[7] != "CH2" && _form1.cs08_ComboBox_Text_CH[7] != "CH1+2"))
 							{
 								DI_OPTION_ComboBox[DI_Number].Items.Add("PTN2bit");
 								DI_OPTION_ComboBox[DI_Number].Items.Add("PTN3bit");
@@ -2520,7 +2519,7 @@ namespace ParameterAssistant
 						//DI5がPTNの時は、CHが重ならない場合だけ。
 						if (DI_Number == 7)
 						{
-							if (_form1.Get_SubString(_form1.cs08_ComboBox_Text_DI_Mode[4], 0, 3) != "PTN" || (_form1.Get_SubString(_form1.cs08_ComboBox_Text_DI_Mode[4], 0, 3) == "PTN" && _form1.cs08_ComboBox_Text_CH[7] == "CH1" && _form1.cs08_ComboBox_Text_CH[4] != "CH1" && _form1.cs08_ComboBox_Text_CH[4] != "CH1+2" || _form1.cs08_ComboBox_Text_CH[7] == "CH2" && _form1.cs08_ComboBox_Text_CH[4] != "CH2" && _form1.cs08_ComboBox_Text_CH[4] != "CH1+2" || _form1.cs08_ComboBox_Text_CH[4] == "CH1+2"))
+							if (_form1.Get_SubString(_form1.cs08_ComboBox_Text_DI_Mode[4], 0, 3) != "PTN" || (_form1.Get_SubString(_form1.cs08_ComboBox_Text_DI_Mode[4], 0, 3) == "PTN" && _form1.cs08_ComboBox_Text_CH[7] == "CH1" && _form1.cs08_ComboBox_Text_CH[4] != "CH1" && _form1.cs08_ComboBox_Text_CH[4] != "CH1+2" || _form1.cs08_ComboBox_Text_CH[7] == "CH2" && _form1.cs08_ComboBox_Text_CH[4] != "CH2" && _form1.cs08_ComboBox_Text_CH[4] != "CH1+2"))
 							{
 								DI_OPTION_ComboBox[DI_Number].Items.Add("PTN2bit");
 								DI_OPTION_ComboBox[DI_Number].Items.Add("PTN3bit");

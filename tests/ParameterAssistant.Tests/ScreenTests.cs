@@ -202,6 +202,17 @@ namespace ParameterAssistant.Tests
             Assert.Equal("MAN", Controls<ComboBoxEx>(form, "_cs08_DI_OPTION", "DI_OPTION_ComboBox")[0].Text);
             Assert.Equal("10.0", Controls<TextBoxEx>(form, "_cs08_DI_OPTION", "DI_OPTION_TextBox")[0].Text);
             TestSupport.Close(form);
+
+            // DI5 of CH1 is offered the pattern modes only while DI8's pattern is on another channel.
+            form = TestSupport.StartMainWindow(sr: false, model: 1);
+            form.cs08_ComboBox_Text_DI_Mode[7] = "PTN2bit";
+            form.cs08_ComboBox_Text_CH[7] = "CH1+2";
+            TestSupport.Open(form, "cs08_01");
+            Assert.DoesNotContain("PTN2bit", Controls<ComboBoxEx>(form, "_cs08_DI_OPTION", "DI_OPTION_ComboBox")[4].Items.Cast<object>());
+            form.cs08_ComboBox_Text_CH[7] = "CH2";
+            Reopen(form, "cs08_01");
+            Assert.Contains("PTN2bit", Controls<ComboBoxEx>(form, "_cs08_DI_OPTION", "DI_OPTION_ComboBox")[4].Items.Cast<object>());
+            TestSupport.Close(form);
         }
 
         [Fact]
