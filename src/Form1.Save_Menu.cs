@@ -62,6 +62,7 @@ namespace ParameterAssistant
         {
             int temp = 0;
             string last_Save_File_Name_Path = Save_File_Name_Path;
+            string last_File_Name_for_Print = File_Name_for_Print;
 
             // The folder is created before the dialog opens, so InitialDirectory points to a
             // folder that exists.
@@ -103,8 +104,9 @@ namespace ParameterAssistant
             {
                 try
                 {
-                    // Save_File writes to the stored path; if it throws, the last saved path is
-                    // put back below, so later plain saves use the name the title shows.
+                    // Save_File writes to the stored path; if it throws, the last saved path and
+                    // the print name are put back below, so later plain saves and prints use the
+                    // name the title shows.
                     Save_File_Name_Path = sfd.FileName;
                     Save_File();
 
@@ -118,6 +120,7 @@ namespace ParameterAssistant
                     // Any exception from Save_File ends up here; the method then returns 0 just as
                     // on cancel.
                     Save_File_Name_Path = last_Save_File_Name_Path;
+                    File_Name_for_Print = last_File_Name_for_Print;
                     System.Windows.Forms.MessageBox.Show(ParameterAssistant.Properties.Resources.id_form1_Save_File_Error_Message, ParameterAssistant.Properties.Resources.id__Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     dummy_txt = "ファイルの書込みに失敗しました";
                 }

@@ -42,6 +42,7 @@ namespace ParameterAssistant.Tests
             TestSupport.AnswerFileDialog(missing, m => message = TestSupport.MessageText(m));
             form.SaveAs_Menu_Click(null, EventArgs.Empty);
             Assert.Equal(Resources.id_form1_Save_File_Error_Message, message);
+            Assert.Equal("set.23p", form.File_Name_for_Print);
             Assert.Equal(Resources.id_form1_Save_Completed_Message, TestSupport.MessageDuring(() => form.Save_Menu_Click(null, EventArgs.Empty)));
             form.Save_File_Name_Path = missing;
             int saved = 1;
