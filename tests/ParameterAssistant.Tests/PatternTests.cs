@@ -326,6 +326,14 @@ namespace ParameterAssistant.Tests
 
             Assert.Equal(ParameterAssistant.Properties.Resources.id_form1_Open_File_Error_Message + " Line : 32", message);
             Assert.Equal(0, form.cs15_Sub_PTN[1].TextBox_Value_Number_Of_Step);
+
+            // The manual interval of line 33 is checked the same way.
+            lines[31] = "x, 1";
+            File.WriteAllLines(Path.Combine(dir, "bad.csv"), lines);
+            TestSupport.AnswerFileDialog(Path.Combine(dir, "bad.csv"), m => message = TestSupport.MessageText(m));
+            Menu(form, "cs15_02", "PTN_Paste_from_File");
+            Assert.Equal(ParameterAssistant.Properties.Resources.id_form1_Open_File_Error_Message + " Line : 33", message);
+            Assert.Equal(0, form.cs15_Sub_PTN[1].TextBox_Value_Number_Of_Step);
             TestSupport.Close(form);
         }
 
