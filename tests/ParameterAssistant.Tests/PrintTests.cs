@@ -94,7 +94,8 @@ namespace ParameterAssistant.Tests
             // Page 12 alone shows the same steps as page 12 of all pages (the footer's time left out).
             Assert.Equal(13, all.Length);
             Assert.Single(some);
-            Assert.True(Pixels(all[11], all[11].Height * 7 / 10).SequenceEqual(Pixels(some[0], all[11].Height * 7 / 10)));
+            int rows = all[11].Height * 7 / 10;
+            Assert.True(Pixels(all[11], rows).SequenceEqual(Pixels(some[0], rows)));
             TestSupport.Close(form);
         }
 
